@@ -988,6 +988,90 @@ namespace Windowsapplication3 {
                 }
             }
         }
+        
+        // The tables: ADO is the directory cache (Basis.ds1, Basis.ds2, DS1.xml), one row per object,
+        // key distinguishedName; ADO1 and ADO2 have its columns, ADO3 only DN and display name.
+        private ADODataTable tableADO;
+        private ADO1DataTable tableADO1;
+        private ADO2DataTable tableADO2;
+        private ADO3DataTable tableADO3;
+        
+        public DataSet1() {
+            this.DataSetName = "DataSet1";
+            this.tableADO = new ADODataTable();
+            this.tableADO1 = new ADO1DataTable();
+            this.tableADO2 = new ADO2DataTable();
+            this.tableADO3 = new ADO3DataTable();
+            this.Tables.AddRange(new DataTable[] { this.tableADO, this.tableADO1, this.tableADO2, this.tableADO3 });
+        }
+        
+        public ADODataTable ADO { get { return this.tableADO; } }
+        public ADO1DataTable ADO1 { get { return this.tableADO1; } }
+        public ADO2DataTable ADO2 { get { return this.tableADO2; } }
+        public ADO3DataTable ADO3 { get { return this.tableADO3; } }
+        
+        public class ADODataTable : DataTable {
+            internal DataColumn distinguishedNameColumn, displayNameColumn, givenNameColumn, surNameColumn, companyColumn,
+                mailnicknameColumn, streetAddressColumn, telephoneNumberColumn, sAMAccountNameColumn, objectclassColumn, CNColumn,
+                mailColumn, useraccountcontrolColumn, NameColumn, canonicalNameColumn, DNBaseColumn, groupTypeColumn,
+                msexchRecipientTypeDetailsColumn;
+            
+            public ADODataTable() : this("ADO") {
+            }
+            
+            protected ADODataTable(string tableName) : base(tableName) {
+                this.distinguishedNameColumn = this.Columns.Add("distinguishedName", typeof(string));
+                this.displayNameColumn = this.Columns.Add("displayName", typeof(string));
+                this.givenNameColumn = this.Columns.Add("givenName", typeof(string));
+                this.surNameColumn = this.Columns.Add("surName", typeof(string));
+                this.companyColumn = this.Columns.Add("company", typeof(string));
+                this.mailnicknameColumn = this.Columns.Add("mailnickname", typeof(string));
+                this.streetAddressColumn = this.Columns.Add("streetAddress", typeof(string));
+                this.telephoneNumberColumn = this.Columns.Add("telephoneNumber", typeof(string));
+                this.sAMAccountNameColumn = this.Columns.Add("sAMAccountName", typeof(string));
+                this.objectclassColumn = this.Columns.Add("objectclass", typeof(string));
+                this.CNColumn = this.Columns.Add("CN", typeof(string));
+                this.mailColumn = this.Columns.Add("mail", typeof(string));
+                this.useraccountcontrolColumn = this.Columns.Add("useraccountcontrol", typeof(int));
+                this.NameColumn = this.Columns.Add("Name", typeof(string));
+                this.canonicalNameColumn = this.Columns.Add("canonicalName", typeof(string));
+                this.DNBaseColumn = this.Columns.Add("DNBase", typeof(string));
+                this.groupTypeColumn = this.Columns.Add("groupType", typeof(int));
+                this.msexchRecipientTypeDetailsColumn = this.Columns.Add("msexchRecipientTypeDetails", typeof(int));
+                this.PrimaryKey = new DataColumn[] { this.distinguishedNameColumn };
+            }
+        }
+        
+        public class ADO1DataTable : ADODataTable {
+            public ADO1DataTable() : base("ADO1") {
+            }
+            
+            protected override Type GetRowType() { return typeof(ADO1Row); }
+            
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ADO1Row(builder); }
+        }
+        
+        public class ADO2DataTable : ADODataTable {
+            public ADO2DataTable() : base("ADO2") {
+            }
+            
+            protected override Type GetRowType() { return typeof(ADO2Row); }
+            
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ADO2Row(builder); }
+        }
+        
+        public class ADO3DataTable : DataTable {
+            internal DataColumn distinguishedNameColumn, displayNameColumn;
+            
+            public ADO3DataTable() : base("ADO3") {
+                this.distinguishedNameColumn = this.Columns.Add("distinguishedName", typeof(string));
+                this.displayNameColumn = this.Columns.Add("displayName", typeof(string));
+            }
+            
+            protected override Type GetRowType() { return typeof(ADO3Row); }
+            
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ADO3Row(builder); }
+        }
     }
 }
 #pragma warning restore 1591

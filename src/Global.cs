@@ -14,7 +14,6 @@ using System.Data.OleDb;
 using TSUSEREXLib;
 using System.Security.Principal;
 using System.DirectoryServices;
-using ServiceReference;
 
 namespace WindowsApplication3
 {   internal static partial class cyleZo

@@ -19,6 +19,37 @@ namespace WindowsApplication3
 {
 	public partial class Nutzerverwaltung : Form
     {
+        /// <summary>
+        /// Tab 1 Löschen: asks for the selected rows; DelDG1 deletes them on the answer.
+        /// </summary>
+        private void Löschen_Click(object sender, EventArgs e)
+        {
+            if (this.dataGridView1.RowCount == 0)
+            {
+                return;
+            }
+            if (!Basis.GetCache)
+            {
+                MessageBox.Show(global::Windowsapplication3.Resource.waitcache, global::Windowsapplication3.Resource.Information);
+                return;
+            }
+            string todel = "";
+            foreach (DataGridViewRow row in this.dataGridView1.SelectedRows)
+            {
+                todel = todel + (string)row.Cells["distinguishedName"].Value + ", ";
+            }
+            MessageBox.Show(global::Windowsapplication3.Resource.DeleteObject + todel, global::Windowsapplication3.Resource.RequestCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, new EventHandler(DelDG1));
+        }
+
+        private void Optionen_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            // Löschen is the only item of the menu without a Click handler of its own.
+            if (e.ClickedItem == this.Löschen)
+            {
+                this.Löschen_Click(sender, e);
+            }
+        }
+
         private void DelDG1(object sender, EventArgs e)
         {
 
@@ -313,6 +344,18 @@ namespace WindowsApplication3
                 }
                 dataGridView3.Select();
                 e.Handled = true;
+            }
+        }
+
+        private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                this.dataGridView1_CellDoubleClick(null, null);
+            }
+            if (e.KeyCode == Keys.Delete)
+            {
+                this.Löschen_Click(null, null);
             }
         }
 

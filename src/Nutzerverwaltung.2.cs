@@ -233,6 +233,23 @@ namespace WindowsApplication3
         {
 
         }
+
+        // Every item of the tree menu and of the tool bar has a Click handler of its own.
+        private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+        }
+
+        private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+        }
+
+        private void tabPage2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripProgressBar1_Click(object sender, EventArgs e)
+        {
+        }
   
 
         private void Kopieren_Click(object sender, EventArgs e)
@@ -649,6 +666,14 @@ namespace WindowsApplication3
         private void NewGroup_Click(object sender, EventArgs e)
         {
             gruppeToolStripMenuItem_Click_1(sender, e);
+        }
+
+        /// <summary>
+        /// The button beside the base list reads the tree of the chosen base again.
+        /// </summary>
+        private void toolStripButtonR_Click(object sender, EventArgs e)
+        {
+            LDAPComboBox_SelectedIndexChanged(sender, e);
         }
 
         private void LDAPComboBox_Click(object sender, EventArgs e)

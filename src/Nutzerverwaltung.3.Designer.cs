@@ -297,6 +297,49 @@ namespace WindowsApplication3
             }
         }
         
+        private void dataGridView1_CellFormatting(object sender, Gizmox.WebGUI.Forms.DataGridViewCellFormattingEventArgs e)
+        {
+            this.SetIcon(this.dataGridView1, e);
+        }
+        
+        private void dataGridView3_CellFormatting(object sender, Gizmox.WebGUI.Forms.DataGridViewCellFormattingEventArgs e)
+        {
+            this.SetIcon(this.dataGridView3, e);
+        }
+        
+        /// <summary>
+        /// Icon of the grids 1 and 3 (all classes, same column order): users as in grid 2, groups
+        /// as in grid 4, contacts as in grid 5. Column 11 objectclass, 12 useraccountcontrol,
+        /// 14 groupType, 16 msexchRecipientTypeDetails; empty cells may hold null or DBNull.
+        /// </summary>
+        private void SetIcon(Gizmox.WebGUI.Forms.DataGridView dgv, Gizmox.WebGUI.Forms.DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex != 0 | e.RowIndex < 0)
+            {
+                return;
+            }
+            string oc = dgv[11, e.RowIndex].Value as string;
+            int uac = (dgv[12, e.RowIndex].Value as int?) ?? 0;
+            int gty = (dgv[14, e.RowIndex].Value as int?) ?? 0;
+            int mb = (dgv[16, e.RowIndex].Value as int?) ?? 0;
+            switch (oc)
+            {
+                case "user":
+                    e.Value = mb == 16 ? this.Room : mb == 32 ? this.Equip2 : mb == 1 ? this.MBUser : mb == 4 ? this.Shared
+                        : mb == 128 ? this.UserMail20 : mb == 2 ? this.LinkedMB : mb == 8 ? this.LegacyMB : (uac & 2) > 0 ? this.Disuser : this.Person;
+                    break;
+                case "group":
+                    e.Value = (gty & 1) == 1 ? this.GroupL : (gty & 2) > 0 ? this.GroupG : (gty & 4) > 0 ? this.GroupL : (gty & 8) > 0 ? this.GroupU : this.Group;
+                    break;
+                case "contact":
+                    e.Value = this.Contact;
+                    break;
+                default:
+                    e.Value = this.objectico;
+                    break;
+            }
+        }
+        
         private void dataGridView4_CellFormatting(object sender, Gizmox.WebGUI.Forms.DataGridViewCellFormattingEventArgs e)
         {
             if ((e.ColumnIndex == 0 & e.RowIndex >= 0))

@@ -609,6 +609,15 @@ namespace WindowsApplication3
         private void MessageClose(object sender, EventArgs e)
         {
         }
+
+        // The designer's SQL adapter and connection are not used by any code of the window.
+        private void sqlDataAdapter1_RowUpdated(object sender, System.Data.SqlClient.SqlRowUpdatedEventArgs e)
+        {
+        }
+
+        private void sqlConnection1_InfoMessage(object sender, System.Data.SqlClient.SqlInfoMessageEventArgs e)
+        {
+        }
         
         
         private void statusStrip1_ItemClicked_1(object sender, ToolStripItemClickedEventArgs e)

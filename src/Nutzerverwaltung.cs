@@ -8,12 +8,33 @@ using System.Security.Principal;
 using Gizmox.WebGUI.Forms;
 
 using System.DirectoryServices;
-using ADOPLusWeb;
+using ADOPLusWeb = WindowsApplication3;
 
 namespace WindowsApplication3
 {
     public partial class Nutzerverwaltung : Form
     {
+        public Nutzerverwaltung()
+        {
+            InitializeComponent();
+            // The icon handles of the grids are the shared ones from Basis.
+            Person = Basis.Person;
+            Disuser = Basis.Disuser;
+            Group = Basis.Group;
+            GroupL = Basis.GroupL;
+            GroupG = Basis.GroupG;
+            GroupU = Basis.GroupU;
+            Contact = Basis.Contact;
+            objectico = Basis.objectico;
+            Room = Basis.Room;
+            Equip2 = Basis.Equio2;
+            MBUser = Basis.MBUser;
+            Shared = Basis.Shared;
+            UserMail20 = Basis.MailUser;
+            LinkedMB = Basis.LinkedMB;
+            LegacyMB = Basis.LegacyMB;
+        }
+
         /// <summary>
         /// Fills a freshly created user entry from the active template: display name, plain
         /// attributes, group memberships and, where mail is allowed, the mail attributes. Nothing
@@ -356,7 +377,7 @@ namespace WindowsApplication3
                 Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.waitcache, Windowsapplication3.Resource.Information);
                 return;
             }
-            if (!Convert.ToBoolean(Session["Basis_kontaktNew"]))
+            if (!Convert.ToBoolean(Session["Basis_contactNew"]))
             {
                 Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.ErrorNotAuthorized,
                                             Windowsapplication3.Resource.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -522,6 +543,94 @@ namespace WindowsApplication3
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Fills the base list with the tree base of the session and the further bases (SE.dat from
+        /// its fourth field on, Full mode the ParasOut list); selecting the tree base builds the tree.
+        /// </summary>
+        private void Form2_Load(object sender, EventArgs e)
+        {
+            LDAPComboBox.Items.Add(Session["Basis_ldapsearch"].ToString());
+            string[] bases = Basis.Modus == "SE" ? Basis.Paras : Convert.ToString(Session["Basis_ParasOut"]).Split(';');
+            for (int i = (Basis.Modus == "SE" ? 3 : 0); i < bases.Length; i++)
+            {
+                if (bases[i].Length > 0)
+                {
+                    LDAPComboBox.Items.Add(bases[i]);
+                }
+            }
+            // Raises LDAPComboBox_SelectedIndexChanged, which runs fillnode.
+            LDAPComboBox.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Adds the child OUs of a node the first time it is selected, then lists its objects.
+        /// </summary>
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node.Nodes.Count == 0)
+            {
+                DirectorySearcher search = new DirectorySearcher();
+                search.SearchRoot = (DirectoryEntry)e.Node.Tag;
+                search.SearchScope = SearchScope.OneLevel;
+                search.PageSize = 1000;
+                search.Filter = "(objectClass=organizationalUnit)";
+                foreach (SearchResult result in search.FindAll())
+                {
+                    TreeNode node = e.Node.Nodes.Add(result.Properties["Name"][0].ToString());
+                    node.Tag = result.GetDirectoryEntry();
+                    node.ImageIndex = 1;
+                    node.SelectedImageIndex = 2;
+                }
+                e.Node.Expand();
+            }
+            Fillgrid(e.Node.Tag, 0);
+        }
+
+        /// <summary>
+        /// Lists the cached objects whose parent (DNBase) is the node's entry in the first grid.
+        /// </summary>
+        private void Fillgrid(object node, int ebene)
+        {
+            // The cache stores DNs with '/' escaped; DataView comparisons ignore case.
+            string dn = ((DirectoryEntry)node).Properties["distinguishedName"].Value.ToString().Replace("/", @"\/");
+            ShowView(dataGridView1, "DNBase = '" + dn.Replace("'", "''") + "'");
+            selectedOU.Text = "      " + treeView1.SelectedNode.Text + "  (" + dataGridView1.RowCount + "  Objects )";
+        }
+
+        /// <summary>
+        /// Binds a grid to a view of the cache (Basis.ds1) sorted by name; dv keeps the view.
+        /// </summary>
+        private void ShowView(DataGridView grid, string filter)
+        {
+            dv = new System.Data.DataView(Basis.ds1.ADO, filter, "Name", System.Data.DataViewRowState.CurrentRows);
+            grid.DataSource = dv;
+            toolStripStatusLabel2.Text = " Objekte:" + dv.Count.ToString();
+        }
+
+        /// <summary>
+        /// Tab 0 lists the selected OU; the other tabs list all objects, users, groups and contacts
+        /// below the chosen base from the cache. Called with null arguments after a base change.
+        /// </summary>
+        private void tabControl1_Selected(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == 0)
+            {
+                if (treeView1.SelectedNode != null)
+                {
+                    Fillgrid(treeView1.SelectedNode.Tag, 0);
+                }
+                return;
+            }
+            DataGridView[] grids = { dataGridView3, dataGridView2, dataGridView4, dataGridView5 };
+            string[] classes = { "", " AND objectclass = 'user'", " AND objectclass = 'group'", " AND objectclass = 'contact'" };
+            ShowView(grids[tabControl1.SelectedIndex - 1], "distinguishedName LIKE '%," + Session["Basis_selldap"].ToString().Replace("'", "''") + "'" + classes[tabControl1.SelectedIndex - 1]);
+        }
+
+        private void GetAllObj(bool refresh)
+        {
+            cyleZo.GetAllObj(refresh);
         }
 
         private void RefreshData_Click(object sender, EventArgs e)

@@ -930,6 +930,7 @@ namespace WindowsApplication3
             
         }
 
+#if false // duplicate of cyleZo.EscapeLdapFilterValue in Global.cs (kept there)
         /// <summary>
         /// This escapes the characters that have a special meaning in an LDAP filter value as a
         /// backslash plus two hex digits. For example, "a*b" becomes "a\2ab". Each character is
@@ -952,6 +953,7 @@ namespace WindowsApplication3
             }
             return escaped.ToString();
         }
+#endif
         #endregion
 
         public static string GetDNfromSID(SecurityIdentifier SID)

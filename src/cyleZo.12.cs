@@ -5,7 +5,6 @@ using System.DirectoryServices.ActiveDirectory;
 using Gizmox.WebGUI.Common;
 using Gizmox.WebGUI.Forms;
 
-using Gizmox.WebGUI.Forms.Extended;
 
 using Microsoft.Win32;
 using System.Windows.Threading;
@@ -13,10 +12,8 @@ using System.Web.Security;
 using System.Net.Sockets;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using Interop.CDOEXM;
 using System.Net.PeerToPeer.Collaboration;
 using Microsoft.Win32.SafeHandles;
-using Interop.TSUSEREXLib;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 
@@ -832,7 +829,7 @@ namespace WindowsApplication3
 
                 }
                 // Only the Lockout bit is tested. Other flags set in the value do not matter.
-                if (Convert.ToBoolean(userFlags & (int)AdsUserFlags.Lockout))
+                if (Convert.ToBoolean(userFlags & (int)AdsUserFlags.AccountLockedOut))
                 {
                     return true;
                 }

@@ -1,7 +1,5 @@
 namespace WindowsApplication3
 {
-    using ADconnect;
-    using ADOplusWEB;
     using Gizmox.WebGUI.Forms;
     using Microsoft.Exchange.WebServices.Data;
     using Microsoft.Win32;
@@ -13,7 +11,7 @@ namespace WindowsApplication3
     using System.Management.Automation;
     using System.Security.Principal;
 
-    internal static class cyleZo
+    internal static partial class cyleZo
     {
         /// <summary>
         /// Reads one template value for the pair Name and attribute, with null arguments treated as

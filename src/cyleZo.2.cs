@@ -988,6 +988,7 @@ namespace WindowsApplication3
             return "";
         }
 
+#if false // duplicate of cyleZo.EscapeLdapFilterValue in Global.cs (kept there)
         /// <summary>
         /// Escapes the special characters of an RFC 4515 filter value as \XX hex. For example,
         /// "a*b" becomes "a\2ab". A null value is returned as null.
@@ -1010,6 +1011,7 @@ namespace WindowsApplication3
             }
             return sb.ToString();
         }
+#endif
 
         /// <summary>
         /// Runs Query as an LDAP filter, rooted at the user object with Subtree scope. A result

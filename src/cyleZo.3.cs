@@ -201,6 +201,7 @@ namespace WindowsApplication3
             return "";
         }
 
+#if false // duplicate of cyleZo.EscapeLdapFilterValue in Global.cs (kept there)
         /// <summary>
         /// Replaces backslash, *, (, ) and NUL with their \xx hex escapes from the LDAP filter
         /// syntax. The backslash has to be replaced first; otherwise the backslashes added by the
@@ -216,6 +217,7 @@ namespace WindowsApplication3
                         .Replace(")", "\\29")
                         .Replace("\0", "\\00");
         }
+#endif
 
         /// <summary>
         /// Probes for write access by creating and then deleting Test.DAT in the process's current

@@ -3,7 +3,6 @@ using System;
 using Gizmox.WebGUI.Common;
 using Gizmox.WebGUI.Forms;
 using System.DirectoryServices;            //   <------------ System.DirectoryServices Reference hinzufügen
-using Basisklassen;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 

@@ -20,7 +20,7 @@ using Microsoft.Exchange.WebServices.Data;
 
 namespace WindowsApplication3
 {
-    static class cyleZo 
+    static partial class cyleZo 
     {
         [DllImport("ADODEL.dll", CharSet = CharSet.Unicode)]
         static extern long RestoreDeletedObject(string pwszDeletedDN,

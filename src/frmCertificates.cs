@@ -73,7 +73,7 @@ namespace WindowsApplication3
         {
             if (this.dataGridView1.RowCount != 0)
             {
-                Gizmox.WebGUI.Forms.DialogResult result = Gizmox.WebGUI.Forms.MessageBox.Show(ADOplusWEB.Windowsapplication3.Resource.Delete, ADOplusWEB.Windowsapplication3.Resource.Information, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                Gizmox.WebGUI.Forms.DialogResult result = Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.Delete, Windowsapplication3.Resource.Information, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result != Gizmox.WebGUI.Forms.DialogResult.Cancel)
                 {
                     // The index is read before the loop. MultiSelect is false, so there is at most
@@ -116,7 +116,7 @@ namespace WindowsApplication3
             dialog.InitialDirectory = "c:\\";
             dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
             dialog.Filter = "DER-coded Binary X509 (*.cer)|*.cer";
-            dialog.Title = ADOplusWEB.Windowsapplication3.Resource.DialogSelectCert;
+            dialog.Title = Windowsapplication3.Resource.DialogSelectCert;
             if (dialog.ShowDialog() == Gizmox.WebGUI.Forms.DialogResult.OK)
             {
                 try
@@ -187,13 +187,13 @@ namespace WindowsApplication3
                     }
                     catch (Exception exception)
                     {
-                        Gizmox.WebGUI.Forms.MessageBox.Show(ADOplusWEB.Windowsapplication3.Resource.NoValidCer, ADOplusWEB.Windowsapplication3.Resource.ErrorCaption);
+                        Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.NoValidCer, Windowsapplication3.Resource.ErrorCaption);
                         return;
                     }
                 }
                 catch (Exception exception2)
                 {
-                    Gizmox.WebGUI.Forms.MessageBox.Show(ADOplusWEB.Windowsapplication3.Resource.NoValidCer, ADOplusWEB.Windowsapplication3.Resource.ErrorCaption);
+                    Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.NoValidCer, Windowsapplication3.Resource.ErrorCaption);
                     return;
                 }
                 // This line is reached only when parsing succeeded, because both catch blocks
@@ -355,7 +355,7 @@ namespace WindowsApplication3
                 }
                 catch (Exception exception)
                 {
-                    Gizmox.WebGUI.Forms.MessageBox.Show(ADOplusWEB.Windowsapplication3.Resource.ErrorCertImport, ADOplusWEB.Windowsapplication3.Resource.ErrorCaption);
+                    Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.ErrorCertImport, Windowsapplication3.Resource.ErrorCaption);
                 }
                 // Unlike the file import, this also runs after a failed import, so the apply
                 // button can become enabled even though no row was added.
@@ -658,7 +658,7 @@ namespace WindowsApplication3
             }
             catch (Exception exception)
             {
-                Gizmox.WebGUI.Forms.MessageBox.Show(exception.Message, ADOplusWEB.Windowsapplication3.Resource.ErrorCaption);
+                Gizmox.WebGUI.Forms.MessageBox.Show(exception.Message, Windowsapplication3.Resource.ErrorCaption);
             }
         }
     }

@@ -16,8 +16,6 @@ using System.Security.Cryptography;
 using System.IO;
 using Windowsapplication3;
 using Windowsapplication3.Properties;
-using WindsorCS;
-using Windowsapplication3.Resources;
 using System.ComponentModel;
 
 namespace WindowsApplication3

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Gizmox.WebGUI.Common;
 using Gizmox.WebGUI.Forms;
 using Gizmox.WebGUI.Common.Resources;
-using DirectoryServices;
 using System.DirectoryServices;
 using System.Management.Automation.Runspaces;
 using ActiveDs;

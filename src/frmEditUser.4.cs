@@ -12,7 +12,6 @@ using Microsoft.Exchange.WebServices.Data;
 using Gizmox.WebGUI;
 using Gizmox.WebGUI.Common;
 using Gizmox.WebGUI.Forms;
-using Gizmox.WebGUI.Forms.Extended;
 using System.Web.UI;
 using Windowsapplication3;
 

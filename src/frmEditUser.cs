@@ -258,7 +258,9 @@ namespace WindowsApplication3
         public DirectoryEntry user;
 
         // Required designer variable.
+#if false
         private System.ComponentModel.IContainer components;
+#endif
 
         /// <summary>
         /// Bereinigen, alle verwendeten Ressourcen freigeben.

@@ -6,10 +6,8 @@ using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 using TSUSEREXLib;
 using System.Xml.XPath;
-using ADAM;
 using Gizmox.WebGUI.Common;
 using Gizmox.WebGUI.Forms;
-using ADOplusWEB;
 
 namespace WindowsApplication3 {
     /// <summary>

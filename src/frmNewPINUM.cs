@@ -4,7 +4,6 @@ using Gizmox.WebGUI.Forms;
 using System.Management.Automation.Runspaces;
 using System.Management.Automation;
 using System.Collections.Generic;
-using ADOplusWEB;
 using System.IO;
 using System.DirectoryServices;
 using Windowsapplication3;

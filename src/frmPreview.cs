@@ -9,7 +9,6 @@ using System.Management;
 using System.Management.Automation;
 using System.Web;
 using Gizmox.WebGUI.Forms;
-using Gizmox.WebGUI.Forms.Extended;
 using Windowsapplication3;
 namespace WindowsApplication3
 {

@@ -6,11 +6,8 @@ using Gizmox.WebGUI.Common;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using ExtenderApp;
 using System.Xml.Serialization;
-using Gizmox.WebGUI.Forms.Extended;
 using System.DirectoryServices;
-using ADOPlusWEB;
 
 namespace WindowsApplication3
 {

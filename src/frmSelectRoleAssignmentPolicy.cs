@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 
-using clName;
 using Windowsapplication3;
 
 namespace WindowsApplication3

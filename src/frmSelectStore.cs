@@ -201,7 +201,7 @@ namespace WindowsApplication3
             if((this.Owner.ToString().Contains("frmEditUser")) & exMode =="Create")
             {
               System.Management.Automation.PSCredential mycred = null;
-              (Owner as frmEditUser).createMailboxDoWork2("test", "fgf", "Luser", "Luser", mycred);
+              (Owner as frmEditUser).createMailboxDoWork2(Basis.Alias, mbstrstoreDN, "Mailbox", "", mycred);
             }
 
 

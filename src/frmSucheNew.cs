@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.DirectoryServices;
 using DirectoryServices = System.DirectoryServices;
 
-using clName;
 using Windowsapplication3;
 
 using System.Web;

@@ -6,7 +6,6 @@ using System.Text;
 using Gizmox.WebGUI.Forms;
 using Gizmox.WebGUI.Common;
 using System.DirectoryServices;
-using WindowsApplication3.Properties;
 
 namespace WindowsApplication3
 {
