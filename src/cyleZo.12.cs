@@ -5,6 +5,7 @@ using System.DirectoryServices.ActiveDirectory;
 using Gizmox.WebGUI.Common;
 using Gizmox.WebGUI.Forms;
 
+using Gizmox.WebGUI.Forms.Extended;
 
 using Microsoft.Win32;
 using System.Windows.Threading;

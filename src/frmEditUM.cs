@@ -5,6 +5,7 @@ namespace WindowsApplication3
     using System.ComponentModel;
     using Gizmox.WebGUI.Common;
     using Gizmox.WebGUI.Forms;
+    using Gizmox.WebGUI.Forms.Extended;
     using System.Drawing;
     using System.Management.Automation.Runspaces;
     using System.Management.Automation;

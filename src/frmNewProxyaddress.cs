@@ -15,6 +15,7 @@ using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 using System.Security.Principal;
 using Gizmox.WebGUI.Forms;
+using Gizmox.WebGUI.Forms.Extended;
 using Windowsapplication3;
 
 namespace WindowsApplication3

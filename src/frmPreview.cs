@@ -9,6 +9,7 @@ using System.Management;
 using System.Management.Automation;
 using System.Web;
 using Gizmox.WebGUI.Forms;
+using Gizmox.WebGUI.Forms.Extended;
 using Windowsapplication3;
 namespace WindowsApplication3
 {

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Xml.Serialization;
+using Gizmox.WebGUI.Forms.Extended;
 using System.DirectoryServices;
 
 namespace WindowsApplication3
