@@ -282,7 +282,7 @@ namespace WindowsApplication3
                 manageDELGet();
             }
             // set tags for stracking changes
-            foreach (Control ctl in cyleZo.GetControls(this))
+            foreach (object ctl in cyleZo.GetControls(this))
             {
                 if ((ctl is TextBox))
                 {
@@ -427,7 +427,7 @@ namespace WindowsApplication3
         private void bla()
         {
 
-            foreach (Control ctl in cyleZo.GetControls(this))
+            foreach (object ctl in cyleZo.GetControls(this))
             {
                 if ((ctl is TextBox))
                 {

@@ -12,6 +12,7 @@ using Microsoft.Exchange.WebServices.Data;
 using Gizmox.WebGUI;
 using Gizmox.WebGUI.Common;
 using Gizmox.WebGUI.Forms;
+using Gizmox.WebGUI.Forms.Extended;
 using System.Web.UI;
 using Windowsapplication3;
 

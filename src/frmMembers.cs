@@ -463,7 +463,7 @@ namespace WindowsApplication3
         // are added.
         übernehmen.Enabled = false;
 			//Tags der Felder setzen für spätere Überprüfung der Änderung
-		foreach (Control c in cyleZo.GetControls(this))
+		foreach (object c in cyleZo.GetControls(this))
 		{
 			if (c is TextBox)
 			{

@@ -35,7 +35,7 @@ namespace WindowsApplication3
             dn.Text = Basis.LDAPSearchBase;
             // We need to add the Event Handlers for every Control
 
-            foreach (Control aControl in cyleZo.GetControls(this))
+            foreach (object aControl in cyleZo.GetControls(this))
             {
                 if (aControl is TextBox)
                 {
