@@ -56,6 +56,8 @@ namespace System.DirectoryServices
             string filter = (Filter ?? "").Trim();
             if (filter == "") filter = "(objectClass=*)";
             if (!filter.StartsWith("(")) filter = "(" + filter + ")";
+            // ADSI takes a negated item without its own parentheses, (!a=b); the LDAP library wants (!(a=b))
+            filter = System.Text.RegularExpressions.Regex.Replace(filter, @"\(!([^()]+)\)", "(!($1))");
             List<string> attrs = new List<string>();
             foreach (string a in PropertiesToLoad) if (!a.Equals("adspath", StringComparison.OrdinalIgnoreCase)) attrs.Add(a);
             if (attrs.Count == 0) attrs.Add(PropertiesToLoad.Count == 0 ? "*" : "1.1");
