@@ -103,7 +103,6 @@ namespace WindowsApplication3
                             X509KeyUsageExtension yKeyUsage = (X509KeyUsageExtension)yExts;
                             strPurpose = yKeyUsage.KeyUsages.ToString();
                             byte[] cer = x509.RawData;
-                            this.Tag = cer;                            
                         }
                     }
 

@@ -86,7 +86,7 @@ namespace WindowsApplication3
         public static bool extAttr = true;
         public static bool groupMember = true;
 
-        public static string NewUserPath;
+        public static string NewUserPath = "";
         public static string TargetAddress;
         public static string AdminGroup;
         public static string frmReturnString;

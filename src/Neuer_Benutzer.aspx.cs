@@ -237,7 +237,7 @@ namespace WindowsApplication3
                 // The full DN of the new user, made of its RDN followed by the container DN, is
                 // passed to the editor.
                 s = z + "," + dnb;
-                (Nutzform as Nutzerverwaltung).newUserPath = z + "," + dnb;
+                Basis.NewUserPath = (Nutzform as Nutzerverwaltung).newUserPath = z + "," + dnb;
                 (Nutzform as Nutzerverwaltung).fromNewUser = true;
                 (Nutzform as Nutzerverwaltung).newUserDoWork(Childg);
                 (Nutzform as Nutzerverwaltung).SetDatagrid(Childg);
@@ -282,7 +282,7 @@ namespace WindowsApplication3
                 cyleZo.FillDS(Childg);
                 cyleZo.FillDS(Childg);
                 s = z + "," + dnb;
-                (Nutzform as Nutzerverwaltung).newUserPath = z + "," + dnb;
+                Basis.NewUserPath = (Nutzform as Nutzerverwaltung).newUserPath = z + "," + dnb;
                 (Nutzform as Nutzerverwaltung).fromNewUser = true;
                 (Nutzform as Nutzerverwaltung).newUserDoWork(Childg);
                 (Nutzform as Nutzerverwaltung).SetDatagrid(Childg);

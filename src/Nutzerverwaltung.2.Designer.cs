@@ -503,7 +503,7 @@ namespace WindowsApplication3
                 byte[] sidarr = new byte[28];
                 sidarr = (byte[])rdc.Properties["objectSID"].Value;
                 SecurityIdentifier sid = new SecurityIdentifier(sidarr, 0);
-                if (sid.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid))
+                if (sid.IsWellKnown(WellKnownSidType.AccountAdministratorSid))
                 {
                     MessageBox.Show(global::Windowsapplication3.Resource.HintAdminDisable); return;
                 }

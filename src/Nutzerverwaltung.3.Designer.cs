@@ -702,7 +702,7 @@ namespace WindowsApplication3
             byte[] mysid = new byte[28];
             mysid = (byte[])eU.Properties["objectSID"].Value;
             System.Security.Principal.SecurityIdentifier mecsid = new System.Security.Principal.SecurityIdentifier(mysid, 0);
-            if (mecsid.IsWellKnown(System.Security.Principal.WellKnownSidType.BuiltinAdministratorsSid))
+            if (mecsid.IsWellKnown(System.Security.Principal.WellKnownSidType.AccountAdministratorSid))
             {
                 Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.HintAdminDisable);
                 return;

@@ -509,9 +509,6 @@ namespace WindowsApplication3
             Bulk.ShowDialog();
         }
 
-        /// <summary>
-        /// The DNs are collected but no bulk-edit dialog is opened for grid 5.
-        /// </summary>
         private void bulk5_Click(object sender, EventArgs e)
         {
             if (dataGridView5.RowCount == 0) return;
@@ -522,6 +519,8 @@ namespace WindowsApplication3
             {
                 al.Add(rw.Cells["distinguishedName5"].Value);
             }
+            var Bulk = new frmBulk(al);
+            Bulk.ShowDialog();
         }
 
         private void bulk3_Click(object sender, EventArgs e)
@@ -532,7 +531,7 @@ namespace WindowsApplication3
 
             foreach (DataGridViewRow rw in dataGridView3.SelectedRows)
             {
-                al.Add(rw.Cells["distinguishedName3"].Value);
+                al.Add(rw.Cells["distinguishedName1"].Value);
             }
             var Bulk = new frmBulk(al);
             Bulk.ShowDialog();

@@ -864,9 +864,8 @@ namespace WindowsApplication3
             Byte[] objectSID = new Byte[28];
             objectSID = (Byte[])user.Properties["objectSID"].Value;
             SecurityIdentifier sid = new SecurityIdentifier(objectSID, 0);
-            // The account whose SID is the builtin Administrators SID is never disabled from this
-            // screen.
-            if (sid.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid))
+            // The built-in Administrator account (RID 500) is never disabled from this screen.
+            if (sid.IsWellKnown(WellKnownSidType.AccountAdministratorSid))
             {
                 Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.HintAdminDisable);
                 return;

@@ -89,7 +89,8 @@ namespace WindowsApplication3
             }
             catch (Exception ex)
             {
-                return "Error";
+                // Mono translates only well-known SIDs: the name then comes from the directory.
+                try { return clsPKGlobalPrg.GetNTName(DN); } catch (Exception) { return "Error"; }
             }
         }
 

@@ -264,7 +264,7 @@ namespace WindowsApplication3
             RegistryKey rkey;
             RegistryKey rsubKey;
 
-            rkey = RegistryKey.OpenRemoteBaseKey(RegistryHive.ClassesRoot, "");
+            rkey = Registry.ClassesRoot;
             try
             {
                 rsubKey = rkey.OpenSubKey("tsuserex.ADsTSUserEx");
@@ -292,7 +292,7 @@ namespace WindowsApplication3
             string dll;
             string exm;
 
-            rkey = RegistryKey.OpenRemoteBaseKey(RegistryHive.ClassesRoot, "");
+            rkey = Registry.ClassesRoot;
             try
             {
                 rsubKey = rkey.OpenSubKey("CDOEXM.ExchangeServer");
@@ -342,7 +342,7 @@ namespace WindowsApplication3
             RegistryKey rsubKey5;
             RegistryKey rsubKey6;
 
-            rkey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            rkey = Registry.LocalMachine;
 
             rsubKey = rkey.OpenSubKey("SOFTWARE");
             rsubKey2 = rsubKey.OpenSubKey("Microsoft");
@@ -375,7 +375,7 @@ namespace WindowsApplication3
             RegistryKey rsubKey5;
             RegistryKey rsubKey6;
 
-            rkey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            rkey = Registry.LocalMachine;
 
             rsubKey = rkey.OpenSubKey("SOFTWARE");
             rsubKey2 = rsubKey.OpenSubKey("Microsoft");
@@ -412,7 +412,7 @@ namespace WindowsApplication3
             RegistryKey rsubKey6;
 
 
-            rkey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            rkey = Registry.LocalMachine;
 
             rsubKey = rkey.OpenSubKey("SOFTWARE");
             rsubKey2 = rsubKey.OpenSubKey("Microsoft");
@@ -468,7 +468,7 @@ namespace WindowsApplication3
             RegistryKey rsubKey5;
             int version = 0;
 
-            rkey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            rkey = Registry.LocalMachine;
 
             rsubKey = rkey.OpenSubKey("SOFTWARE");
             rsubKey2 = rsubKey.OpenSubKey("Microsoft");
@@ -516,7 +516,7 @@ namespace WindowsApplication3
             RegistryKey rsubKey4;
             RegistryKey rsubKey5;
 
-            rkeyMachine = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            rkeyMachine = Registry.LocalMachine;
 
             rsubKey = rkeyMachine.OpenSubKey("SOFTWARE");
             rsubKey2 = rsubKey.OpenSubKey("Microsoft");

@@ -185,7 +185,7 @@ namespace WindowsApplication3
             // Each editable control's initial value is stored in its Tag and every change calls
             // bla, which compares current values to the Tags to enable the apply button;
             // übernehmen_Click relies on these Tags holding the last saved state.
-            foreach (Control c in cyleZo.GetControls(this))
+            foreach (object c in cyleZo.GetControls(this))
             {
                 if (c is TextBox)
                 {
@@ -327,6 +327,7 @@ namespace WindowsApplication3
                     // Two days are added before writing AccountExpirationDate; the date is passed
                     // as a short date string through the ADSI native object via late binding.
                     dateTimePicker1.Value = dateTimePicker1.Value.AddDays(2);
+                    this.dateTimePicker1.Tag = dateTimePicker1.Value;
                     Type oType1 = user.NativeObject.GetType();
                     Object oComObj1 = user.NativeObject;
                     oType1.InvokeMember("AccountExpirationDate",
@@ -400,7 +401,7 @@ namespace WindowsApplication3
         /// </summary>
         void bla()
         {
-            foreach (Control c in cyleZo.GetControls(this))
+            foreach (object c in cyleZo.GetControls(this))
             {
                 if (c is TextBox)
                 {

@@ -248,14 +248,13 @@ namespace WindowsApplication3
             DirectoryEntry de;
             frmSelObj idSwitch = new frmSelObj("MUserCan", false, this);
             idSwitch.ShowDialog();
-            // An empty Tag means nothing was picked. Otherwise the Tag is a string array whose
-            // third entry is the chosen DN.
+            // An empty Tag means nothing was picked. Otherwise frmSelObj leaves the chosen DN in
+            // Tag (its callback SelAutoMap_DoWork has already listed it).
             if (idSwitch.Tag.ToString() == "")
             {
                 return;
             }
-            string[] ss = ((string[])idSwitch.Tag);
-            string dn = ss[2];
+            string dn = idSwitch.Tag.ToString();
 
             bool exist = false;
             foreach (DataGridViewRow row in dataGridView1.Rows)

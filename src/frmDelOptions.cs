@@ -396,7 +396,7 @@ namespace WindowsApplication3
                 // events, and hooking first would compare against a Tag that is still unset. bla
                 // casts Tag as string, bool or int, so the stored type must match the control
                 // type.
-                foreach (Control c in cyleZo.GetControls(this))
+                foreach (object c in cyleZo.GetControls(this))
                 {
 
                     if (c is TextBox)

@@ -31,7 +31,8 @@ namespace WindowsApplication3
             var error = false;
             cyleZo.clearlog();
             WindowsIdentity currentUser = WindowsIdentity.GetCurrent();
-            SecurityIdentifier sid = new SecurityIdentifier(currentUser.User.AccountDomainSid.ToString());
+            // The mailbox user's account domain (WindowsIdentity.User is not served under Mono).
+            SecurityIdentifier sid = new SecurityIdentifier((byte[])user.Properties["objectSid"].Value, 0).AccountDomainSid;
             string msg = "";
             string logstring = " new ace entry";
             if (übernehmen.Enabled)
@@ -64,6 +65,8 @@ namespace WindowsApplication3
                         }
                         catch (Exception e)
                         {
+                            // Mono translates only well-known names: a domain account's SID is read from the directory.
+                            try { sidTo = new SecurityIdentifier((byte[])cyleZo.DireGC(cyleZo.GetDNfromTrustee(ntAccount.Value)).Properties["objectSid"].Value, 0); } catch (Exception) { }
                             // A trustee stored as a raw SID string ("S-1…") is parsed directly.
                             if (ntAccount.Value.StartsWith("S-1")) { sidTo = new SecurityIdentifier(ntAccount.Value); }
                             // English and German spellings of the same well-known accounts map to
@@ -279,7 +282,7 @@ namespace WindowsApplication3
                         }
                         catch (Exception e)
                         {
-                            
+                            try { sidTo = new SecurityIdentifier((byte[])cyleZo.DireGC(cyleZo.GetDNfromTrustee(ntAccount.Value)).Properties["objectSid"].Value, 0); } catch (Exception) { }
                             if (ntAccount.Value.StartsWith("S-1")) { sidTo = new SecurityIdentifier(ntAccount.Value); }
                             if (ntAccount.ToString() == "Everyone") { sidTo = new SecurityIdentifier(WellKnownSidType.WorldSid, sid); }
                             if (ntAccount.ToString() == "Everyone") { sidTo = new SecurityIdentifier(WellKnownSidType.WorldSid, sid); }
@@ -1031,8 +1034,9 @@ namespace WindowsApplication3
                                         else
                                         {
                                             
-                                            SID = (SecurityIdentifier)ntAccount.Translate(typeof(SecurityIdentifier));
-                                            
+                                            try { SID = (SecurityIdentifier)ntAccount.Translate(typeof(SecurityIdentifier)); }
+                                            // Mono translates only well-known names: a domain account's SID is read from the directory.
+                                            catch (IdentityNotMappedException) { SID = new SecurityIdentifier((byte[])cyleZo.DireGC(cyleZo.GetDNfromTrustee(ntAccount.Value)).Properties["objectSid"].Value, 0); }
                                             SID.GetBinaryForm(sidb, 0);
                                             user.Properties["msExchMasterAccountSid"].Value = sidb;
 

@@ -142,7 +142,8 @@ namespace WindowsApplication3
                 }
                 catch (Exception Ex)
                 {
-             
+                    // Mono translates only well-known SIDs: a directory object's name comes from the directory.
+                    try { UselLogName = clsPKGlobalPrg.GetNTName(Tag); } catch (Exception) { }
                     // The checks are independent ifs, so an unmatched SID leaves UselLogName
                     // empty.
                     if (SID.IsWellKnown(WellKnownSidType.SelfSid))

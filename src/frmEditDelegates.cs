@@ -392,7 +392,7 @@ namespace WindowsApplication3
 
 
             // Each input keeps its loaded value in Tag so later edits can be compared against it.
-            foreach (Control c in cyleZo.GetControls(this))
+            foreach (object c in cyleZo.GetControls(this))
             {
                 if (c is TextBox)
                 {

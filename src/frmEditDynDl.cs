@@ -991,7 +991,7 @@ namespace WindowsApplication3
                     row.Delete();
                     // A grid row is removed here only when the grid is not bound to the data
                     // source named "dv". The selected row is taken as the deleted group.
-                    if ((dataGridView1.DataSource.ToString() != "dv"))
+                    if ((Convert.ToString(dataGridView1.DataSource) != "dv"))
                     {
                         if (dataGridView1.SelectedRows.Count > 0)
                         {

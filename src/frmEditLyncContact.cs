@@ -129,7 +129,7 @@ namespace WindowsApplication3
             // Snapshots each control's loaded value into its Tag so later edits can be detected
             // and übernehmenDo can compare against the original; this must run after all fields
             // are filled, or the loaded values would count as edits.
-            foreach (Control ctrl in cyleZo.GetControls(this ))
+            foreach (object ctrl in cyleZo.GetControls(this ))
             {
                 if (ctrl is TextBox)
                 {

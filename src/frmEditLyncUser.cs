@@ -984,7 +984,7 @@ namespace WindowsApplication3
                     }
                     if (result.Properties["ArchivingPolicy"].Value != null)
                     {
-                        this.ArchivingPolicy.Text = result.Properties["VoicePolicy"].Value.ToString();
+                        this.ArchivingPolicy.Text = result.Properties["ArchivingPolicy"].Value.ToString();
                     }
                     if (result.Properties["PinPolicy"].Value != null)
                     {

@@ -1056,7 +1056,7 @@ namespace WindowsApplication3
         /// </summary>
         private void bla()
         {
-            foreach (Control ctrl in cyleZo.GetControls(this))
+            foreach (object ctrl in cyleZo.GetControls(this))
             {
                 if (ctrl is TextBox)
                 {

@@ -101,6 +101,8 @@ namespace WindowsApplication3 {
             String createMB;
             createMB = "";
             Boolean LTE2007 = true;
+            // frmSelectStore hands Basis.Alias on to createMailboxDoWork2.
+            Basis.Alias = alias;
 
             #region " Check 2003  "
             // The trimmed value is written back to the session so that a preselect of only

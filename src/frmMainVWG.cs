@@ -229,6 +229,7 @@ namespace WindowsApplication3
                     Session["Basis_ouNew"] = Convert.ToBoolean(cyleZo.Readparam("ouNew", Basis_ActUser));
                     Session["Basis_ouEdit"] = Convert.ToBoolean(cyleZo.Readparam("ouEdit", Basis_ActUser));
                     Session["Basis_ouDel"] = Convert.ToBoolean(cyleZo.Readparam("ouDel", Basis_ActUser));
+                    Session["Basis_computerEdit"] = Convert.ToBoolean(cyleZo.Readparam("computerEdit", Basis_ActUser));
 
                     Session["Basis_LyncNew"] = Convert.ToBoolean(cyleZo.Readparam("LyncNew", Basis_ActUser));
                     Session["Basis_LyncEdit"] = Convert.ToBoolean(cyleZo.Readparam("LyncEdit", Basis_ActUser));
@@ -321,6 +322,7 @@ namespace WindowsApplication3
                 Session["Basis_ouNew"] = true;
                 Session["Basis_ouEdit"] = true;
                 Session["Basis_ouDel"] = true;
+                Session["Basis_computerEdit"] = true;
 
                 Session["Basis_LyncNew"] = true;
                 Session["Basis_LyncEdit"] = true;

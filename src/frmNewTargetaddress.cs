@@ -141,6 +141,7 @@ namespace WindowsApplication3
             else
             {
                 Basis.TargetAddress = this.Tag.ToString();
+                endOK = true;
                 this.Close();
             }
         }
@@ -166,9 +167,10 @@ namespace WindowsApplication3
         private void frmNewTargetaddress_FormClosed(object sender, FormClosedEventArgs e)
         {
 
-            // FormClosed runs on every close path, so the opener always gets a call: an empty
-            // string after cancel or Escape, "TYPE:address" after OK. The opener is matched by its
-            // string form containing a type name, and one matching neither gets no call.
+            // FormClosed runs on every close path; only a close by OK hands "TYPE:address" to the
+            // opener, as in frmEditAlias. The opener is matched by its string form containing a
+            // type name, and one matching neither gets no call.
+            if (!endOK) return;
             if (frmName.ToString().Contains("frmeditContact"))
             {
                 (frmName as frmeditContact).afterTarget(this.Tag.ToString());

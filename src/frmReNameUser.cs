@@ -113,8 +113,10 @@ namespace WindowsApplication3
             {
                 newJnit.Properties["displayName"].Value = displayName.Text.Trim();
             }
+            if (oldSAM.ToUpper() != sam.Text.ToUpper()) newJnit.Properties["sAMAccountName"].Value = sam.Text;
+            if (oldUPN.ToUpper() != strUPN.ToUpper()) newJnit.Properties["userPrincipalName"].Value = strUPN;
             // Names are committed before the rename, so a failed rename below still leaves the new
-            // first name, surname and display name stored.
+            // first name, surname, display name and logon names stored.
             newJnit.CommitChanges();
             // DeleteDS runs before the rename and FillDS after it on the same entry; keep this
             // pairing and order.

@@ -256,6 +256,7 @@ namespace WindowsApplication3
             cyleZo.DeleteDS(user);
             try
             {
+                user.CommitChanges();
                 user.Rename("cn=" + cyleZo.MDN(CN.Text));
                 user.CommitChanges();
             }

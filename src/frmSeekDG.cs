@@ -584,7 +584,7 @@ namespace WindowsApplication3
             byte[] objectsid = new byte[28];
             objectsid = (byte[])myentry.Properties["objectSID"].Value;
             SecurityIdentifier sid = new SecurityIdentifier(objectsid, 0);
-            if (sid.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid))
+            if (sid.IsWellKnown(WellKnownSidType.AccountAdministratorSid))
             {
                 MessageBox.Show(Resource.HintAdminDisable);
                 return;

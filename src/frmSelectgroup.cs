@@ -28,7 +28,7 @@ namespace WindowsApplication3
         private void frmSelectGroup_Load(object sender, EventArgs e)
         {
             dn.Text = Basis.ldapsearch;
-            foreach (Control ctlToChange in cyleZo.GetControls(this))
+            foreach (object ctlToChange in cyleZo.GetControls(this))
             {
                 // Each control's initial value is stored in Tag, and a common change handler is
                 // attached. That handler currently does nothing.

@@ -2097,7 +2097,7 @@ namespace WindowsApplication3
         {
             if (((Form)sender).DialogResult == DialogResult.OK)
             {
-
+                DelMail = true;
                 string eMailDeactiveContact = cyleZo.mailDisableContactDoWork(user);
                 if (eMailDeactiveContact == "success")
                 {

@@ -34,6 +34,9 @@ namespace ADOplusStart
         /// <summary>HttpContext.Current for the app folder, with an in-process session.</summary>
         public static void SetRequestContext(string app)
         {
+            // System.Net reads its settings once; read before the web configuration takes over (under Mono
+            // that one fails to map paths outside a real web server, and ServicePointManager stays broken)
+            System.Net.ServicePointManager.Expect100Continue.ToString();
             AppDomain.CurrentDomain.SetData(".appPath", app);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             var ctx = new HttpContext(new SimpleWorkerRequest("/", app, "default.aspx", "", TextWriter.Null));

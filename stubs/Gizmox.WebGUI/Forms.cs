@@ -108,23 +108,27 @@ namespace Gizmox.WebGUI.Forms
         public override string ToString() { return GetType().Name; }
     }
 
-    /// <summary>The session bag: one for the whole login session, shared by all forms.</summary>
-    public class SessionBag : IEnumerable
+    /// <summary>The session bag: one for the whole login session, shared by all forms. It ends with the
+    /// ASP.NET session of HttpContext.Current (when there is one): a new session or Abandon() there empties
+    /// it. A Hashtable, as callers cast Form.Session to IDictionary.</summary>
+    public class SessionBag : Hashtable
     {
-        public static SessionBag Current { get; } = new SessionBag();
-        readonly Dictionary<string, object> items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        public object this[string key]
+        static readonly SessionBag bag = new SessionBag();
+        static string sessionId;
+        SessionBag() : base(StringComparer.OrdinalIgnoreCase) { }
+        public static SessionBag Current
         {
-            get { object v; return items.TryGetValue(key, out v) ? v : null; }
-            set { items[key] = value; }
+            get
+            {
+                var ctx = System.Web.HttpContext.Current;
+                var s = ctx == null ? null : System.Web.SessionState.SessionStateUtility.GetHttpSessionStateFromContext(ctx) as System.Web.SessionState.HttpSessionStateContainer;
+                if (s != null && (s.IsAbandoned || s.SessionID != sessionId)) { bag.Clear(); sessionId = s.IsAbandoned ? null : s.SessionID; }
+                return bag;
+            }
         }
-        public int Count { get { return items.Count; } }
-        public ICollection<string> Keys { get { return items.Keys; } }
-        public void Remove(string key) { items.Remove(key); }
-        public void Clear() { items.Clear(); }
+        public object this[string key] { get { return base[key]; } set { base[key] = value; } }
         /// <summary>Ends the session: the bag is emptied.</summary>
-        public void Abandon() { items.Clear(); }
-        public IEnumerator GetEnumerator() { return items.Keys.GetEnumerator(); }
+        public void Abandon() { Clear(); }
     }
 
     public class FormCollection : IEnumerable<Form>, IEnumerable

@@ -178,7 +178,7 @@ namespace Gizmox.WebGUI.Forms
             protected override void RemoveItem(int index)
             {
                 base.RemoveItem(index);
-                if (owner.selectedIndex == index) owner.SelectedIndex = -1;
+                if (owner.selectedIndex == index) owner.selectedIndex = -1; // silently, as ClearItems (the callers remove the selected item and go on)
                 else if (owner.selectedIndex > index) owner.selectedIndex--;
             }
         }

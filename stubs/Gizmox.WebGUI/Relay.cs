@@ -492,7 +492,7 @@ namespace Gizmox.WebGUI.Forms
             };
             add(f);
             if (f.Menu != null) foreach (var x in f.Menu.MenuItems) add(x);
-            foreach (var v in Fields(f).Select(x => x.Value)) add(v);
+            foreach (var v in Fields(f).Select(x => x.Value)) if (!(v is Form)) add(v); // another form held in a field is not part of this one
             return list;
         }
 

@@ -148,6 +148,8 @@ namespace System.DirectoryServices
             byte[] b = new byte[sid.BinaryLength];
             sid.GetBinaryForm(b, 0);
             string f = "(objectSid=" + Esc(b) + ")", name = key;
+            // well-known principals by the names Windows gives them (NT AUTHORITY\SELF, Everyone)
+            try { name = sid.Translate(typeof(NTAccount)).Value; lock (names) names[key] = name; return name; } catch (IdentityNotMappedException) { }
             foreach (string nc in new[] { "defaultNamingContext", "configurationNamingContext" })
             {
                 List<LdapEntry> l = AdsConnection.Search(c, DirectoryEntry.RootDse(c, nc), 2, f, new[] { "sAMAccountName", "cn" });

@@ -38,7 +38,8 @@ namespace ADOplus.Tests
         public static DirectoryEntry Read(string dn)
         {
             var e = new DirectoryEntry("LDAP://" + Host.Setting("ADOPLUS_DC", "127.0.0.1") + "/" + dn, User, Password);
-            return DirectoryEntry.Exists(e.Path) ? e : null;
+            try { e.RefreshCache(); return e; }
+            catch (DirectoryServicesCOMException) { return null; }
         }
     }
 }
