@@ -113,13 +113,14 @@ namespace WindowsApplication3
               if (c is Control)
               {
                   // These names are left out here because they are either handled by their own
-                  // branches below (UPN1, sam) or not written from this loop.
+                  // branches below (UPN1, sam, garbageCollPeriod) or not written from this loop.
                   if (
                   (c is TextBox) &&
                   ((c as Control).Name != "distinguishedName") &&
                   ((c as Control).Name != "name") &&
                   ((c as Control).Name != "UPN1") &&
-                  ((c as Control).Name != "sam")
+                  ((c as Control).Name != "sam") &&
+                  ((c as Control).Name != "garbageCollPeriod")
                   )
 
                   {

@@ -36,12 +36,12 @@ namespace WindowsApplication3
             }
             if (submissionContLength.Text == null | submissionContLength.Text.Length == 0)
             {
-                SendDef.Checked = true;
+                RecDef.Checked = true;
                 submissionContLength.Enabled = false;
             }
             if (delivContLength.Text == null | delivContLength.Text.Length == 0)
             {
-                RecDef.Checked = true ;
+                SendDef.Checked = true ;
                 delivContLength.Enabled = false;
             }
             if (msExchRecipLimit.Text == null | msExchRecipLimit.Text.Length == 0)

@@ -809,8 +809,9 @@ namespace WindowsApplication3
             Basis.tsuserdpn = user.Properties["Name"].Value.ToString();
 
             // Defaults for a user without remote desktop data: local home path, remote drive
-            // fields disabled, all time limits "0". The block below overrides them when data
-            // exists.
+            // fields disabled, all time limits "0", remote control as the boxes show it (the old
+            // value the save log reads). The block below overrides them when data exists.
+            this.groupBox9.Tag = TerminalServicesEnableRemoteControlActions.EnableInputNotify.ToString();
             rbTSLocalPath.Checked = true;
             TerminalServicesHomeDirectory.Enabled = false;
             TerminalServicesHomeDrive.Enabled = false;

@@ -207,6 +207,7 @@ namespace WindowsApplication3
                 if (this.Tag.ToString().ToUpper()=="GLOBAL" )
                 {
                     MessageBox.Show(Resource.Global,Resource.Information);
+                    this.Tag = "";
                     return;
                 }
 

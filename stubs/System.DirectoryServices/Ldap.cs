@@ -133,8 +133,13 @@ namespace System.DirectoryServices
                     foreach (LdapControl rc in r.ResponseControls)
                         if (rc.ID == "1.2.840.113556.1.4.319") cookie = Ber.Cookie(By(rc.getValue()));
             } while (cookie.Length > 0);
+            // Samba's global catalog answers one level below the domain with the configuration and
+            // schema partitions' entries too; AD returns the direct children only
+            if (scope == 1 && baseDn.Length > 0) list.RemoveAll(e => Rdns(e.DN) != Rdns(baseDn) + 1);
             return list;
         }
+
+        static int Rdns(string dn) { int n = 1; for (int i = 0; i < dn.Length; i++) if (dn[i] == '\\') i++; else if (dn[i] == ',') n++; return n; }
 
         // Novell's API speaks sbyte[]; real copies, as a reinterpreted array breaks Array.Copy
         public static sbyte[] Sb(byte[] b) { return (sbyte[])Copy(b, b == null ? null : new sbyte[b.Length]); }

@@ -25,15 +25,17 @@ namespace ADOplus.Tests
         readonly string id = "exforms2-" + Guid.NewGuid().ToString("N").Substring(0, 5);
         readonly string ou, log, data;
         readonly string dc = Host.Setting("ADOPLUS_DC", "127.0.0.1");
+        readonly string app = Environment.GetEnvironmentVariable("ADOPLUS_APP");
 
         public ExchangeFormsTests()
         {
             ou = "OU=" + id + "," + Relayed.Base;
             Entry(Relayed.Base).Children.Add("OU=" + id, "organizationalUnit").CommitChanges();
-            File.Delete(Host.PrepareAppFolder(true) + "DS1.xml");
             data = Path.Combine(Path.GetTempPath(), id);
             log = data + ".log";
             Directory.CreateDirectory(data);
+            // an app folder of its own: no cache file from before the OU was made, no other test's SE.dat
+            Environment.SetEnvironmentVariable("ADOPLUS_APP", data + "-app");
             Environment.SetEnvironmentVariable("ADOPLUS_PS_DATA", data);
             Environment.SetEnvironmentVariable("ADOPLUS_PS_LOG", log);
             if (!DirectoryEntry.Exists(Entry(Db02).Path))
@@ -48,7 +50,9 @@ namespace ADOplus.Tests
         {
             Environment.SetEnvironmentVariable("ADOPLUS_PS_DATA", null);
             Environment.SetEnvironmentVariable("ADOPLUS_PS_LOG", null);
+            Environment.SetEnvironmentVariable("ADOPLUS_APP", app);
             Directory.Delete(data, true);
+            Directory.Delete(data + "-app", true);
             File.Delete(log);
             Entry(ou).DeleteTree();
         }
@@ -138,8 +142,9 @@ namespace ADOplus.Tests
         public void AutoMappingFromTheRightsDialogReachesTheDirectory()
         {
             string mb = Mailbox("mb"), other = Mailbox("o");
-            Run("dblclick dataGridView1 0\nclick MailboxRights\nclick AutoMapB\nclick Neu\nclick Seek\ntype textBox1 " + id + "-o\nclick OK\nclick OK\nclick OK\n");
+            string shown = Run("dblclick dataGridView1 0\nclick MailboxRights\nclick AutoMapB\nclick Neu\nclick Seek\ntype textBox1 " + id + "-o\nclick OK\nclick OK\nclick OK\n");
             Assert.Equal(other, Entry(mb).Properties["msExchDelegateListLink"].Value);
+            Assert.DoesNotContain("error: ", shown);
         }
 
         [Fact]
@@ -147,7 +152,7 @@ namespace ADOplus.Tests
         {
             string mb = Mailbox("mb");
             Data("Get-CASMailbox", "Identity: " + mb + "\nOWAEnabled: True\nPopEnabled: False\nImapEnabled: True\nOwaMailboxPolicy: Default\n");
-            Run("dblclick dataGridView1 0\nclick mailboxProtokolle\nwait 6000\nuncheck OWAEnabled\ncheck PopEnabled\nclick OwaMailboxPolicyDel\nclick OK\n");
+            Run("dblclick dataGridView1 0\nclick mailboxProtokolle\nwait 8000\nuncheck OWAEnabled\ncheck PopEnabled\nclick OwaMailboxPolicyDel\nclick OK\n");
             string set = LogLine("Set-CASMailbox -Identity '" + mb + "' -DomainController '" + dc + "'");
             Assert.Contains(" -OWAEnabled 'False'", set);
             Assert.Contains(" -PopEnabled 'True'", set);
@@ -160,7 +165,7 @@ namespace ADOplus.Tests
         {
             string mb = Mailbox("mb");
             Data("Get-MailboxAutoReplyConfiguration", "Identity: " + mb + "\nAutoReplyState: Disabled\nStartTime: 2026-03-01 08:00:00\nEndTime: 2026-03-02 08:00:00\nInternalMessage: \nExternalAudience: None\n");
-            Run("dblclick dataGridView1 0\nclick abwesenheitsassistent\nwait 6000\nselect AutoReplyState Enabled\ntype InternalMessage Back on Monday\nclick OK\n");
+            Run("dblclick dataGridView1 0\nclick abwesenheitsassistent\nwait 8000\nselect AutoReplyState Enabled\ntype InternalMessage Back on Monday\nclick OK\n");
             string set = LogLine("Set-MailboxAutoReplyConfiguration -Identity '" + mb + "' -DomainController '" + dc + "'");
             Assert.Contains(" -AutoReplyState 'Enabled'", set);
             Assert.Contains(" -InternalMessage 'Back on Monday'", set);
@@ -245,6 +250,7 @@ namespace ADOplus.Tests
             Assert.Contains(" -user '" + Trustee("t3") + "' -Accessrights 'FullAccess' -confirm 'False' -Deny 'True'", LogLine("Remove-Mailboxpermission -Domaincontroller '" + dc + "' -Identity '" + mb + "' -user '" + Trustee("t3")));
             Assert.Contains(" Add-Mailboxpermission -Identity '" + mb + "' -Domaincontroller '" + dc + "' -user '" + Trustee("t3") + "' -Accessrights 'ReadPermission' -confirm 'False'", Log());
             Assert.DoesNotContain("NT AUTHORITY\\SELF", Log());
+            Assert.Contains(" Set-User -identity '" + Trustee("mb") + "' -LinkedMasterAccount $null", Log());
             Assert.Equal((byte[])Entry(t2).Properties["objectSid"].Value, (byte[])Entry(mb).Properties["msExchMasterAccountSid"].Value);
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.DirectoryServices;
 using System.IO;
-using System.Linq;
 using ADOplusStart;
 using Gizmox.WebGUI.Forms;
 using Xunit;

@@ -1,0 +1,306 @@
+// Users, part 2 (C11-C20): account flags and expiry, logon hours, group memberships, metadata,
+// certificates, Remote Desktop settings, rename, delete, copy, template; each run from the login
+// through the main window, read back from the DC. Every test works in an OU of its own.
+using System;
+using System.Diagnostics;
+using System.DirectoryServices;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using ADOplusStart;
+using Gizmox.WebGUI.Forms;
+using Xunit;
+
+namespace ADOplus.Tests
+{
+    public class UserTests2 : IDisposable
+    {
+        readonly string r = Guid.NewGuid().ToString("N").Substring(0, 5);
+        readonly string ouName, ou;
+
+        public UserTests2()
+        {
+            ouName = "users2-" + r;
+            ou = "OU=" + ouName + "," + Relayed.Base;
+            Relayed.Read(Relayed.Base).Children.Add("OU=" + ouName, "organizationalUnit").CommitChanges();
+        }
+
+        public void Dispose() { Relayed.Read(ou)?.DeleteTree(); }
+
+        // tag letters order the objects in the OU's grid (sorted by name)
+        string Name(string tag) { return "users2" + tag + r; }
+
+        string NewObject(string tag, string cls, params object[] attrs)
+        {
+            DirectoryEntry e = Relayed.Read(ou).Children.Add("CN=" + Name(tag), cls);
+            e.Properties["sAMAccountName"].Value = Name(tag);
+            for (int i = 0; i < attrs.Length; i += 2) e.Properties[(string)attrs[i]].Value = attrs[i + 1];
+            e.CommitChanges();
+            return "CN=" + Name(tag) + "," + ou;
+        }
+
+        // logs in and lists the test's OU; the cache file is dropped so that the new objects are listed
+        string Run(string script)
+        {
+            File.Delete(Path.Combine(Host.Setting("ADOPLUS_APP", Path.Combine(Path.GetTempPath(), "adoplus-app")), "DS1.xml"));
+            return Relayed.Run(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\n" + script);
+        }
+
+        static object Value(string dn, string attr) { return Relayed.Read(dn).Properties[attr].Value; }
+
+        static long Large(string dn, string attr)
+        {
+            var li = (ActiveDs.IADsLargeInteger)Value(dn, attr);
+            return ((long)li.HighPart << 32) | (uint)li.LowPart;
+        }
+
+        static bool HasMember(string group, string dn)
+        {
+            return Relayed.Read(group).Properties["member"].Cast<string>().Any(m => m.Equals(dn, StringComparison.OrdinalIgnoreCase));
+        }
+
+        // C11
+        [Fact]
+        public void FlagsDialogWritesFlagsAndExpiry()
+        {
+            string u = NewObject("a", "user");
+            Run("dblclick dataGridView1 0\nclick KontoeigenschaftenFlags\ncheck PasswordDoesNotExpire\nuncheck AccountDisabled\n" +
+                "check cbablauf\ntype dateTimePicker1 2031-05-17\nclick OK\n");
+            Assert.Equal(0x200 | 0x20 | 0x10000, (int)Value(u, "userAccountControl"));
+            // the dialog moves the chosen day on by two before it writes it
+            Assert.Equal(new DateTime(2031, 5, 19), DateTime.FromFileTime(Large(u, "accountExpires")).Date);
+        }
+
+        [Fact]
+        public void FlagsDialogShowsSingleBitsAndExpiryAndClearsThem()
+        {
+            long expires = new DateTime(2030, 3, 10, 0, 0, 0, DateTimeKind.Utc).ToFileTimeUtc();
+            string u = NewObject("a", "user", "userAccountControl", 0x200 | 0x20 | 0x2 | 0x10000, "accountExpires", expires);
+            string shown = Run("dblclick dataGridView1 0\nclick KontoeigenschaftenFlags\nshow\nuncheck PasswordDoesNotExpire\nuncheck cbablauf\nclick OK\n");
+            Assert.Contains("AccountDisabled \"Konto ist deaktiviert\" [x]", shown);
+            Assert.Contains("PasswordDoesNotExpire \"Kennwort läuft nie ab\" [x]", shown);
+            Assert.Contains("PasswordNotRequired \"Kein Kennwort erforderlich\" [x]", shown);
+            // the stored value is the end of the last day: the day before is shown
+            Assert.Contains("cbablauf \"Konto läuft ab\" [x]", shown);
+            Assert.Contains("dateTimePicker1 \"03/09/2030", shown);
+            // only the one bit goes, and no expiry is 0
+            Assert.Equal(0x200 | 0x20 | 0x2, (int)Value(u, "userAccountControl"));
+            Assert.Equal(0, Large(u, "accountExpires"));
+        }
+
+        // C12: all hours off, Monday on, Monday 08:00 off; the grid is local time, the DC holds UTC
+        [Fact]
+        public void LogonHoursDialogWritesTheWeekGrid()
+        {
+            string u = NewObject("a", "user");
+            Run("dblclick dataGridView1 0\nclick toolStripUhr\nclick alle\nclick d2\nclick b32\nclick OK\n");
+            var bytes = (byte[])Value(u, "logonHours");
+            Assert.Equal(21, bytes.Length);
+            int off = TimeZone.CurrentTimeZone.GetUtcOffset(new DateTime()).Hours;
+            for (int local = 0; local < 168; local++)
+            {
+                int utc = (local - off + 168) % 168;
+                Assert.Equal(local >= 24 && local < 48 && local != 32, (bytes[utc / 8] >> (utc % 8) & 1) == 1);
+            }
+        }
+
+        // Tokyo (+9): local cell n is UTC hour n-9; stored hours are read back (b1 off makes 'alle' turn all on)
+        [Fact]
+        public void LogonHoursAreShiftedByTheTimeZoneBothWays()
+        {
+            var hours = Enumerable.Repeat((byte)0xFF, 21).ToArray();
+            hours[20] = 0xFE;   // UTC 160 = local b1 off
+            string u = NewObject("a", "user", "logonHours", hours);
+            string app = Path.Combine(Path.GetTempPath(), "users2-tokyo-app");
+            File.Delete(Path.Combine(app, "DS1.xml"));
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(new Uri(typeof(Host).Assembly.CodeBase).LocalPath), "ADOplus.Start.exe") + "\"")
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            start.EnvironmentVariables["TZ"] = "Asia/Tokyo";
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            start.EnvironmentVariables["ADOPLUS_APP"] = app;
+            start.EnvironmentVariables["ADOPLUS_DC"] = Host.Setting("ADOPLUS_DC", "127.0.0.1");
+            using (Process p = Process.Start(start))
+            {
+                p.StandardInput.Write(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\ndblclick dataGridView1 0\nclick toolStripUhr\n" +
+                    "click alle\nclick b0\nclick b9\nclick OK\n");
+                p.StandardInput.Close();
+                p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+            }
+            hours = Enumerable.Repeat((byte)0xFF, 21).ToArray();
+            hours[0] = 0xFE;    // local b9 = UTC 0
+            hours[19] = 0x7F;   // local b0 = UTC 159
+            Assert.Equal(hours, (byte[])Value(u, "logonHours"));
+        }
+
+        // C13: picked through the container dialog, removed with Löschen
+        [Fact]
+        public void GroupsDialogAddsAndRemovesMemberships()
+        {
+            string u = NewObject("a", "user");
+            string g = NewObject("g", "group", "member", u);
+            string h = NewObject("h", "group");
+            Run("dblclick dataGridView1 0\nclick Gruppen\nclick Hinzufügen\nclick toolStripButton1\nselect treeView1 DC=example\\" + ouName +
+                "\nclick Ok\nselect dataGridView1 1\nclick OK\nselect dataGridView1 0\nclick Delete\nanswer Yes\nclick OK\n");
+            Assert.True(HasMember(h, u));
+            Assert.False(HasMember(g, u));
+        }
+
+        [Fact]
+        public void GroupPickerRefusesAGroupAlreadyListed()
+        {
+            string u = NewObject("a", "user");
+            string g = NewObject("g", "group", "member", u);
+            string shown = Run("dblclick dataGridView1 0\nclick Gruppen\nclick Hinzufügen\nclick Seek\ntype textBox1 " + Name("g") +
+                "\nclick OK\nclick AddMulti\nclose\nshow\n");
+            Assert.Contains("Das Objekt ist bereits Mitglied der Gruppe.", shown);
+            Assert.Contains("Count \"1 Objects\"", shown);
+        }
+
+        // C14
+        [Fact]
+        public void ObjectDialogShowsTheMetadata()
+        {
+            string u = NewObject("a", "user");
+            string shown = Run("dblclick dataGridView1 0\nclick Objekteigenschaften\n");
+            Assert.Contains("uSNCreated \"" + Large(u, "uSNCreated") + "\"", shown);
+            Assert.Contains("objectClass \"user\"", shown);
+        }
+
+        // C15: a certificate from the process's store (Mono's); CertB64 is a self-signed CN=users2-cert2
+        const string CertB64 =
+            "MIIDHDCCAgSgAwIBAgIUGfGKcWqpPWTdEgK8iuWGrka6Iz0wDQYJKoZIhvcNAQELBQAwFzEVMBMGA1UEAwwMdXNlcnMyLWNlcnQy" +
+            "MB4XDTI2MTIxNDAyNTMzM1oXDTM2MTIxMTAyNTMzM1owFzEVMBMGA1UEAwwMdXNlcnMyLWNlcnQyMIIBIjANBgkqhkiG9w0BAQEF" +
+            "AAOCAQ8AMIIBCgKCAQEA1RQBjrzivTMjGXfplVWFAi9jUUeMCIAxgZlMbCj59DC4l4BZVj32xuAa76h0BZxAFmhBmTWX/prA5Yri" +
+            "74T4aeBjmSI9AOGQiRiEYZ1FbPUovf8A4G7bowh2NHoNQEn2vAY8QZ8QZFUAIaZ3AK4zS/ljAuv8zjCWl5rPaQMrglAnxcEyK7xt" +
+            "Sut616Ss6g2iMHQRvzzmcVXZEExv4gydfCrRbfb57Y6TOh9rqQ1UJROzJYDR+1JNhCLjYxBr7LNfWVc8C3mSQyHINSjtp6r6gsGj" +
+            "wiKrMz30Rshf0n4KHViQWibj9XTUVnqY/555hUPMomJbUmkVg8M89e4dgAbItQIDAQABo2AwXjAdBgNVHQ4EFgQU2PWEMEBp+LM8" +
+            "ME89LriaM+UD9VkwHwYDVR0jBBgwFoAU2PWEMEBp+LM8ME89LriaM+UD9VkwDwYDVR0TAQH/BAUwAwEB/zALBgNVHQ8EBAMCB4Aw" +
+            "DQYJKoZIhvcNAQELBQADggEBAEWgCNvtkPxfsNzbHjuiVdxFFr0Or1oBvMmVkIdB4tLMBvaVnQTPSFbWiYBufwcZ6aCqvB1AkD5k" +
+            "dvQxYvx/CmDxz4Ea11nE2hxsZn6s2uCWFGvcyMw14kOi/X6SEPaimd3OVntCLjh/jJXC64aKqgo1wevy5JdbbpOJJQ3mQgJIloro" +
+            "OobBA7zgRnzORNDtqU+pdnqQJA3Zr182MA5LrdKHT1mOkc8esuXoibvqJXm/EfWIOoR0VOHv46AiY3E0U9WEyentPa20O+lvZAB6" +
+            "59GtAonSqcnvZ+Nlbhp9t8HT5IsC7RvL+PseW7h8oyEbCU1L3OC9sW31rQkmLgsx4gk=";
+
+        static string WithCertInStore(Func<string> run)
+        {
+            var cert = new X509Certificate2(Convert.FromBase64String(CertB64));
+            var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            store.Add(cert);
+            // the picker lists the whole store: choose this certificate's row
+            Relay.DialogHook = d =>
+            {
+                var sel = d as WindowsApplication3.frmSelCert;
+                int row = sel == null ? -1 : sel.dataGridView1.Rows.Cast<DataGridViewRow>().First(w => (string)w.Cells["CName"].Value == cert.Subject).Index;
+                if (row >= 0) Relay.Execute("select dataGridView1 " + row);
+            };
+            try { return run(); }
+            finally { Relay.DialogHook = null; store.Remove(cert); store.Close(); }
+        }
+
+        [Fact]
+        public void CertificatesDialogAddsACertificateFromTheStore()
+        {
+            string u = NewObject("a", "user");
+            WithCertInStore(() => Run("dblclick dataGridView1 0\nclick editCert\nclick Hinzufügen\nclick OK\nclick OK\n"));
+            Assert.Equal(Convert.FromBase64String(CertB64), (byte[])Value(u, "userCertificate"));
+        }
+
+        [Fact]
+        public void CertificatesDialogAddsNothingOnCancelOrFromAFileThatIsNoCertificate()
+        {
+            string u = NewObject("a", "user");
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "no certificate");
+            string shown = WithCertInStore(() => Run("dblclick dataGridView1 0\nclick editCert\nclick Hinzufügen\nclick Abbrechen\n" +
+                "click fromFile\nanswer OK " + file + "\nclick OK\n"));
+            File.Delete(file);
+            Assert.Contains("Keine gültige Zertifikatsdatei.", shown);
+            Assert.Null(Value(u, "userCertificate"));
+        }
+
+        // C16: through the Terminal Services extension (the entry's NativeObject) into msTS*
+        [Fact]
+        public void RemoteDesktopDialogWritesTheSettings()
+        {
+            string u = NewObject("a", "user");
+            Run("dblclick dataGridView1 0\nclick toolStripTS\ntype TerminalServicesProfilePath \\\\srv\\profiles\\" + Name("a") +
+                "\ncheck cbStartInitialProgram\ntype TerminalServicesInitialProgram C:\\apps\\start.exe\nuncheck ConnectClientPrintersAtLogon\n" +
+                "select MaxIdleTime 5\ncheck rbTSReconnectionActionLast\nuncheck cbTSUserNotify\ncheck rbTSNoInput\nclick OK\n");
+            Assert.Equal(@"\\srv\profiles\" + Name("a"), Value(u, "msTSProfilePath"));
+            Assert.Equal(@"C:\apps\start.exe", Value(u, "msTSInitialProgram"));
+            Assert.False((bool)Value(u, "msTSConnectPrinterDrives"));
+            Assert.Equal(30, Value(u, "msTSMaxIdleTime"));
+            Assert.True((bool)Value(u, "msTSReconnectionAction"));
+            Assert.Equal(4, Value(u, "msTSRemoteControl"));   // on, no input, no notice
+        }
+
+        // C17
+        [Fact]
+        public void RenameDialogRenamesTheUserAndItsLogonNames()
+        {
+            string u = NewObject("a", "user", "sn", "Old", "userPrincipalName", Name("a") + "@example.test");
+            Run("select dataGridView1 0\nclick umbenennen\ntype CN " + Name("n") + "\ntype sn New\ntype sam " + Name("n") +
+                "\ntype UPN1 " + Name("n") + "\nclick OK\n");
+            string renamed = "CN=" + Name("n") + "," + ou;
+            Assert.Null(Relayed.Read(u));
+            Assert.Equal("New", Value(renamed, "sn"));
+            Assert.Equal(Name("n"), Value(renamed, "sAMAccountName"));
+            Assert.Equal(Name("n") + "@example.test", Value(renamed, "userPrincipalName"));
+        }
+
+        [Fact]
+        public void RenameRefusesAnExistingNameAndKeepsAnUnchangedOne()
+        {
+            string u = NewObject("a", "user", "sn", "Old");
+            NewObject("b", "user");
+            string shown = Run("select dataGridView1 0\nclick umbenennen\ntype CN " + Name("b") + "\nclick OK\nclose\n" +
+                "click umbenennen\ntype sn New\nclick OK\n");
+            Assert.Contains("Ein Objekt mit diesem Namen existiert bereits.", shown);
+            Assert.Contains("Es wurden keine Änderungen vorgenommen.", shown);
+            Assert.Equal("Old", Value(u, "sn"));
+        }
+
+        // C18
+        [Fact]
+        public void EditorDeletesTheUser()
+        {
+            string u = NewObject("a", "user");
+            Run("dblclick dataGridView1 0\nclick UserDelete\nanswer OK\n");
+            Assert.Null(Relayed.Read(u));
+        }
+
+        [Fact]
+        public void EditorKeepsTheUserOnCancelAndRefusesCriticalObjects()
+        {
+            string u = NewObject("a", "user");
+            string shown = Run("dblclick dataGridView1 0\nclick UserDelete\nanswer Cancel\nclose\n" +
+                "select treeView1 DC=example\\Users\nclick Seek\ntype textBox1 Guest\nclick OK\nclick Bearbeiten\nclick UserDelete\nanswer Cancel\n");
+            Assert.NotNull(Relayed.Read(u));
+            Assert.Contains("Systemkritische Objekte können nicht gelöscht werden.", shown);
+        }
+
+        // C19: a new user is made, then Kopieren on a user (tab "Alle Objekte") copies its attributes and groups onto it
+        [Fact]
+        public void CopyGivesTheNewUserTheSourcesAttributesAndGroups()
+        {
+            string src = NewObject("s", "user", "l", "Bonn", "department", "QA");
+            string g = NewObject("g", "group", "member", src);
+            Run("click NewUser\ntype givenName Copy\ntype sn Target\ntype cn " + Name("c") + "\ntype sam " + Name("c") + "\ntype UPN1 " + Name("c") +
+                "\ncheck disabled\nclick Ok\nclose\nclose\nselect tabControl1 1\nclick Seek\ntype textBox1 " + Name("s") + "\nclick OK\nclick kopieren3\n");
+            string copy = "CN=" + Name("c") + "," + ou;
+            Assert.Equal("Bonn", Value(copy, "l"));
+            Assert.Equal("QA", Value(copy, "department"));
+            Assert.True(HasMember(g, copy));
+        }
+
+        // C20
+        [Fact]
+        public void TemplateIsRefusedInSEMode()
+        {
+            NewObject("a", "user");
+            string shown = Run("dblclick dataGridView1 0\nclick template\nwait 6000\n");
+            Assert.Contains("In der SE-Version stehen keine Vorlagen zur Verfügung.", shown);
+        }
+    }
+}
