@@ -48,10 +48,10 @@ namespace ADOplus.Tests
         static string[] Proxies(string dn) { return Entry(dn).Properties["proxyAddresses"].Cast<object>().Select(v => v.ToString()).OrderBy(v => v, StringComparer.Ordinal).ToArray(); }
 
         /// <summary>A user mail-enabled with an external address, as Exchange leaves it.</summary>
-        static string MailUser(string ou, string cn, string target, params object[] more)
+        static string MailUser(string ou, string cn, string target)
         {
-            return Add(ou, cn, "user", new object[] { "mailNickname", cn, "targetAddress", "SMTP:" + target, "mail", target, "proxyAddresses", new[] { "SMTP:" + target },
-                "msExchRecipientTypeDetails", 128, "msExchRecipientDisplayType", 6 }.Concat(more).ToArray());
+            return Add(ou, cn, "user", "mailNickname", cn, "targetAddress", "SMTP:" + target, "mail", target, "proxyAddresses", new[] { "SMTP:" + target },
+                "msExchRecipientTypeDetails", 128, "msExchRecipientDisplayType", 6);
         }
 
         static string LyncUser(string ou, string cn) { return Add(ou, cn, "user", "displayName", cn, "msRTCSIP-PrimaryHomeServer", Pool, "msRTCSIP-OptionFlags", 257); }
@@ -288,13 +288,14 @@ namespace ADOplus.Tests
         {
             string ou = ous.Ou("exrcpt-r2");
             MailUser(ou, "exrcpt-r2o", "exrcpt-r2taken@partner.test");
-            string u = MailUser(ou, "exrcpt-r2u", "exrcpt-r2@partner.test", "proxyAddresses", new[] { "SMTP:exrcpt-r2@partner.test", "smtp:exrcpt-r2b@example.test" });
-            string shown = Relayed.Run(Open("exrcpt-r2", "exrcpt-r2u") + "rows dataGridView1\nselect dataGridView1 0\nclick proxyEdit\ntype textBox2 nobody\nclick toolStripButton1\n" +
+            string u = MailUser(ou, "exrcpt-r2u", "exrcpt-r2@partner.test");
+            string shown = Relayed.Run(Open("exrcpt-r2", "exrcpt-r2u") + "select dataGridView1 0\nclick proxyEdit\ntype textBox2 nobody\nclick toolStripButton1\n" +
                 "type textBox2 exrcpt-r2taken@partner.test\nclick toolStripButton1\ntype textBox2 exrcpt-r2 c@example.test\nclick toolStripButton1\nclick toolStripButton1\nclick OK\n");
             Assert.Contains("Keine gültige SMTP-Adresse.", shown);
             Assert.Contains("Diese Adresse existiert bereits.", shown);
             Assert.Contains("Der Alias wurde geändert in: exrcpt-r2c@example.test", shown);
-            Assert.Equal(new[] { "SMTP:exrcpt-r2@partner.test", "smtp:exrcpt-r2c@example.test" }, Proxies(u));
+            Assert.Equal(new[] { "SMTP:exrcpt-r2c@example.test" }, Proxies(u));
+            Assert.Equal("exrcpt-r2c@example.test", Attr(u, "mail"));
         }
 
         [Fact]
