@@ -204,7 +204,7 @@ namespace ADOplus.Tests
         public void C8_PasswordResetFromTheGridSetsTheNewPassword()
         {
             string ou = Ou("c8");
-            string dn = User(ou, "c8", Pwd);
+            User(ou, "c8", Pwd);
             Relayed.Run(InOu("c8") + "select dataGridView1 0\nclick Passwort\ntype PWD1 N3w!Passw0rd2\ntype PWD2 N3w!Passw0rd2\nclick toolStripButton1\n");
             Assert.True(Binds(Tag + "c8@example.test", "N3w!Passw0rd2"));
         }
@@ -235,7 +235,7 @@ namespace ADOplus.Tests
         // ---- the rules they rest on ----
 
         [Fact]
-        public void NewUserRefusesAMissingSurnameAndALogonNameNameOrUPNInUse()
+        public void NewUserRefusesAMissingSurnameAndALogonNameCnOrUPNInUse()
         {
             string ou = Ou("r1");
             User(ou, "r1");
