@@ -42,7 +42,7 @@ namespace ADOplus.Tests
         // logs in and lists the test's OU; the cache file is dropped so that the new objects are listed
         string Run(string script)
         {
-            File.Delete(Path.Combine(Host.Setting("ADOPLUS_APP", Path.Combine(Path.GetTempPath(), "adoplus-app")), "DS1.xml"));
+            File.Delete(Host.PrepareAppFolder(true) + "DS1.xml");
             return Relayed.Run(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\n" + script);
         }
 
