@@ -25,7 +25,7 @@ namespace ADOplus.Tests
         readonly string id = "exforms2-" + Guid.NewGuid().ToString("N").Substring(0, 5);
         readonly string ou, log, data;
         readonly string dc = Host.Setting("ADOPLUS_DC", "127.0.0.1");
-        readonly string app = Environment.GetEnvironmentVariable("ADOPLUS_APP");
+        readonly string app = Environment.GetEnvironmentVariable("ADOPLUS_APP"), oldLog = Environment.GetEnvironmentVariable("ADOPLUS_PS_LOG"), oldData = Environment.GetEnvironmentVariable("ADOPLUS_PS_DATA");
 
         public ExchangeFormsTests()
         {
@@ -48,8 +48,8 @@ namespace ADOplus.Tests
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("ADOPLUS_PS_DATA", null);
-            Environment.SetEnvironmentVariable("ADOPLUS_PS_LOG", null);
+            Environment.SetEnvironmentVariable("ADOPLUS_PS_DATA", oldData);
+            Environment.SetEnvironmentVariable("ADOPLUS_PS_LOG", oldLog);
             Environment.SetEnvironmentVariable("ADOPLUS_APP", app);
             Directory.Delete(data, true);
             Directory.Delete(data + "-app", true);

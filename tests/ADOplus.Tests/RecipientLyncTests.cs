@@ -19,15 +19,14 @@ namespace ADOplus.Tests
         static readonly string Pool = "CN=Lc Services,CN=Microsoft,CN=1:1,CN=Pools,CN=RTC Service,CN=Services,CN=Configuration," + Relayed.Base;
         static readonly string DB01 = "CN=DB01,CN=Databases,CN=Exchange Administrative Group (FYDIBOHF23SPDLT),CN=Administrative Groups,CN=Example,CN=Microsoft Exchange,CN=Services,CN=Configuration," + Relayed.Base;
         readonly GroupContactTests ous = new GroupContactTests();
-        readonly string log = Path.Combine(Path.GetTempPath(), "exrcpt-tests-ps.log");
-        readonly string data = Path.Combine(Path.GetTempPath(), "exrcpt-tests-psdata");
+        // a folder of this test's own (other runs of the suite may share the temp folder): data, and the log beside it
+        readonly string data = Path.Combine(Path.GetTempPath(), "exrcpt-" + Guid.NewGuid().ToString("N"));
+        readonly string log;
         readonly string oldLog = Environment.GetEnvironmentVariable("ADOPLUS_PS_LOG"), oldData = Environment.GetEnvironmentVariable("ADOPLUS_PS_DATA");
 
         public RecipientLyncTests()
         {
-            File.Delete(log);
-            if (Directory.Exists(data)) Directory.Delete(data, true);
-            Directory.CreateDirectory(data);
+            log = Directory.CreateDirectory(data).FullName + ".log";
             Environment.SetEnvironmentVariable("ADOPLUS_PS_LOG", log);
             Environment.SetEnvironmentVariable("ADOPLUS_PS_DATA", data);
             Data("Get-CsSipDomain", "Name: example.test");
@@ -38,6 +37,8 @@ namespace ADOplus.Tests
             ous.Dispose();
             Environment.SetEnvironmentVariable("ADOPLUS_PS_LOG", oldLog);
             Environment.SetEnvironmentVariable("ADOPLUS_PS_DATA", oldData);
+            Directory.Delete(data, true);
+            File.Delete(log);
         }
 
         void Data(string cmdlet, params string[] lines) { File.WriteAllLines(Path.Combine(data, cmdlet + ".txt"), lines); }
