@@ -102,7 +102,6 @@ namespace WindowsApplication3
                         {
                             X509KeyUsageExtension yKeyUsage = (X509KeyUsageExtension)yExts;
                             strPurpose = yKeyUsage.KeyUsages.ToString();
-                            byte[] cer = x509.RawData;
                         }
                     }
 

@@ -57,7 +57,7 @@ namespace WindowsApplication3
             }
         }
 
-        private static string EscapeLdapFilterValue(string value)
+        internal static string EscapeLdapFilterValue(string value)
         {
             if (string.IsNullOrEmpty(value))
             {

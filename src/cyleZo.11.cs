@@ -69,8 +69,8 @@ namespace WindowsApplication3
         }
 
         /// <summary>
-        /// Resolves the entry's objectSID to "DOMAIN\name". Any failure, whether lookup, missing
-        /// SID or translation, returns the literal "Error" instead of throwing.
+        /// Resolves the entry's objectSID to "DOMAIN\name"; when that fails, the name is taken from
+        /// the directory. If that fails too, the literal "Error" is returned instead of throwing.
         /// </summary>
         public static string GetTrusteefromDN(string DN)
         {

@@ -30,7 +30,6 @@ namespace WindowsApplication3
 
             var error = false;
             cyleZo.clearlog();
-            WindowsIdentity currentUser = WindowsIdentity.GetCurrent();
             // The mailbox user's account domain (WindowsIdentity.User is not served under Mono).
             SecurityIdentifier sid = new SecurityIdentifier((byte[])user.Properties["objectSid"].Value, 0).AccountDomainSid;
             string msg = "";

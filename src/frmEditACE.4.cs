@@ -144,8 +144,8 @@ namespace WindowsApplication3
                 {
                     // Mono translates only well-known SIDs: a directory object's name comes from the directory.
                     try { UselLogName = clsPKGlobalPrg.GetNTName(Tag); } catch (Exception) { }
-                    // The checks are independent ifs, so an unmatched SID leaves UselLogName
-                    // empty.
+                    // The checks are independent ifs, so an unmatched SID keeps the name from the
+                    // directory, or leaves UselLogName empty.
                     if (SID.IsWellKnown(WellKnownSidType.SelfSid))
                     {
 

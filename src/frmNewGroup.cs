@@ -74,7 +74,7 @@ namespace WindowsApplication3
             DirectorySearcher fu = new DirectorySearcher();
             fu.SearchRoot = dire;
             fu.SearchScope = SearchScope.OneLevel;
-            fu.Filter = "(cn=" + cn.Text.Trim().Replace("\\", "\\5c").Replace("*", "\\2a").Replace("(", "\\28").Replace(")", "\\29") + ")";
+            fu.Filter = "(cn=" + cyleZo.EscapeLdapFilterValue(cn.Text.Trim()) + ")";
             try
             {
                 if (fu.FindOne() != null)

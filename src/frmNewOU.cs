@@ -47,7 +47,7 @@ namespace WindowsApplication3
             DirectorySearcher fu = new DirectorySearcher();
             fu.SearchRoot = dire;
             fu.SearchScope = SearchScope.OneLevel;
-            fu.Filter = "(ou=" + ou.Text.Trim().Replace("\\", "\\5c").Replace("*", "\\2a").Replace("(", "\\28").Replace(")", "\\29") + ")";
+            fu.Filter = "(ou=" + cyleZo.EscapeLdapFilterValue(ou.Text.Trim()) + ")";
             try
             {
                 if (fu.FindOne() != null)

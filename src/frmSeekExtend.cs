@@ -30,14 +30,6 @@ namespace WindowsApplication3
             bedingung.SelectedIndex = 0;
         }
 
-        /// <summary>
-        /// RFC 4515 escaping of a value inside a filter, e.g. "a*b" gives "a\2ab".
-        /// </summary>
-        private static string Escape(string value)
-        {
-            return value.Replace("\\", "\\5c").Replace("*", "\\2a").Replace("(", "\\28").Replace(")", "\\29").Replace("\0", "\\00");
-        }
-
         private void ShowQuery()
         {
             string q = "(&" + classFilter[objectClass.SelectedIndex];
@@ -56,7 +48,7 @@ namespace WindowsApplication3
         private void Add_Click(object sender, EventArgs e)
         {
             string a = attribut.Text.Trim();
-            string v = Escape(wert.Text.Trim());
+            string v = cyleZo.EscapeLdapFilterValue(wert.Text.Trim());
             // Only the two presence tests do without a value.
             if (a.Length == 0 || (v.Length == 0 && bedingung.SelectedIndex < 5))
             {

@@ -28,8 +28,7 @@ namespace Gizmox.WebGUI.Common
     /// <summary>Maps a generated resources type for the web host; here it only keeps the type.</summary>
     public class ResourceMapping
     {
-        public ResourceMapping(Type resourcesType) { ResourcesType = resourcesType; }
-        public Type ResourcesType { get; }
+        public ResourceMapping(Type resourcesType) { }
     }
 }
 

@@ -27,8 +27,6 @@ namespace Gizmox.WebGUI.Forms
 
     public class DataGridViewCellStyle
     {
-        public DataGridViewCellStyle() { }
-        public DataGridViewCellStyle(DataGridViewCellStyle s) { if (s != null) { Alignment = s.Alignment; BackColor = s.BackColor; ForeColor = s.ForeColor; Font = s.Font; Format = s.Format; NullValue = s.NullValue; } }
         public DataGridViewContentAlignment Alignment { get; set; }
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
@@ -64,14 +62,11 @@ namespace Gizmox.WebGUI.Forms
 
     public class DataGridViewCellFormattingEventArgs : EventArgs
     {
-        public DataGridViewCellFormattingEventArgs(int columnIndex, int rowIndex, object value, Type desiredType, DataGridViewCellStyle cellStyle)
-        { ColumnIndex = columnIndex; RowIndex = rowIndex; Value = value; DesiredType = desiredType; CellStyle = cellStyle; }
+        public DataGridViewCellFormattingEventArgs(int columnIndex, int rowIndex, object value)
+        { ColumnIndex = columnIndex; RowIndex = rowIndex; Value = value; }
         public int ColumnIndex { get; }
         public int RowIndex { get; }
         public object Value { get; set; }
-        public Type DesiredType { get; }
-        public DataGridViewCellStyle CellStyle { get; set; }
-        public bool FormattingApplied { get; set; }
     }
     public delegate void DataGridViewCellFormattingEventHandler(object sender, DataGridViewCellFormattingEventArgs e);
 
@@ -98,7 +93,6 @@ namespace Gizmox.WebGUI.Forms
         public DataGridViewCellStyle DefaultCellStyle { get { return style ?? (style = new DataGridViewCellStyle()); } set { style = value; } }
         public bool Visible { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool Frozen { get; set; }
         public DataGridViewTriState Resizable { get; set; }
         public virtual bool Selected { get; set; }
         public bool Displayed { get { return Visible; } }
@@ -134,7 +128,6 @@ namespace Gizmox.WebGUI.Forms
     public class DataGridViewCell : DataGridViewElement
     {
         object value;
-        DataGridViewCellStyle style;
         internal DataGridViewRow row;
         internal int columnIndex = -1;
 
@@ -142,7 +135,6 @@ namespace Gizmox.WebGUI.Forms
         public DataGridViewColumn OwningColumn { get { var g = row?.DataGridView; return g != null && columnIndex >= 0 && columnIndex < g.Columns.Count ? g.Columns[columnIndex] : null; } }
         public int RowIndex { get { return row?.Index ?? -1; } }
         public int ColumnIndex { get { return columnIndex; } }
-        public DataGridViewCellStyle Style { get { return style ?? (style = new DataGridViewCellStyle()); } set { style = value; } }
         public bool ReadOnly { get; set; }
         public bool Visible { get { return OwningColumn?.Visible ?? true; } }
         public bool Displayed { get { return Visible; } }
@@ -227,7 +219,6 @@ namespace Gizmox.WebGUI.Forms
                 var g = DataGridView;
                 if (value && g != null && !g.MultiSelect) foreach (var r in g.RowsCollection.rows) r.selected = false;
                 selected = value;
-                g?.RaiseSelectionChanged();
             }
         }
         internal void SetSelected(bool value) { selected = value; }
@@ -400,11 +391,10 @@ namespace Gizmox.WebGUI.Forms
         public int FirstDisplayedScrollingRowIndex { get; set; }
         public DataGridViewColumn SortedColumn { get; private set; }
 
-        public event DataGridViewCellEventHandler CellClick, CellDoubleClick, CellContentClick, CellEnter;
-        public event DataGridViewCellMouseEventHandler CellMouseClick, CellMouseDoubleClick;
+        public event DataGridViewCellEventHandler CellDoubleClick, CellContentClick, CellEnter;
+        public event DataGridViewCellMouseEventHandler CellMouseDoubleClick;
         public event DataGridViewCellFormattingEventHandler CellFormatting;
         public event DataGridViewDataErrorEventHandler DataError;
-        public event EventHandler SelectionChanged;
 
         // ---- binding ----
 
@@ -493,13 +483,11 @@ namespace Gizmox.WebGUI.Forms
                     foreach (var r in RowsCollection.rows) r.SetSelected(r == value.OwningRow);
                     CellEnter?.Invoke(this, new DataGridViewCellEventArgs(value.ColumnIndex, value.RowIndex));
                 }
-                SelectionChanged?.Invoke(this, EventArgs.Empty);
             }
         }
         public DataGridViewRow CurrentRow { get { return CurrentCell?.OwningRow; } }
         public DataGridViewSelectedRowCollection SelectedRows { get { return new DataGridViewSelectedRowCollection(Rows.Where(r => r.Selected)); } }
-        public void ClearSelection() { foreach (var r in Rows) r.SetSelected(false); RaiseSelectionChanged(); }
-        internal void RaiseSelectionChanged() { SelectionChanged?.Invoke(this, EventArgs.Empty); }
+        public void ClearSelection() { foreach (var r in Rows) r.SetSelected(false); }
         public bool BeginEdit(bool selectAll) { return false; }
         public bool EndEdit() { return true; }
 
@@ -547,7 +535,7 @@ namespace Gizmox.WebGUI.Forms
         internal object Format(int col, int row, object value)
         {
             if (CellFormatting == null) return value;
-            var e = new DataGridViewCellFormattingEventArgs(col, row, value, typeof(string), new DataGridViewCellStyle(DefaultCellStyle));
+            var e = new DataGridViewCellFormattingEventArgs(col, row, value);
             try { CellFormatting(this, e); }
             catch (Exception ex)
             {
@@ -559,10 +547,7 @@ namespace Gizmox.WebGUI.Forms
         }
         internal void RaiseCellClick(int col, int row)
         {
-            var e = new DataGridViewCellEventArgs(col, row);
-            CellClick?.Invoke(this, e);
-            CellContentClick?.Invoke(this, e);
-            CellMouseClick?.Invoke(this, new DataGridViewCellMouseEventArgs(col, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            CellContentClick?.Invoke(this, new DataGridViewCellEventArgs(col, row));
             PerformClick();
         }
         internal void RaiseCellDoubleClick(int col, int row)
@@ -577,7 +562,6 @@ namespace Gizmox.WebGUI.Forms
             if (indexes.Count == 0) return;
             CurrentCell = CellAt(indexes[0], col);
             foreach (var r in Rows) r.SetSelected(indexes.Contains(r.Index));
-            RaiseSelectionChanged();
         }
     }
 

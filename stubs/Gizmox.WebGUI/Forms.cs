@@ -16,14 +16,12 @@ namespace Gizmox.WebGUI.Forms
     public class Form : ContainerControl
     {
         public delegate void FormClosedEventHandler(object sender, FormClosedEventArgs e);
-        public delegate void FormClosingEventHandler(object sender, FormClosingEventArgs e);
 
         internal static Form current;
         bool loaded;
 
         public event EventHandler Load, Activated;
         public event FormClosedEventHandler FormClosed;
-        public event FormClosingEventHandler FormClosing;
 
         /// <summary>The form whose code is running: set while a form loads and while the relay
         /// dispatches to one of its controls; otherwise the most recently opened open form.</summary>
@@ -43,17 +41,7 @@ namespace Gizmox.WebGUI.Forms
         public FormStyle FormStyle { get; set; }
         public bool MaximizeBox { get; set; }
         public bool MinimizeBox { get; set; }
-        public bool ControlBox { get; set; }
-        public bool ShowInTaskbar { get; set; }
-        public bool TopMost { get; set; }
-        public bool KeyPreview { get; set; }
-        public bool IsMdiContainer { get; set; }
-        public Form MdiParent { get; set; }
-        public double Opacity { get; set; }
-        public Button AcceptButton { get; set; }
-        public Button CancelButton { get; set; }
         public MainMenu Menu { get; set; }
-        public MenuStrip MainMenuStrip { get; set; }
         public bool CloseBox { get; set; } = true;
         /// <summary>The form's timers (they tick through the relay once enabled).</summary>
         public Timer[] RegisteredTimers { get; set; }
@@ -93,9 +81,6 @@ namespace Gizmox.WebGUI.Forms
         public void Close()
         {
             if (!IsOpen) return;
-            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-            FormClosing?.Invoke(this, closing);
-            if (closing.Cancel) return;
             IsOpen = false;
             Visible = false;
             if (Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.Cancel;
@@ -153,7 +138,6 @@ namespace Gizmox.WebGUI.Forms
             get { return Thread.CurrentThread.CurrentCulture; }
             set { Thread.CurrentThread.CurrentCulture = value; }
         }
-        public static string StartupPath { get { return AppDomain.CurrentDomain.BaseDirectory; } }
         /// <summary>Ends the session: closes every open form, last opened first.</summary>
         public static void Exit()
         {
@@ -252,15 +236,8 @@ namespace Gizmox.WebGUI.Forms
     public abstract class FileDialog : CommonDialog
     {
         public string FileName { get; set; } = "";
-        public string[] FileNames { get { return new[] { FileName }; } }
         public string Filter { get; set; }
-        public int FilterIndex { get; set; }
         public string InitialDirectory { get; set; }
-        public string DefaultExt { get; set; }
-        public bool AddExtension { get; set; }
-        public bool CheckFileExists { get; set; }
-        public bool CheckPathExists { get; set; }
-        public bool RestoreDirectory { get; set; }
         public string Title { get; set; }
         public bool ShowHelp { get; set; }
         public event CancelEventHandler FileOk;
@@ -271,14 +248,10 @@ namespace Gizmox.WebGUI.Forms
 
     public class OpenFileDialog : FileDialog
     {
-        public bool Multiselect { get; set; }
         /// <summary>The chosen file (the web host's upload; here the answered path).</summary>
         public PostedFile File { get { return new PostedFile(FileName); } }
     }
-    public class SaveFileDialog : FileDialog
-    {
-        public bool OverwritePrompt { get; set; }
-    }
+    public class SaveFileDialog : FileDialog { }
 
     public class PostedFile
     {
@@ -292,7 +265,6 @@ namespace Gizmox.WebGUI.Forms
         public Environment.SpecialFolder RootFolder { get; set; }
         public string SelectedPath { get; set; } = "";
         public string Description { get; set; }
-        public bool ShowNewFolderButton { get; set; }
         internal override string Caption { get { return Title ?? Description; } }
         internal override string Path { get { return SelectedPath; } set { SelectedPath = value; } }
     }

@@ -48,13 +48,6 @@ namespace Gizmox.WebGUI.Forms
             return TypeDescriptor.GetProperties(item).Find(member, true);
         }
 
-        public static object GetValue(object item, string member)
-        {
-            if (string.IsNullOrEmpty(member)) return item;
-            var p = Find(item, member);
-            return p != null ? p.GetValue(item) : item;
-        }
-
         public static void Subscribe(object source, IList list, ListChangedEventHandler h, ref IBindingList current, ref BindingSource currentBs)
         {
             if (current != null) current.ListChanged -= h;
@@ -69,7 +62,6 @@ namespace Gizmox.WebGUI.Forms
     public abstract class ListControl : Control
     {
         object dataSource;
-        string displayMember = "", valueMember = "";
         IBindingList boundList;
         BindingSource boundSource;
         protected int selectedIndex = -1;
@@ -81,8 +73,6 @@ namespace Gizmox.WebGUI.Forms
         public bool Sorted { get; set; }
 
         public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
-        public string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; } }
-        public string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; } }
 
         void Rebind()
         {
@@ -120,29 +110,10 @@ namespace Gizmox.WebGUI.Forms
             get { return selectedIndex >= 0 && selectedIndex < Items.Count ? Items[selectedIndex] : null; }
             set { SelectedIndex = value == null ? -1 : Items.IndexOf(value); }
         }
-        public object SelectedValue
-        {
-            get { var i = SelectedItem; return i == null ? null : Binder.GetValue(i, valueMember); }
-            set
-            {
-                for (int i = 0; i < Items.Count; i++)
-                    if (Equals(Binder.GetValue(Items[i], valueMember), value) || Equals(Binder.GetValue(Items[i], valueMember)?.ToString(), value?.ToString())) { SelectedIndex = i; return; }
-                SelectedIndex = -1;
-            }
-        }
-        public string GetItemText(object item)
-        {
-            var v = Binder.GetValue(item, displayMember);
-            return v == null ? "" : Convert.ToString(v);
-        }
+        public string GetItemText(object item) { return item == null ? "" : Convert.ToString(item); }
         public int FindStringExact(string s)
         {
             for (int i = 0; i < Items.Count; i++) if (string.Equals(GetItemText(Items[i]), s, StringComparison.OrdinalIgnoreCase)) return i;
-            return -1;
-        }
-        public int FindString(string s)
-        {
-            for (int i = 0; i < Items.Count; i++) if (GetItemText(Items[i]).StartsWith(s ?? "", StringComparison.OrdinalIgnoreCase)) return i;
             return -1;
         }
         public void BeginUpdate() { }
@@ -187,13 +158,7 @@ namespace Gizmox.WebGUI.Forms
     public class ComboBox : ListControl
     {
         public ComboBoxStyle DropDownStyle { get; set; } = ComboBoxStyle.DropDown;
-        public int MaxDropDownItems { get; set; }
         public int DropDownWidth { get; set; }
-        public int DropDownHeight { get; set; }
-        public bool IntegralHeight { get; set; }
-        public int SelectionStart { get; set; }
-        public int SelectionLength { get; set; }
-        public string SelectedText { get; set; }
     }
 
     public class MaskedComboBox : ComboBox
@@ -225,14 +190,9 @@ namespace Gizmox.WebGUI.Forms
         public int Count { get { return List?.Count ?? 0; } }
         public object Current { get { return List != null && Position >= 0 && Position < List.Count ? List[Position] : null; } }
         public object this[int index] { get { return List[index]; } }
-        public void RemoveFilter() { Filter = null; }
-        public void ResetBindings(bool metadataChanged) { Raise(); }
         public void BeginInit() { }
         public void EndInit() { }
-        public void SuspendBinding() { }
-        public void ResumeBinding() { }
         public void EndEdit() { }
-        public void CancelEdit() { }
         public IEnumerator GetEnumerator() { return (List ?? new object[0]).GetEnumerator(); }
 
         /// <summary>Resolves the list again (also when a binding source this one reads from changes its source).</summary>

@@ -17,9 +17,8 @@
 //                                      (parents are expanded) or node text/name; tab control: page
 //                                      index, name or text; grid: rows, e.g. 3 or 1,4 or 2-5
 //   click <control> [<item> [<col>]]   button, check box, radio button, tool strip/menu/context menu
-//                                      item (its strip's ItemClicked, parent's DropDownItemClicked,
-//                                      then Click); grid: row (and column: CellClick,
-//                                      CellContentClick, CellMouseClick, Click); tree: node
+//                                      item (its strip's ItemClicked, then Click); grid: row (and
+//                                      column: CellContentClick, Click); tree: node
 //   dblclick <control> [<item> [<col>]] grid row (CellDoubleClick, CellMouseDoubleClick,
 //                                      DoubleClick), tree node, other controls (DoubleClick)
 //   key <control> <key>                KeyDown (EnterKeyDown for Enter), KeyPress, KeyUp; keys by
@@ -433,15 +432,9 @@ namespace Gizmox.WebGUI.Forms
             for (var i = item.OwnerItem; i != null; i = i.OwnerItem) chain.Insert(0, i);
             var top = chain.Count > 0 ? chain[0] : item;
             var cms = top.Owner as ContextMenuStrip;
-            if (cms != null && !cms.RaiseOpening(SourceOf(cms))) { Out.WriteLine("context menu did not open"); return; }
+            if (cms != null && !cms.RaiseOpening()) { Out.WriteLine("context menu did not open"); return; }
             if (!item.Enabled || !item.Visible) { Out.WriteLine(Label(item) + " is " + (item.Enabled ? "hidden" : "disabled")); return; }
             item.PerformClick();
-        }
-
-        static Control SourceOf(ContextMenuStrip cms)
-        {
-            var f = Form.current ?? Application.OpenForms.Last;
-            return f == null ? null : Walk(f).OfType<Control>().FirstOrDefault(c => c.ContextMenuStrip == cms);
         }
 
         static void Drag(DataGridView g, string rowSpec, TreeView tv, string node)

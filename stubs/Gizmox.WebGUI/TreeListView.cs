@@ -50,7 +50,6 @@ namespace Gizmox.WebGUI.Forms
         public TreeNode Parent { get; internal set; }
         public TreeView TreeView { get { var n = this; while (n.Parent != null) n = n.Parent; return n.ownerTree; } }
         public int Index { get { var c = Parent != null ? Parent.Nodes : TreeView?.Nodes; return c == null ? -1 : c.IndexOf(this); } }
-        public string FullPath { get { return Parent == null ? Text : Parent.FullPath + "\\" + Text; } }
         public bool IsExpanded { get; private set; }
         public bool Checked { get; set; }
         public int ImageIndex { get; set; } = -1;

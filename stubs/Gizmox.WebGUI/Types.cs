@@ -24,13 +24,9 @@ namespace Gizmox.WebGUI.Forms
     public enum FormBorderStyle { None, FixedSingle, Fixed3D, FixedDialog, Sizable, FixedToolWindow, SizableToolWindow }
     public enum FormWindowState { Normal, Minimized, Maximized }
     public enum FormStyle { Application, Dialog, Popup, Title }
-    public enum HorizontalAlignment { Left, Right, Center }
     public enum ScrollBars { None, Horizontal, Vertical, Both }
     public enum PictureBoxSizeMode { Normal, StretchImage, AutoSize, CenterImage, Zoom }
-    public enum ImageLayout { None, Tile, Center, Stretch, Zoom }
-    public enum RightToLeft { No, Yes, Inherit }
     public enum DateTimePickerFormat { Long = 1, Short = 2, Time = 4, Custom = 8 }
-    public enum TabControlAction { Selecting, Selected, Deselecting, Deselected }
     public enum HelpNavigator { Topic = -2147483647, TableOfContents, Find, Index, AssociateIndex, KeywordIndex, TopicId }
     public enum MergeAction { Append, Insert, Replace, Remove, MatchOnly }
     public enum CloseReason { None, WindowsShutDown, MdiFormClosing, UserClosing, TaskManagerClosing, FormOwnerClosing, ApplicationExitCall }
@@ -61,11 +57,8 @@ namespace Gizmox.WebGUI.Forms
         public KeyEventArgs(Keys keyData) { KeyData = keyData; }
         public Keys KeyData { get; }
         public Keys KeyCode { get { return KeyData & Keys.KeyCode; } }
-        public Keys Modifiers { get { return KeyData & Keys.Modifiers; } }
         public int KeyValue { get { return (int)KeyCode; } }
         public bool Control { get { return (KeyData & Keys.Control) != 0; } }
-        public bool Shift { get { return (KeyData & Keys.Shift) != 0; } }
-        public bool Alt { get { return (KeyData & Keys.Alt) != 0; } }
         public bool Handled { get; set; }
         public bool SuppressKeyPress { get; set; }
         /// <summary>The character a key types (for KeyPress), or '\0'.</summary>
@@ -115,7 +108,6 @@ namespace Gizmox.WebGUI.Forms
         /// <summary>The node the objects were dropped on, when dropped on a tree.</summary>
         public TreeNode TargetNode { get; internal set; }
         public DragDropEffects Effect { get; set; }
-        public DragDropEffects AllowedEffect { get; set; } = DragDropEffects.All;
     }
     public delegate void DragEventHandler(object sender, DragEventArgs e);
 
@@ -126,41 +118,16 @@ namespace Gizmox.WebGUI.Forms
     }
     public delegate void ControlEventHandler(object sender, ControlEventArgs e);
 
-    public class PaintEventArgs : EventArgs
-    {
-        public PaintEventArgs(Graphics graphics, Rectangle clipRect) { Graphics = graphics; ClipRectangle = clipRect; }
-        public Graphics Graphics { get; }
-        public Rectangle ClipRectangle { get; }
-    }
-    public delegate void PaintEventHandler(object sender, PaintEventArgs e);
+    public class PaintEventArgs : EventArgs { }
 
-    public class LayoutEventArgs : EventArgs
-    {
-        public LayoutEventArgs(Control affectedControl, string affectedProperty) { AffectedControl = affectedControl; AffectedProperty = affectedProperty; }
-        public Control AffectedControl { get; }
-        public string AffectedProperty { get; }
-    }
-    public delegate void LayoutEventHandler(object sender, LayoutEventArgs e);
+    public class LayoutEventArgs : EventArgs { }
 
     public class FormClosedEventArgs : EventArgs
     {
         public FormClosedEventArgs(CloseReason closeReason) { CloseReason = closeReason; }
         public CloseReason CloseReason { get; }
     }
-    public class FormClosingEventArgs : CancelEventArgs
-    {
-        public FormClosingEventArgs(CloseReason closeReason, bool cancel) : base(cancel) { CloseReason = closeReason; }
-        public CloseReason CloseReason { get; }
-    }
-
-    public class TabControlEventArgs : EventArgs
-    {
-        public TabControlEventArgs(TabPage tabPage, int tabPageIndex, TabControlAction action) { TabPage = tabPage; TabPageIndex = tabPageIndex; Action = action; }
-        public TabPage TabPage { get; }
-        public int TabPageIndex { get; }
-        public TabControlAction Action { get; }
-    }
-    public delegate void TabControlEventHandler(object sender, TabControlEventArgs e);
+    public class FormClosingEventArgs : CancelEventArgs { }
 
     public class TreeViewEventArgs : EventArgs
     {

@@ -21,14 +21,12 @@ namespace System.DirectoryServices
 
     public class DirectoryServicesCOMException : COMException
     {
-        public DirectoryServicesCOMException(int errorCode, string message, string extendedErrorMessage, int extendedError = 0)
+        public DirectoryServicesCOMException(int errorCode, string message, int extendedError = 0)
             : base(message, errorCode)
         {
-            ExtendedErrorMessage = extendedErrorMessage;
             ExtendedError = extendedError;
         }
         public int ExtendedError { get; private set; }
-        public string ExtendedErrorMessage { get; private set; }
     }
 
     public class DirectoryEntry : IDisposable
@@ -60,7 +58,6 @@ namespace System.DirectoryServices
         public string Name { get { return P.RootDse ? "" : Rdn(Dn); } }
         public DirectoryEntry Parent { get { return Related(P.PathOf(ParentDn(Dn))); } }
         public Guid Guid { get { return new Guid((byte[])Properties["objectGUID"].Value); } }
-        public string NativeGuid { get { return BitConverter.ToString((byte[])Properties["objectGUID"].Value).Replace("-", "").ToLowerInvariant(); } }
         public string SchemaClassName
         {
             get

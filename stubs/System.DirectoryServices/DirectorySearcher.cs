@@ -31,7 +31,6 @@ namespace System.DirectoryServices
         public SearchScope SearchScope { get; set; } = SearchScope.Subtree;
         public StringCollection PropertiesToLoad { get; } = new StringCollection();
         public int PageSize { get; set; }
-        public int SizeLimit { get; set; }
         public SortOption Sort { get; set; } = new SortOption();
         public TimeSpan ClientTimeout { get; set; } = TimeSpan.FromSeconds(-1);
         public TimeSpan ServerTimeLimit { get; set; } = TimeSpan.FromSeconds(-1);
@@ -46,7 +45,7 @@ namespace System.DirectoryServices
             return r.Count == 0 ? null : r[0];
         }
 
-        public SearchResultCollection FindAll() { return Find(SizeLimit); }
+        public SearchResultCollection FindAll() { return Find(0); }
 
         SearchResultCollection Find(int sizeLimit)
         {

@@ -23,7 +23,7 @@ namespace System.DirectoryServices
             int c = path.IndexOf(':');
             string scheme = c < 0 ? "" : path.Substring(0, c).ToUpperInvariant();
             if (scheme != "LDAP" && scheme != "GC")
-                throw new DirectoryServicesCOMException(unchecked((int)0x80005000), "Unknown error (0x80005000)", "");
+                throw new DirectoryServicesCOMException(unchecked((int)0x80005000), "Unknown error (0x80005000)");
             p.Scheme = scheme;
             string rest = path.Substring(c + 1);
             if (rest.StartsWith("//")) rest = rest.Substring(2);
@@ -229,7 +229,7 @@ namespace System.DirectoryServices
             }
             string msg = e.LdapErrorMessage;
             string text = e.resultCodeToString() + (string.IsNullOrEmpty(msg) ? "" : " (" + msg + ")");
-            return new DirectoryServicesCOMException(unchecked((int)0x80070000) | win32, text, msg ?? "", e.ResultCode);
+            return new DirectoryServicesCOMException(unchecked((int)0x80070000) | win32, text, e.ResultCode);
         }
     }
 

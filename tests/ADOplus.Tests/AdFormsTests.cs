@@ -1,12 +1,12 @@
-// Jobs B4, B8, F1, H1 and the demo notice ([ad-forms]): run from the login through the relay, read
-// back from the DC. Each test works in an OU of its own, made here and removed afterwards.
+// Jobs B4, B8, F1, H1 ([ad-forms]; the demo notice is tested with C20 in UserTests2): run from the
+// login through the relay, read back from the DC. Each test works in an OU of its own, made here and
+// removed afterwards.
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices;
-using System.IO;
 using System.Linq;
-using ADOplusStart;
 using Xunit;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -14,32 +14,8 @@ namespace ADOplus.Tests
     {
         readonly List<string> made = new List<string>();
 
-        /// <summary>A fresh OU under the domain; with users, the program's cache file is dropped so the grid shows them.</summary>
-        string Ou(string name, bool dropCache = false)
-        {
-            string dn = "OU=" + name + "," + Relayed.Base;
-            Drop(dn);
-            Entry(Relayed.Base).Children.Add("OU=" + name, "organizationalUnit").CommitChanges();
-            made.Add(dn);
-            if (dropCache) File.Delete(Host.PrepareAppFolder(true) + "DS1.xml");
-            return dn;
-        }
-
-        // Bound with the credentials (Relayed.Read's existence check binds without them).
-        static DirectoryEntry Entry(string dn) { return new DirectoryEntry("LDAP://" + Host.Setting("ADOPLUS_DC", "127.0.0.1") + "/" + dn, Relayed.User, Relayed.Password); }
-
-        static void Drop(string dn) { try { Entry(dn).DeleteTree(); } catch (DirectoryServicesCOMException) { } }
-
-        static string Add(string parentDn, string cn, string cls, string attr = null, string value = null)
-        {
-            var e = Entry(parentDn).Children.Add("CN=" + cn, cls);
-            if (cls != "contact") e.Properties["sAMAccountName"].Value = cn;
-            if (attr != null) e.Properties[attr].Value = value;
-            e.CommitChanges();
-            return "CN=" + cn + "," + parentDn;
-        }
-
-        static object Attr(string dn, string attr) { return Entry(dn).Properties[attr].Value; }
+        /// <summary>A fresh OU under the domain, removed when the test ends.</summary>
+        string Ou(string name) { made.Add(Relayed.Ou(name)); return made.Last(); }
 
         /// <summary>The row number of the line of a "rows" listing that shows dn.</summary>
         static string Row(string listing, string dn)
@@ -77,7 +53,7 @@ namespace ADOplus.Tests
         [Fact]
         public void QuickFindMarksTheRowAndExtendedSearchListsTheMatchingObjects()
         {
-            string ou = Ou("adforms2-b4", true);
+            string ou = Ou("adforms2-b4");
             string g1 = Add(ou, "adforms2-b4-g1", "group"), g2 = Add(ou, "adforms2-b4-g2", "group"), u = Add(ou, "adforms2-b4-u", "user");
             string shown = Relayed.Run(Relayed.Login + "select treeView1 DC=example\\adforms2-b4\nclick Seek\ntype textBox1 adforms2-b4-u\nclick OK\nrows dataGridView1\n" +
                 "click Seek\nclick Erweitert\nselect objectClass Gruppe\ntype attribut cn\nselect bedingung beginnt mit\ntype wert adforms2-b4\nclick Add\nclick OK\n");
@@ -92,7 +68,7 @@ namespace ADOplus.Tests
         [Fact]
         public void BulkChangeSetsOneAttributeOnTheTwoSelectedUsersOnly()
         {
-            string ou = Ou("adforms2-b8", true);
+            string ou = Ou("adforms2-b8");
             string u1 = Add(ou, "adforms2-b8-u1", "user"), u2 = Add(ou, "adforms2-b8-u2", "user"), u3 = Add(ou, "adforms2-b8-u3", "user");
             Relayed.Run(Relayed.Login + "select treeView1 DC=example\\adforms2-b8\nselect dataGridView1 0,1\nclick massenänderungToolStripMenuItem\n" +
                 "select attribut department\ntype wert B8-dept\nclick OK\nanswer OK\n");
@@ -101,26 +77,13 @@ namespace ADOplus.Tests
             Assert.Null(Attr(u3, "department"));
         }
 
-        [Fact]
-        public void DemoNoticeClosesItselfBeforeTheDialogGoesOn()
-        {
-            string ou = Ou("adforms2-dw", true);
-            Add(ou, "adforms2-dw-u", "user");
-            string shown = Relayed.Run(Relayed.Login + "select treeView1 DC=example\\adforms2-dw\ndblclick dataGridView1 0\nclick template\nwait 6000\nforms\n");
-            string waited = shown.Substring(shown.IndexOf("> click template"));
-            Assert.StartsWith("> click template\n=== frmDemoWait", waited);
-            waited = waited.Substring(waited.IndexOf("> wait"));
-            Assert.Contains("=== closed frmDemoWait", waited.Substring(0, waited.IndexOf("> forms")));
-            Assert.Contains("SE-Version", waited);
-        }
-
         /// <summary>frmNewOU and frmNewGroup refuse a name that exists in the OU; frmNewGroup refuses a
         /// sAMAccountName used anywhere and strips characters a group's sAMAccountName may not hold.</summary>
         [Fact]
         public void NewOuAndNewGroupRefuseExistingNamesAndCleanTheSam()
         {
             string ou = Ou("adforms2-r");
-            Entry(ou).Children.Add("OU=adforms2-r-o", "organizationalUnit").CommitChanges();
+            Add(ou, "adforms2-r-o", "organizationalUnit");
             Add(ou, "adforms2-r-g", "group");
             string shown = Relayed.Run(Relayed.Login + "select treeView1 DC=example\\adforms2-r\nclick NewOU\ntype ou adforms2-r-o\nclick Ok\nclose\n" +
                 "click NewGroup\ntype cn adforms2-r-g\ntype sam adforms2-r-g2\nclick Ok\ntype cn adforms2-r-g3\ntype sam Administrator\nclick Ok\n" +
@@ -153,7 +116,7 @@ namespace ADOplus.Tests
         [Fact]
         public void BulkClearsOnAnEmptyValueAndSetsPasswordsOnlyWithAValue()
         {
-            string ou = Ou("adforms2-bp", true);
+            string ou = Ou("adforms2-bp");
             string u1 = Add(ou, "adforms2-bp-u1", "user", "l", "Bonn"), u2 = Add(ou, "adforms2-bp-u2", "user", "l", "Köln");
             Func<object> pwdLastSet = () => new DirectorySearcher(Entry(u1), "(objectClass=*)", new[] { "pwdLastSet" }).FindOne().Properties["pwdLastSet"][0];
             object pwd = pwdLastSet();
@@ -170,7 +133,7 @@ namespace ADOplus.Tests
         [Fact]
         public void BulkFromTheAllObjectsAndContactsTabs()
         {
-            string ou = Ou("adforms2-bt", true);
+            string ou = Ou("adforms2-bt");
             string u1 = Add(ou, "adforms2-bt-u1", "user"), u2 = Add(ou, "adforms2-bt-u2", "user");
             string c1 = Add(ou, "adforms2-bt-c1", "contact"), c2 = Add(ou, "adforms2-bt-c2", "contact");
             string rows = Relayed.Run(Relayed.Login + "select tabControl1 tabPage2\nrows dataGridView3\nselect tabControl1 tabPage5\nrows dataGridView5\n");

@@ -3,11 +3,11 @@
 // an OU of its own (made here, removed afterwards) with its own PowerShell log and data folder. What
 // Exchange itself would have written (homeMDB, address lists of a mailbox) is set up as directory data.
 using System;
-using System.DirectoryServices;
 using System.IO;
 using System.Linq;
 using ADOplusStart;
 using Xunit;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -29,21 +29,16 @@ namespace ADOplus.Tests
 
         public ExchangeFormsTests()
         {
-            ou = "OU=" + id + "," + Relayed.Base;
-            Entry(Relayed.Base).Children.Add("OU=" + id, "organizationalUnit").CommitChanges();
+            ou = Relayed.Ou(id);
             data = Path.Combine(Path.GetTempPath(), id);
             log = data + ".log";
             Directory.CreateDirectory(data);
-            // an app folder of its own: no cache file from before the OU was made, no other test's SE.dat
+            // an app folder of its own: no other test's SE.dat
             Environment.SetEnvironmentVariable("ADOPLUS_APP", data + "-app");
             Environment.SetEnvironmentVariable("ADOPLUS_PS_DATA", data);
             Environment.SetEnvironmentVariable("ADOPLUS_PS_LOG", log);
-            if (!DirectoryEntry.Exists(Entry(Db02).Path))
-            {
-                var db = Entry("CN=Databases," + AdminGroup).Children.Add("CN=exforms2-DB02", "msExchPrivateMDB");
-                db.Properties["msExchOwningServer"].Value = "CN=EX01,CN=Servers," + AdminGroup;
-                db.CommitChanges();
-            }
+            if (Relayed.Read(Db02) == null)
+                Relayed.Add("CN=Databases," + AdminGroup, "exforms2-DB02", "msExchPrivateMDB", "msExchOwningServer", "CN=EX01,CN=Servers," + AdminGroup);
         }
 
         public void Dispose()
@@ -57,19 +52,8 @@ namespace ADOplus.Tests
             Entry(ou).DeleteTree();
         }
 
-        static DirectoryEntry Entry(string dn) { return new DirectoryEntry("LDAP://" + Host.Setting("ADOPLUS_DC", "127.0.0.1") + "/" + dn, Relayed.User, Relayed.Password); }
-
         /// <summary>An object "id-name" in the test's OU with the given attributes (name, value, ...); returns its DN.</summary>
-        string Add(string name, string cls, params object[] attrs)
-        {
-            var e = Entry(ou).Children.Add("CN=" + id + "-" + name, cls);
-            if (cls != "contact") e.Properties["sAMAccountName"].Value = id + "-" + name;
-            for (int i = 0; i < attrs.Length; i += 2)
-                if (attrs[i + 1] is object[]) e.Properties[(string)attrs[i]].AddRange((object[])attrs[i + 1]);
-                else e.Properties[(string)attrs[i]].Value = attrs[i + 1];
-            e.CommitChanges();
-            return "CN=" + id + "-" + name + "," + ou;
-        }
+        string Add(string name, string cls, params object[] attrs) { return Relayed.Add(ou, id + "-" + name, cls, attrs); }
 
         /// <summary>A mailbox user as Exchange leaves it: alias, display name, database.</summary>
         string Mailbox(string name, params object[] attrs)
@@ -86,8 +70,6 @@ namespace ADOplus.Tests
 
         string LogLine(string start) { return Log().Split('\n').FirstOrDefault(l => l.Contains(" " + start)) ?? ""; }
 
-        static int Count(string text, string part) { return text.Split(new[] { part }, StringSplitOptions.None).Length - 1; }
-
         void Data(string cmdlet, string records) { File.WriteAllText(Path.Combine(data, cmdlet + ".txt"), records); }
 
         static string Permission(string mailbox, string user, string rights, bool deny = false, bool inherited = false)
@@ -101,7 +83,7 @@ namespace ADOplus.Tests
             string u = Add("u", "user", "givenName", "Exf", "sn", "One", "displayName", "Exf One");
             Run("dblclick dataGridView1 0\nclick MailboxCreate\ntype Alias " + id + "-mb\nclick OK\nclick StoreSel\nclick dataGridView1 0\nclick OK\nclick OK\n");
             Assert.Contains(" Enable-Mailbox -Identity '" + u + "' -DomainController '" + dc + "' -Alias '" + id + "-mb' -Database '" + Db01 + "' -Confirm 'False'", Log());
-            Assert.Equal(0, (int)Entry(u).Properties["userAccountControl"].Value & 2);
+            Assert.Equal(0, (int)Attr(u, "userAccountControl") & 2);
         }
 
         [Fact]
@@ -143,7 +125,7 @@ namespace ADOplus.Tests
         {
             string mb = Mailbox("mb"), other = Mailbox("o");
             string shown = Run("dblclick dataGridView1 0\nclick MailboxRights\nclick AutoMapB\nclick Neu\nclick Seek\ntype textBox1 " + id + "-o\nclick OK\nclick OK\nclick OK\n");
-            Assert.Equal(other, Entry(mb).Properties["msExchDelegateListLink"].Value);
+            Assert.Equal(other, Attr(mb, "msExchDelegateListLink"));
             Assert.DoesNotContain("error: ", shown);
         }
 
@@ -251,7 +233,7 @@ namespace ADOplus.Tests
             Assert.Contains(" Add-Mailboxpermission -Identity '" + mb + "' -Domaincontroller '" + dc + "' -user '" + Trustee("t3") + "' -Accessrights 'ReadPermission' -confirm 'False'", Log());
             Assert.DoesNotContain("NT AUTHORITY\\SELF", Log());
             Assert.Contains(" Set-User -identity '" + Trustee("mb") + "' -LinkedMasterAccount $null", Log());
-            Assert.Equal((byte[])Entry(t2).Properties["objectSid"].Value, (byte[])Entry(mb).Properties["msExchMasterAccountSid"].Value);
+            Assert.Equal((byte[])Attr(t2, "objectSid"), (byte[])Attr(mb, "msExchMasterAccountSid"));
         }
 
         /// <summary>Create, move and import refuse before any cmdlet: no database chosen, the

@@ -4,10 +4,9 @@
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices;
-using System.IO;
 using System.Linq;
-using ADOplusStart;
 using Xunit;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -15,35 +14,8 @@ namespace ADOplus.Tests
     {
         readonly List<string> made = new List<string>();
 
-        /// <summary>A fresh OU under the domain; the program's cache file is dropped so the grids show what the test adds.</summary>
-        internal string Ou(string name)
-        {
-            string dn = "OU=" + name + "," + Relayed.Base;
-            Drop(dn);
-            Entry(Relayed.Base).Children.Add("OU=" + name, "organizationalUnit").CommitChanges();
-            made.Add(dn);
-            File.Delete(Host.PrepareAppFolder(true) + "DS1.xml");
-            return dn;
-        }
-
-        internal static DirectoryEntry Entry(string dn) { return new DirectoryEntry("LDAP://" + Host.Setting("ADOPLUS_DC", "127.0.0.1") + "/" + dn, Relayed.User, Relayed.Password); }
-
-        static void Drop(string dn) { try { Entry(dn).DeleteTree(); } catch (DirectoryServicesCOMException) { } }
-
-        /// <summary>Adds cn (OU= for OUs) of class cls under parent with attribute/value pairs; returns its DN.</summary>
-        internal static string Add(string parent, string cn, string cls, params object[] attrs)
-        {
-            string rdn = (cls == "organizationalUnit" ? "OU=" : "CN=") + cn;
-            var e = Entry(parent).Children.Add(rdn, cls);
-            if (cls == "user" || cls == "group" || cls == "computer") e.Properties["sAMAccountName"].Value = cn + (cls == "computer" ? "$" : "");
-            for (int i = 0; i < attrs.Length; i += 2) e.Properties[(string)attrs[i]].Value = attrs[i + 1];
-            e.CommitChanges();
-            return rdn + "," + parent;
-        }
-
-        internal static object Attr(string dn, string attr) { return Entry(dn).Properties[attr].Value; }
-
-        static string[] Values(string dn, string attr) { return Entry(dn).Properties[attr].Cast<object>().Select(v => v.ToString()).OrderBy(v => v).ToArray(); }
+        /// <summary>A fresh OU under the domain, removed when the test ends.</summary>
+        internal string Ou(string name) { made.Add(Relayed.Ou(name)); return made.Last(); }
 
         /// <summary>Quick find on the active form's grid: the first row whose name starts with name becomes current.</summary>
         internal static string Seek(string name) { return "click Seek\ntype textBox1 " + name + "\nclick OK\n"; }

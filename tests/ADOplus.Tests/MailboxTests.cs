@@ -4,11 +4,11 @@
 // afterwards) with its own app folder, PowerShell log and data folder (what Exchange answers).
 using System;
 using System.Collections.Generic;
-using System.DirectoryServices;
 using System.IO;
 using System.Linq;
 using ADOplusStart;
 using Xunit;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -46,26 +46,13 @@ namespace ADOplus.Tests
             foreach (string ou in ous) Entry(ou).DeleteTree();
         }
 
-        static DirectoryEntry Entry(string dn) { return new DirectoryEntry("LDAP://" + Host.Setting("ADOPLUS_DC", "127.0.0.1") + "/" + dn, Relayed.User, Relayed.Password); }
-
-        static object Attr(string dn, string name) { return Entry(dn).Properties[name].Value; }
-
-        string Ou(string name)
-        {
-            Entry(Relayed.Base).Children.Add("OU=" + id + "-" + name, "organizationalUnit").CommitChanges();
-            ous.Add("OU=" + id + "-" + name + "," + Relayed.Base);
-            return ous.Last();
-        }
+        string Ou(string name) { ous.Add(Relayed.Ou(id + "-" + name)); return ous.Last(); }
 
         /// <summary>A mailbox user "id-name" on DB01, alone in an OU "id-name" (so row 0 there), with the given attributes.</summary>
         string Mailbox(string name, params object[] attrs)
         {
-            string n = id + "-" + name, ou = Ou(name);
-            var e = Entry(ou).Children.Add("CN=" + n, "user");
-            object[] all = new object[] { "sAMAccountName", n, "displayName", n, "mail", n + "@example.test", "mailNickname", n, "homeMDB", Db01 }.Concat(attrs).ToArray();
-            for (int i = 0; i < all.Length; i += 2) e.Properties[(string)all[i]].Value = all[i + 1];
-            e.CommitChanges();
-            return "CN=" + n + "," + ou;
+            string n = id + "-" + name;
+            return Add(Ou(name), n, "user", new object[] { "displayName", n, "mail", n + "@example.test", "mailNickname", n, "homeMDB", Db01 }.Concat(attrs).ToArray());
         }
 
         /// <summary>The editor of "id-name", opened from its OU in the main window.</summary>
@@ -273,18 +260,14 @@ namespace ADOplus.Tests
         public void ExchangeVersionOfTheMailboxServerDecidesThe2010Dialogs()
         {
             string ou = Ou("srv");
-            Entry(ou).Children.Add("CN=x", "container").CommitChanges();
-            var ex07 = Entry("CN=x," + ou).Children.Add("CN=EX07", "msExchExchangeServer");
-            ex07.Properties["serialNumber"].Value = "Version 8.3 (Build 83.6)";
-            ex07.CommitChanges();
-            var db07 = Entry("CN=x," + ou).Children.Add("CN=DB07", "msExchPrivateMDB");
-            db07.Properties["msExchOwningServer"].Value = "CN=EX07,CN=x," + ou;
-            db07.CommitChanges();
+            string x = Add(ou, "x", "container");
+            Add(x, "EX07", "msExchExchangeServer", "serialNumber", "Version 8.3 (Build 83.6)");
+            Add(x, "DB07", "msExchPrivateMDB", "msExchOwningServer", "CN=EX07," + x);
             string old = Mailbox("v07", "homeMDB", "CN=DB07,CN=x," + ou), arch = Mailbox("v14");
             Answer("Get-Mailbox", "DistinguishedName: " + arch + "\nArchiveGuid: 00000000-0000-0000-0000-000000000000");
             string shown = Run(Open("v07") + "click calenderar2010\n" + Props + "click Archive\nclick UM\nclose\nclose\n" +
                 Open("v14") + Props + "click Archive\nselect dataGridView1 0\nclick OK\nclick Abbrechen\n");
-            Assert.Equal(3, shown.Split(new[] { Needs2010 }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(3, Count(shown, Needs2010));
             Assert.DoesNotContain(old, Log);
             Assert.Contains(Ex + "Enable-Mailbox -Identity '" + arch + "' -Archive 'True' -ArchiveDatabase '" + Db01 + "' -Domaincontroller '" + dc + "'", Log);
         }

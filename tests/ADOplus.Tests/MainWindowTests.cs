@@ -1,9 +1,9 @@
 using System;
-using System.DirectoryServices;
 using System.IO;
 using ADOplusStart;
 using Gizmox.WebGUI.Forms;
 using Xunit;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -12,27 +12,15 @@ namespace ADOplus.Tests
     {
         internal static readonly string Tag = "sm" + DateTime.Now.ToString("HHmmssff");
 
-        /// <summary>Creates an object (cn/ou = Tag + name) under parent and drops the cache file, so the
-        /// next login reads the DC; returns its DN.</summary>
-        internal static string Add(string name, string cls, string parent = Relayed.Base)
-        {
-            string rdn = (cls == "organizationalUnit" ? "OU=" : "CN=") + Tag + name;
-            var e = new DirectoryEntry("LDAP://" + Host.Setting("ADOPLUS_DC", "127.0.0.1") + "/" + parent, Relayed.User, Relayed.Password).Children.Add(rdn, cls);
-            if (cls == "user" || cls == "group" || cls == "computer") e.Properties["sAMAccountName"].Value = Tag + name + (cls == "computer" ? "$" : "");
-            e.CommitChanges();
-            File.Delete(Host.PrepareAppFolder(true) + "DS1.xml");
-            return rdn + "," + parent;
-        }
-
-        internal static void Drop(string dn) { Relayed.Read(dn)?.DeleteTree(); }
-
-        static int Count(string text, string part) { return text.Split(new[] { part }, StringSplitOptions.None).Length - 1; }
+        /// <summary>Creates an object (cn/ou = Tag + name) under parent; returns its DN.</summary>
+        internal static string Add(string name, string cls, string parent = Relayed.Base) { return Relayed.Add(parent, Tag + name, cls); }
 
         [Fact]
         public void RefreshDataReadsTheDirectoryAgain()
         {
             string ou = Add("b1", "organizationalUnit");
-            Relay.DialogHook = f => { if (f.ToString() == "Nutzerverwaltung") Add("b1r", "contact", ou); };
+            // RefreshData reads a cache file younger than 2 hours: the one the login wrote is dropped
+            Relay.DialogHook = f => { if (f.ToString() == "Nutzerverwaltung") { Add("b1r", "contact", ou); File.Delete(Host.PrepareAppFolder(true) + "DS1.xml"); } };
             try
             {
                 string shown = Relayed.Run(Relayed.Login + "select treeView1 " + Tag + "b1\nrows dataGridView1\nclick RefreshData\nrows dataGridView1\n");

@@ -1,10 +1,10 @@
 // Jobs H2, H3 (OUs), I1 (computer) and J1-J3, J5, J6 (dynamic distribution lists) of [ad-jobs], with
-// the rules they rest on; helpers from GroupContactTests.
+// the rules they rest on; OUs and quick find from GroupContactTests.
 using System;
 using System.Linq;
-using ADOplusStart;
 using Xunit;
 using static ADOplus.Tests.GroupContactTests;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {

@@ -3,13 +3,13 @@
 // result is read back from the DC or from the PowerShell stand-in's log. What Exchange or Lync would
 // answer (policies, SIP domains, user settings) is written into the stand-in's data folder first.
 // Then the rules the jobs rest on: alias, proxy and target address checks, group scope, Lync input.
-// Helpers (Ou, Add, Attr, Open, Seek, Line) from GroupContactTests.
+// Helpers (Ou, Open, Seek, Line) from GroupContactTests.
 using System;
 using System.IO;
 using System.Linq;
-using ADOplusStart;
 using Xunit;
 using static ADOplus.Tests.GroupContactTests;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -46,7 +46,7 @@ namespace ADOplus.Tests
         /// <summary>The logged line of cmdlet (the last one), or null.</summary>
         string Cmd(string cmdlet) { return File.Exists(log) ? File.ReadAllLines(log).LastOrDefault(l => l.Contains(" " + cmdlet + " ") || l.EndsWith(" " + cmdlet)) : null; }
 
-        static string[] Proxies(string dn) { return Entry(dn).Properties["proxyAddresses"].Cast<object>().Select(v => v.ToString()).OrderBy(v => v, StringComparer.Ordinal).ToArray(); }
+        static string[] Proxies(string dn) { return Values(dn, "proxyAddresses"); }
 
         /// <summary>A user mail-enabled with an external address, as Exchange leaves it.</summary>
         static string MailUser(string ou, string cn, string target)
@@ -278,7 +278,7 @@ namespace ADOplus.Tests
             string shown = Relayed.Run(Open("exrcpt-r1", "exrcpt-r1u") + "click proxyNeu\ntype textBox2 nobody\nclick OK\ntype textBox2 nobody@\nclick OK\n" +
                 "type textBox2 exrcpt-r1taken@partner.test\nclick OK\ntype textBox2 exrcpt-r1new@example.test\nclick OK\n" +
                 "select dataGridView1 0\nclick proxyDel\nanswer Yes\nselect dataGridView1 1\nclick proxyMain\nclick OK\n");
-            Assert.Equal(2, shown.Split(new[] { "Keine gültige SMTP-Adresse." }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, Count(shown, "Keine gültige SMTP-Adresse."));
             Assert.Contains("Diese Adresse existiert bereits.", shown);
             Assert.Contains("Die primäre SMTP-Adresse kann nicht gelöscht werden.", shown);
             Assert.Equal(new[] { "SMTP:exrcpt-r1new@example.test", "smtp:exrcpt-r1@partner.test" }, Proxies(u));
@@ -309,7 +309,7 @@ namespace ADOplus.Tests
                 "type Adresse nobody\nclick Ok\ntype Adresse nobody@\nclick Ok\ntype Adresse exrcpt-r3taken@partner.test\nclick Ok\ntype Adresse exrcpt-r3@partner.test\nclick Ok\n");
             Assert.Contains("Der Alias wurde geändert in: Joerg.Gross", shown);
             Assert.Contains("Der Alias wurde geändert in: exrcptr3ae", shown);
-            Assert.Equal(2, shown.Split(new[] { "Keine gültige SMTP-Adresse." }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, Count(shown, "Keine gültige SMTP-Adresse."));
             Assert.Contains("Diese Adresse existiert bereits.", shown);
             Assert.Single(File.ReadAllLines(log), l => l.Contains(" Enable-MailUser "));
             Assert.Contains("Enable-MailUser -ExternalEmailAddress 'SMTP:exrcpt-r3@partner.test' -Identity '" + u + "' -Alias 'exrcptr3ae'", Cmd("Enable-MailUser"));

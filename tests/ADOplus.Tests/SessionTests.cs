@@ -45,7 +45,7 @@ namespace ADOplus.Tests
                 Assert.Equal("a5 note", Relayed.Read(pc).Properties["description"].Value);
                 Assert.True(File.Exists(Host.PrepareAppFolder(true) + "DS1.xml"));
             }
-            finally { MainWindowTests.Drop(ou); }
+            finally { Relayed.Drop(ou); }
         }
 
         [Fact]

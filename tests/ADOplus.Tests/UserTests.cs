@@ -4,13 +4,13 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.DirectoryServices;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using ActiveDs;
 using ADOplusStart;
 using Xunit;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -20,41 +20,22 @@ namespace ADOplus.Tests
         const string Pwd = "Start!Passw0rd1";
         readonly List<string> made = new List<string>();
 
-        static DirectoryEntry Entry(string dn) { return new DirectoryEntry("LDAP://" + Host.Setting("ADOPLUS_DC", "127.0.0.1") + "/" + dn, Relayed.User, Relayed.Password); }
-
-        static void Drop(string dn) { try { Entry(dn).DeleteTree(); } catch (DirectoryServicesCOMException) { } }
-
-        /// <summary>The OU Tag+job under the domain, made afresh; the cache file is dropped so the grid shows what the test adds.</summary>
-        string Ou(string job)
-        {
-            string dn = "OU=" + Tag + job + "," + Relayed.Base;
-            Drop(dn);
-            Entry(Relayed.Base).Children.Add("OU=" + Tag + job, "organizationalUnit").CommitChanges();
-            made.Add(dn);
-            File.Delete(Host.PrepareAppFolder(true) + "DS1.xml");
-            return dn;
-        }
+        /// <summary>The OU Tag+job under the domain, made afresh and removed when the test ends.</summary>
+        string Ou(string job) { made.Add(Relayed.Ou(Tag + job)); return made.Last(); }
 
         /// <summary>A user cn=sAMAccountName=Tag+name in ou, with a password and userAccountControl uac when given; returns its DN.</summary>
         static string User(string ou, string name, string pwd = null, int uac = 0x200, params string[] attrs)
         {
-            var e = Entry(ou).Children.Add("CN=" + Tag + name, "user");
-            e.Properties["sAMAccountName"].Value = Tag + name;
-            e.Properties["userPrincipalName"].Value = Tag + name + "@example.test";
-            for (int i = 0; i < attrs.Length; i += 2) e.Properties[attrs[i]].Value = attrs[i + 1];
-            e.CommitChanges();
+            string dn = Add(ou, Tag + name, "user", new[] { "userPrincipalName", Tag + name + "@example.test" }.Concat(attrs).ToArray());
             if (pwd != null)
             {
+                var e = Entry(dn);
                 e.Invoke("SetPassword", new object[] { pwd });
                 e.Properties["userAccountControl"].Value = uac;
                 e.CommitChanges();
             }
-            return "CN=" + Tag + name + "," + ou;
+            return dn;
         }
-
-        static object Attr(string dn, string attr) { return Entry(dn).Properties[attr].Value; }
-
-        static string[] Values(string dn, string attr) { return Entry(dn).Properties[attr].Cast<object>().Select(v => v.ToString()).OrderBy(v => v).ToArray(); }
 
         /// <summary>True when a simple bind as upn with pwd succeeds (ldapsearch: a bind through the
         /// stand-in would become the identity that serverless entries use).</summary>
@@ -161,13 +142,9 @@ namespace ADOplus.Tests
             string org = "CN=Microsoft Exchange,CN=Services,CN=Configuration," + Relayed.Base;
             string sp2 = "CN=" + Tag + "sp2," + org;
             Drop(sp2);
-            Entry(org).Children.Add("CN=" + Tag + "sp2", "container").CommitChanges();
-            var srv = Entry(sp2).Children.Add("CN=" + Tag + "ex", "msExchExchangeServer");
-            srv.Properties["serialNumber"].Value = "Version 14.2 (Build 247.5)";
-            srv.CommitChanges();
-            var db = Entry(sp2).Children.Add("CN=" + Tag + "db", "msExchPrivateMDB");
-            db.Properties["msExchOwningServer"].Value = "CN=" + Tag + "ex," + sp2;
-            db.CommitChanges();
+            Add(org, Tag + "sp2", "container");
+            Add(sp2, Tag + "ex", "msExchExchangeServer", "serialNumber", "Version 14.2 (Build 247.5)");
+            Add(sp2, Tag + "db", "msExchPrivateMDB", "msExchOwningServer", "CN=" + Tag + "ex," + sp2);
             try
             {
                 Relayed.Run(Open("c6") + "click BenutzerdefinierteAttribute\ntype extensionAttribute1 ext-1\ntype extensionAttribute15 ext-15\n"

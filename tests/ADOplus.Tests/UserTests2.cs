@@ -3,13 +3,13 @@
 // through the main window, read back from the DC. Every test works in an OU of its own.
 using System;
 using System.Diagnostics;
-using System.DirectoryServices;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using ADOplusStart;
 using Gizmox.WebGUI.Forms;
 using Xunit;
+using static ADOplus.Tests.Relayed;
 
 namespace ADOplus.Tests
 {
@@ -21,36 +21,22 @@ namespace ADOplus.Tests
         public UserTests2()
         {
             ouName = "users2-" + r;
-            ou = "OU=" + ouName + "," + Relayed.Base;
-            Relayed.Read(Relayed.Base).Children.Add("OU=" + ouName, "organizationalUnit").CommitChanges();
+            ou = Relayed.Ou(ouName);
         }
 
-        public void Dispose() { Relayed.Read(ou)?.DeleteTree(); }
+        public void Dispose() { Drop(ou); }
 
         // tag letters order the objects in the OU's grid (sorted by name)
         string Name(string tag) { return "users2" + tag + r; }
 
-        string NewObject(string tag, string cls, params object[] attrs)
-        {
-            DirectoryEntry e = Relayed.Read(ou).Children.Add("CN=" + Name(tag), cls);
-            e.Properties["sAMAccountName"].Value = Name(tag);
-            for (int i = 0; i < attrs.Length; i += 2) e.Properties[(string)attrs[i]].Value = attrs[i + 1];
-            e.CommitChanges();
-            return "CN=" + Name(tag) + "," + ou;
-        }
+        string NewObject(string tag, string cls, params object[] attrs) { return Add(ou, Name(tag), cls, attrs); }
 
-        // logs in and lists the test's OU; the cache file is dropped so that the new objects are listed
-        string Run(string script)
-        {
-            File.Delete(Host.PrepareAppFolder(true) + "DS1.xml");
-            return Relayed.Run(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\n" + script);
-        }
-
-        static object Value(string dn, string attr) { return Relayed.Read(dn).Properties[attr].Value; }
+        // logs in and lists the test's OU
+        string Run(string script) { return Relayed.Run(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\n" + script); }
 
         static long Large(string dn, string attr)
         {
-            var li = (ActiveDs.IADsLargeInteger)Value(dn, attr);
+            var li = (ActiveDs.IADsLargeInteger)Attr(dn, attr);
             return ((long)li.HighPart << 32) | (uint)li.LowPart;
         }
 
@@ -66,7 +52,7 @@ namespace ADOplus.Tests
             string u = NewObject("a", "user");
             Run("dblclick dataGridView1 0\nclick KontoeigenschaftenFlags\ncheck PasswordDoesNotExpire\nuncheck AccountDisabled\n" +
                 "check cbablauf\ntype dateTimePicker1 2031-05-17\nclick OK\n");
-            Assert.Equal(0x200 | 0x20 | 0x10000, (int)Value(u, "userAccountControl"));
+            Assert.Equal(0x200 | 0x20 | 0x10000, (int)Attr(u, "userAccountControl"));
             // the dialog moves the chosen day on by two before it writes it
             Assert.Equal(new DateTime(2031, 5, 19), DateTime.FromFileTime(Large(u, "accountExpires")).Date);
         }
@@ -84,7 +70,7 @@ namespace ADOplus.Tests
             Assert.Contains("cbablauf \"Konto läuft ab\" [x]", shown);
             Assert.Contains("dateTimePicker1 \"03/09/2030", shown);
             // only the one bit goes, and no expiry is 0
-            Assert.Equal(0x200 | 0x20 | 0x2, (int)Value(u, "userAccountControl"));
+            Assert.Equal(0x200 | 0x20 | 0x2, (int)Attr(u, "userAccountControl"));
             Assert.Equal(0, Large(u, "accountExpires"));
         }
 
@@ -94,7 +80,7 @@ namespace ADOplus.Tests
         {
             string u = NewObject("a", "user");
             Run("dblclick dataGridView1 0\nclick toolStripUhr\nclick alle\nclick d2\nclick b32\nclick OK\n");
-            var bytes = (byte[])Value(u, "logonHours");
+            var bytes = (byte[])Attr(u, "logonHours");
             Assert.Equal(21, bytes.Length);
             int off = TimeZone.CurrentTimeZone.GetUtcOffset(new DateTime()).Hours;
             for (int local = 0; local < 168; local++)
@@ -130,7 +116,7 @@ namespace ADOplus.Tests
             hours = Enumerable.Repeat((byte)0xFF, 21).ToArray();
             hours[0] = 0xFE;    // local b9 = UTC 0
             hours[19] = 0x7F;   // local b0 = UTC 159
-            Assert.Equal(hours, (byte[])Value(u, "logonHours"));
+            Assert.Equal(hours, (byte[])Attr(u, "logonHours"));
         }
 
         // C13: picked through the container dialog, removed with Löschen
@@ -203,7 +189,7 @@ namespace ADOplus.Tests
         {
             string u = NewObject("a", "user");
             WithCertInStore(() => Run("dblclick dataGridView1 0\nclick editCert\nclick Hinzufügen\nclick OK\nclick OK\n"));
-            Assert.Equal(Convert.FromBase64String(CertB64), (byte[])Value(u, "userCertificate"));
+            Assert.Equal(Convert.FromBase64String(CertB64), (byte[])Attr(u, "userCertificate"));
         }
 
         [Fact]
@@ -216,7 +202,7 @@ namespace ADOplus.Tests
                 "click fromFile\nanswer OK " + file + "\nclick OK\n"));
             File.Delete(file);
             Assert.Contains("Keine gültige Zertifikatsdatei.", shown);
-            Assert.Null(Value(u, "userCertificate"));
+            Assert.Null(Attr(u, "userCertificate"));
         }
 
         // C16: through the Terminal Services extension (the entry's NativeObject) into msTS*
@@ -227,12 +213,12 @@ namespace ADOplus.Tests
             Run("dblclick dataGridView1 0\nclick toolStripTS\ntype TerminalServicesProfilePath \\\\srv\\profiles\\" + Name("a") +
                 "\ncheck cbStartInitialProgram\ntype TerminalServicesInitialProgram C:\\apps\\start.exe\nuncheck ConnectClientPrintersAtLogon\n" +
                 "select MaxIdleTime 5\ncheck rbTSReconnectionActionLast\nuncheck cbTSUserNotify\ncheck rbTSNoInput\nclick OK\n");
-            Assert.Equal(@"\\srv\profiles\" + Name("a"), Value(u, "msTSProfilePath"));
-            Assert.Equal(@"C:\apps\start.exe", Value(u, "msTSInitialProgram"));
-            Assert.False((bool)Value(u, "msTSConnectPrinterDrives"));
-            Assert.Equal(30, Value(u, "msTSMaxIdleTime"));
-            Assert.True((bool)Value(u, "msTSReconnectionAction"));
-            Assert.Equal(4, Value(u, "msTSRemoteControl"));   // on, no input, no notice
+            Assert.Equal(@"\\srv\profiles\" + Name("a"), Attr(u, "msTSProfilePath"));
+            Assert.Equal(@"C:\apps\start.exe", Attr(u, "msTSInitialProgram"));
+            Assert.False((bool)Attr(u, "msTSConnectPrinterDrives"));
+            Assert.Equal(30, Attr(u, "msTSMaxIdleTime"));
+            Assert.True((bool)Attr(u, "msTSReconnectionAction"));
+            Assert.Equal(4, Attr(u, "msTSRemoteControl"));   // on, no input, no notice
         }
 
         // C17
@@ -244,9 +230,9 @@ namespace ADOplus.Tests
                 "\ntype UPN1 " + Name("n") + "\nclick OK\n");
             string renamed = "CN=" + Name("n") + "," + ou;
             Assert.Null(Relayed.Read(u));
-            Assert.Equal("New", Value(renamed, "sn"));
-            Assert.Equal(Name("n"), Value(renamed, "sAMAccountName"));
-            Assert.Equal(Name("n") + "@example.test", Value(renamed, "userPrincipalName"));
+            Assert.Equal("New", Attr(renamed, "sn"));
+            Assert.Equal(Name("n"), Attr(renamed, "sAMAccountName"));
+            Assert.Equal(Name("n") + "@example.test", Attr(renamed, "userPrincipalName"));
         }
 
         [Fact]
@@ -258,7 +244,7 @@ namespace ADOplus.Tests
                 "click umbenennen\ntype sn New\nclick OK\n");
             Assert.Contains("Ein Objekt mit diesem Namen existiert bereits.", shown);
             Assert.Contains("Es wurden keine Änderungen vorgenommen.", shown);
-            Assert.Equal("Old", Value(u, "sn"));
+            Assert.Equal("Old", Attr(u, "sn"));
         }
 
         // C18
@@ -289,18 +275,22 @@ namespace ADOplus.Tests
             Run("click NewUser\ntype givenName Copy\ntype sn Target\ntype cn " + Name("c") + "\ntype sam " + Name("c") + "\ntype UPN1 " + Name("c") +
                 "\ncheck disabled\nclick Ok\nclose\nclose\nselect tabControl1 1\nclick Seek\ntype textBox1 " + Name("s") + "\nclick OK\nclick kopieren3\n");
             string copy = "CN=" + Name("c") + "," + ou;
-            Assert.Equal("Bonn", Value(copy, "l"));
-            Assert.Equal("QA", Value(copy, "department"));
+            Assert.Equal("Bonn", Attr(copy, "l"));
+            Assert.Equal("QA", Attr(copy, "department"));
             Assert.True(HasMember(g, copy));
         }
 
-        // C20
+        // C20: the demo notice comes first and closes itself before the refusal
         [Fact]
         public void TemplateIsRefusedInSEMode()
         {
             NewObject("a", "user");
-            string shown = Run("dblclick dataGridView1 0\nclick template\nwait 6000\n");
-            Assert.Contains("In der SE-Version stehen keine Vorlagen zur Verfügung.", shown);
+            string shown = Run("dblclick dataGridView1 0\nclick template\nwait 6000\nforms\n");
+            string waited = shown.Substring(shown.IndexOf("> click template"));
+            Assert.StartsWith("> click template\n=== frmDemoWait", waited);
+            waited = waited.Substring(waited.IndexOf("> wait"));
+            Assert.Contains("=== closed frmDemoWait", waited.Substring(0, waited.IndexOf("> forms")));
+            Assert.Contains("In der SE-Version stehen keine Vorlagen zur Verfügung.", waited);
         }
     }
 }
