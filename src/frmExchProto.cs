@@ -325,7 +325,7 @@ namespace WindowsApplication3
             übernehmen.Enabled = false;
             // This must run after all checkboxes have been set from the directory. Otherwise Tag
             // would hold the defaults and not the stored state.
-            foreach (Control c in cyleZo.GetControls(this))
+            foreach (object c in cyleZo.GetControls(this))
             {
                 if (c is TextBox)
                 {
@@ -368,7 +368,7 @@ namespace WindowsApplication3
         /// </summary>
         private void bla()
         {
-            foreach (Control c in cyleZo.GetControls(this))
+            foreach (object c in cyleZo.GetControls(this))
             {
                 if (c is TextBox)
                 {
