@@ -203,9 +203,9 @@ namespace WindowsApplication3
                 newRow["mailNickname"] = vorname;
             }
 
-            if (de.Properties["streetAdddes"].Count > 0)
+            if (de.Properties["streetAddress"].Count > 0)
             {
-                vorname = (string)de.Properties["streetAddres"][0];
+                vorname = (string)de.Properties["streetAddress"][0];
                 newRow["streetAddress"] = vorname;
             }
 
@@ -344,9 +344,9 @@ namespace WindowsApplication3
                 newRow["mailNickname"] = vorname;
             }
 
-            if (de.Properties["streetAdddes"].Count > 0)
+            if (de.Properties["streetAddress"].Count > 0)
             {
-                vorname = (string)de.Properties["streetAddres"][0];
+                vorname = (string)de.Properties["streetAddress"][0];
                 newRow["streetAddress"] = vorname;
             }
 

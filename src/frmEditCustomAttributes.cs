@@ -398,6 +398,7 @@ namespace WindowsApplication3
                 // reached, and Apply stays enabled for a retry.
                 cyleZo.WriteChanges(user, this);
                 writeTimePicker();
+                writeCheckBoxes();
             }
             catch (Exception ex)
             {
@@ -419,6 +420,7 @@ namespace WindowsApplication3
                 {
                   cyleZo.WriteChanges(user, this);
                   writeTimePicker();
+                  writeCheckBoxes();
                 }
                 catch (Exception ex)
                 {
@@ -428,6 +430,24 @@ namespace WindowsApplication3
             }
             Close();
         }
+        /// <summary>
+        /// Writes each true/false attribute whose check box differs from its loaded state;
+        /// WriteChanges knows only its own named check boxes.
+        /// </summary>
+        private void writeCheckBoxes()
+        {
+            foreach (var item in cyleZo.GetControls(this))
+            {
+                if (item is CheckBox && (item as CheckBox).Checked != (bool)(item as CheckBox).Tag)
+                {
+                    user.Properties[(item as CheckBox).Name].Value = (item as CheckBox).Checked;
+                    user.CommitChanges();
+                    cyleZo.logchange(Basis.ActUser, user.Properties["distinguishedName"].Value.ToString(), user.Properties["distinguishedName"].Value.ToString(), (item as CheckBox).Name, (item as CheckBox).Tag.ToString(), (item as CheckBox).Checked.ToString(), "", "user");
+                    (item as CheckBox).Tag = (item as CheckBox).Checked;
+                }
+            }
+        }
+
         private void writeTimePicker()
         {
             string oldd = "";

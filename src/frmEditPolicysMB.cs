@@ -1169,7 +1169,7 @@ namespace WindowsApplication3
                 }
                 else
                 {
-                    return;
+                    this.Close();
                 }
             }
             else

@@ -150,9 +150,9 @@ namespace WindowsApplication3
                         Collection<System.Management.Automation.PSObject> outputColl2 = powershell.Invoke();
                         foreach (System.Management.Automation.PSObject psobject in outputColl2)
                         {
-                            // Each property is copied only when not null. A null value leaves the
-                            // text from the previous result in place, so a row can carry over a
-                            // value from the row before it.
+                            // Each property is copied only when not null; a null value leaves the
+                            // column empty for this record.
+                            DisplayName = Status = TotalMailboxSize = TotalArchiveSize = PercentComplete = Identity = CompletionTimeStamp = "";
                             if (psobject.Properties["Displayname"].Value != null)
                                 DisplayName = psobject.Properties["Displayname"].Value.ToString();
                             //-------------------------------------------------------------------

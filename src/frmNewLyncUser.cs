@@ -1305,6 +1305,25 @@ namespace WindowsApplication3
                 }
                 powershell.Dispose();
                 powershell = null;
+                // The line URI is not a parameter of Enable-CSUser; it is set afterwards.
+                if (LineURI.Text.Length > 0)
+                {
+                    powershell = PowerShell.Create();
+                    powershellcommand = new PSCommand();
+                    powershellcommand.AddCommand("set-CSUser");
+                    powershellcommand.AddParameter("Identity", DN.Text);
+                    powershellcommand.AddParameter("DomainController", Basis.DC);
+                    powershellcommand.AddParameter("LineURI", LineURI.Text);
+                    powershell.Commands = powershellcommand;
+                    powershell.Runspace = rs;
+                    powershell.Invoke();
+                    foreach (ErrorRecord err in powershell.Streams.Error)
+                    {
+                        MessageBox.Show(err.Exception.Message, Resource.ErrorCaption);
+                    }
+                    powershell.Dispose();
+                    powershell = null;
+                }
 
             }
             catch (Exception e2)

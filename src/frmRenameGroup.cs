@@ -260,6 +260,7 @@ namespace WindowsApplication3
                 {
                     stud.Properties["displayName"].Value = displayName.Text.Trim();
                 }
+                if (oldSAM.ToUpper() != sam.Text.ToUpper()) stud.Properties["sAMAccountName"].Value = sam.Text;
                 // DeleteDS runs before the commit and FillDS after the rename, so the cached data
                 // is rebuilt from the entry under its new name.
                 cyleZo.DeleteDS(stud);

@@ -43,7 +43,9 @@ namespace WindowsApplication3
                 {
                     sidb = (byte[])user.Properties["TokenGroups"][i];
                     SID = new SecurityIdentifier(sidb, 0);
-                    myTrustee = SID.Translate(typeof(NTAccount)).ToString();
+                    // Mono translates only well-known SIDs: the name then comes from the directory.
+                    try { myTrustee = SID.Translate(typeof(NTAccount)).ToString(); }
+                    catch (Exception) { myTrustee = clsPKGlobalPrg.GetNTName(cyleZo.Dire("<SID=" + SID + ">").Properties["distinguishedName"].Value.ToString()); }
                     myDN = cyleZo.GetDNfromTrustee(myTrustee);
                     gr = cyleZo.DireGC(myDN);
                     gr.RefreshCache(new string[] { "canonicalname" });

@@ -393,6 +393,15 @@ namespace WindowsApplication3
 
 
             }
+            // After a successful write the new rows count as stored and nothing is left to remove.
+            if (!fehler)
+            {
+                for (int i = 0; i < rowcount; i++)
+                {
+                    if ((string)dataGridView1.Rows[i].Cells["ART"].Value == "N") dataGridView1.Rows[i].Cells["ART"].Value = "";
+                }
+                delgroups.Clear();
+            }
             return fehler;
         }
 
@@ -778,9 +787,8 @@ namespace WindowsApplication3
 
         private void übernehmen_Click(object sender, System.EventArgs e)
         {
-            // Writechanges returns true on error; on success the button is left enabled in any
-            // case, since nothing here disables it.
-            if (übernehmen.Enabled) { if (Writechanges()) übernehmen.Enabled = true; }
+            // Writechanges returns true on error; on success the button is disabled.
+            if (übernehmen.Enabled) { if (Writechanges()) übernehmen.Enabled = true; else übernehmen.Enabled = false; }
         }
 
 

@@ -17,7 +17,7 @@ namespace ADOplusStart
             return string.IsNullOrEmpty(v) ? fallback : v;
         }
 
-        /// <summary>The app folder (with a trailing '/'), prepared once: SE.dat, CAS.Txt.</summary>
+        /// <summary>The app folder (with a trailing '/'), prepared once: SE.dat, CAS.Txt, CustomAttributes.xml.</summary>
         public static string PrepareAppFolder(bool writeSE)
         {
             string app = Setting("ADOPLUS_APP", Path.Combine(Path.GetTempPath(), "adoplus-app")).TrimEnd('/') + "/";
@@ -28,6 +28,8 @@ namespace ADOplusStart
                 File.WriteAllText(app + "SE.dat", dc + ";" + domainDN + ";" + domainDN);
             if (!File.Exists(app + "CAS.Txt"))
                 File.WriteAllText(app + "CAS.Txt", Setting("ADOPLUS_CAS", "http://" + dc + "/PowerShell") + "\n");
+            if (!File.Exists(app + "CustomAttributes.xml"))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CustomAttributes.xml"), app + "CustomAttributes.xml");
             return app;
         }
 

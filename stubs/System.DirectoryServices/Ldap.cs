@@ -313,6 +313,7 @@ namespace System.DirectoryServices
             ActiveDs.IADsLargeInteger li = v as ActiveDs.IADsLargeInteger;
             if (li != null) v = ((long)li.HighPart << 32) | (uint)li.LowPart;
             if (v is byte[]) return (byte[])v;
+            if (v is Enum) v = Convert.ToInt64(v);
             if (v is Guid) return ((Guid)v).ToByteArray();
             if (v is bool) return Encoding.UTF8.GetBytes((bool)v ? "TRUE" : "FALSE");
             if (v is DateTime)

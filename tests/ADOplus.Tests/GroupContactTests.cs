@@ -88,11 +88,11 @@ namespace ADOplus.Tests
         {
             string ou = Ou("adjobs2-f10");
             string g = Add(ou, "adjobs2-f10g", "group");
-            Relayed.Run(Relayed.Login + "select treeView1 adjobs2-f10\n" + Seek("adjobs2-f10g") + "click umbenennen\ntype CN adjobs2-f10r\ntype displayName F10 renamed\nclick OK\n");
+            Relayed.Run(Relayed.Login + "select treeView1 adjobs2-f10\n" + Seek("adjobs2-f10g") + "click umbenennen\ntype CN adjobs2-f10r\ntype sam adjobs2-f10s\ntype displayName F10 renamed\nclick OK\n");
             string r = "CN=adjobs2-f10r," + ou;
             Assert.Null(Relayed.Read(g));
             Assert.Equal("F10 renamed", Attr(r, "displayName"));
-            Assert.Equal("adjobs2-f10g", Attr(r, "sAMAccountName"));
+            Assert.Equal("adjobs2-f10s", Attr(r, "sAMAccountName"));
         }
 
         [Fact]

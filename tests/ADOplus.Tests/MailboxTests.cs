@@ -91,8 +91,9 @@ namespace ADOplus.Tests
         [Fact]
         public void MoveRequestMonitorListsTheQueuesRequestsAndRemovesTheChosenOne()
         {
-            Answer("Get-MoveRequestStatistics", "DisplayName: " + id + " mover\nStatus: InProgress\nTotalMailboxSize: 12 MB\nTotalArchiveSize:\nPercentComplete: 40\nDistinguishedName: CN=" + id + "\nCompletionTimeStamp:");
-            string shown = Run("click moveRequest\nselect dataGridView1 0\nclick Delete\nanswer OK\nclose\n");
+            Answer("Get-MoveRequestStatistics", "DisplayName: " + id + " done\nStatus: Completed\nTotalMailboxSize: 5 MB\nTotalArchiveSize: 1 MB\nPercentComplete: 100\nDistinguishedName: CN=" + id + "d\nCompletionTimeStamp: 12/01/2026 10:00:00",
+                "DisplayName: " + id + " mover\nStatus: InProgress\nTotalMailboxSize: 12 MB\nTotalArchiveSize:\nPercentComplete: 40\nDistinguishedName: CN=" + id + "\nCompletionTimeStamp:");
+            string shown = Run("click moveRequest\nselect dataGridView1 1\nclick Delete\nanswer OK\nclose\n");
             Assert.Contains("| " + id + " mover | InProgress |  | 12 MB |  | 40 |", shown);
             Assert.Contains(Ex + "Get-MoveRequestStatistics -MoveRequestQueue 'DB01'", Log);
             Assert.Contains(Ex + "Remove-MoveRequest -Identity '" + id + " mover' -confirm 'False'", Log);
@@ -141,7 +142,8 @@ namespace ADOplus.Tests
             Answer("Get-CasMailbox", "Identity: " + dn + "\nOwaMailboxPolicy: Default\nActiveSyncMailboxPolicy: Default");
             Answer("Get-RetentionPolicy", "Name: Default MRM Policy\nAdminDisplayName:\nIdentity: Default MRM Policy", "Name: " + id + " 5y\nAdminDisplayName:\nIdentity: " + id + " 5y");
             Answer("Get-RoleAssignmentPolicy", "Name: Default Role Assignment Policy\nAdminDisplayName:\nIdentity: x\nIsDefault: True", "Name: " + id + " roles\nAdminDisplayName:\nIdentity: y\nIsDefault: False");
-            Run(Open("d7") + Props + "click Policies\nclick retensionPolicySel\nselect dataGridView1 1\nclick Select\nclick RoleAssignmentSelect\nselect dataGridView1 1\nclick Select\nclick Ok\n");
+            string shown = Run(Open("d7") + Props + "click Policies\nclick retensionPolicySel\nselect dataGridView1 1\nclick Select\nclick RoleAssignmentSelect\nselect dataGridView1 1\nclick Select\nclick Ok\nforms\n");
+            Assert.DoesNotContain("frmEditPolicysMB", shown.Substring(shown.LastIndexOf("> forms")));
             Assert.Contains(Ex + "Set-Mailbox -Identity '" + dn + "' -retentionPolicy '" + id + " 5y' -RoleAssignmentPolicy '" + id + " roles'", Log);
         }
 

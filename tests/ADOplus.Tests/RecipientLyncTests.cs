@@ -140,8 +140,9 @@ namespace ADOplus.Tests
             string u = Add(ous.Ou("exrcpt-e1"), "exrcpt-e1u", "user", "givenName", "Lea", "sn", "Lync");
             Data("Get-CsConferencingPolicy", "Identity: Global", "", "Identity: Tag:exrcpt-e1");
             Relayed.Run(Open("exrcpt-e1", "exrcpt-e1u") + "click lyncAktivieren\ncheck UseSAM\nselect SIPDomain example.test\n" +
-                "click ConferencingPolicy_Sel\nselect dataGridView1 1\nclick Select\nclick Ok\n");
+                "click ConferencingPolicy_Sel\nselect dataGridView1 1\nclick Select\ntype LineURI tel:+493011\nclick Ok\n");
             Assert.StartsWith(Lync + "Enable-CSUser -Identity '" + u + "'", Cmd("Enable-CSUser"));
+            Assert.EndsWith("-LineURI 'tel:+493011'", Cmd("set-CSUser"));
             Assert.EndsWith("-RegistrarPool 'lync01.example.test' -SipAddressType 'SamAccountName' -SipDomain 'example.test'", Cmd("Enable-CSUser"));
             Assert.EndsWith("-PolicyName 'Tag:exrcpt-e1'", Cmd("Grant-CSConferencingPolicy"));
             Assert.Equal(257, Attr(u, "msRTCSIP-OptionFlags"));

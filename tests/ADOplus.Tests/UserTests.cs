@@ -162,18 +162,11 @@ namespace ADOplus.Tests
         {
             string ou = Ou("c7");
             string dn = User(ou, "c7");
-            string xml = Host.PrepareAppFolder(true) + "CustomAttributes.xml";
-            File.WriteAllText(xml, "<DSCustomFrom xmlns=\"WindowsApplication3\">"
-                + "<TableAttributes><AttributeName>employeeType</AttributeName><AttributeDisplayname>Mitarbeitertyp</AttributeDisplayname><Description>Art</Description></TableAttributes>"
-                + "<TableAttributes><AttributeName>msTSExpireDate</AttributeName><AttributeDisplayname>Ablauf</AttributeDisplayname><Description>Lizenz</Description></TableAttributes>"
-                + "</DSCustomFrom>");
-            try
-            {
-                string shown = Relayed.Run(Open("c7") + "click CustomForm\ntype employeeType Werkstudent\ntype msTSExpireDate 2027-03-01 12:00\nclick OK\n");
-                Assert.Contains("[TextBox] employeeType", shown);
-            }
-            finally { File.Delete(xml); }
+            // the shipped CustomAttributes.xml, put into the app folder by the start
+            string shown = Relayed.Run(Open("c7") + "click CustomForm\ntype employeeType Werkstudent\ncheck msNPAllowDialin\ntype msTSExpireDate 2027-03-01 12:00\nclick OK\n");
+            Assert.Contains("[TextBox] employeeType", shown);
             Assert.Equal("Werkstudent", Attr(dn, "employeeType"));
+            Assert.Equal(true, Attr(dn, "msNPAllowDialin"));
             Assert.Equal("202703011200", ((DateTime)Attr(dn, "msTSExpireDate")).ToString("yyyyMMddHHmm"));
         }
 
@@ -190,9 +183,11 @@ namespace ADOplus.Tests
         public void C9_DisableAndEnableToggleOnlyTheDisableFlag()
         {
             string ou = Ou("c9");
-            string dn = User(ou, "c9", Pwd, 0x10200);   // normal account, password never expires
-            Relayed.Run(InOu("c9") + "select dataGridView1 0\nclick Disablen\n");
+            string dn = User(ou, "c9", Pwd, 0x10200, "streetAddress", "Hauptstr 9");   // normal account, password never expires
+            string shown = Relayed.Run(InOu("c9") + "select dataGridView1 0\nclick Disablen\nrows dataGridView1\n");
             Assert.Equal(0x10202, Attr(dn, "userAccountControl"));
+            // the refreshed cache row keeps the street
+            Assert.Contains("| Hauptstr 9 |", After(shown, "rows"));
             Relayed.Run(InOu("c9") + "select dataGridView1 0\nclick Disablen\n");
             Assert.Equal(0x10200, Attr(dn, "userAccountControl"));
         }

@@ -55,6 +55,10 @@ namespace ADOplus.Tests
             Assert.Equal(0x200 | 0x20 | 0x10000, (int)Attr(u, "userAccountControl"));
             // the dialog moves the chosen day on by two before it writes it
             Assert.Equal(new DateTime(2031, 5, 19), DateTime.FromFileTime(Large(u, "accountExpires")).Date);
+            // a disabled normal account with a password is enabled: the flags are written as a number (512)
+            var e = Entry(u); e.Invoke("SetPassword", new object[] { "Start!Passw0rd1" }); e.Properties["userAccountControl"].Value = 0x202; e.CommitChanges();
+            Run("dblclick dataGridView1 0\nclick KontoeigenschaftenFlags\nuncheck AccountDisabled\nclick OK\n");
+            Assert.Equal(0x200, (int)Attr(u, "userAccountControl"));
         }
 
         [Fact]
@@ -126,8 +130,11 @@ namespace ADOplus.Tests
             string u = NewObject("a", "user");
             string g = NewObject("g", "group", "member", u);
             string h = NewObject("h", "group");
-            Run("dblclick dataGridView1 0\nclick Gruppen\nclick Hinzufügen\nclick toolStripButton1\nselect treeView1 DC=example\\" + ouName +
-                "\nclick Ok\nselect dataGridView1 1\nclick OK\nselect dataGridView1 0\nclick Delete\nanswer Yes\nclick OK\n");
+            string shown = Run("dblclick dataGridView1 0\nclick Gruppen\nclick Hinzufügen\nclick toolStripButton1\nselect treeView1 DC=example\\" + ouName +
+                "\nclick Ok\nselect dataGridView1 1\nclick OK\nselect dataGridView1 0\nclick Delete\nanswer Yes\nclick übernehmen\nclick OK\nclick Gruppen\nclick TokenGroups\n");
+            // written once: OK after übernehmen has nothing left to write; token groups show names
+            Assert.DoesNotContain("=== MessageBox \"Fehler\"", shown);
+            Assert.Contains("| EXAMPLE\\" + Name("h") + " |", shown);
             Assert.True(HasMember(h, u));
             Assert.False(HasMember(g, u));
         }
