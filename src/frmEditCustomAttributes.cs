@@ -436,14 +436,16 @@ namespace WindowsApplication3
         /// </summary>
         private void writeCheckBoxes()
         {
+            string dn = user.Properties["distinguishedName"].Value.ToString();
             foreach (var item in cyleZo.GetControls(this))
             {
-                if (item is CheckBox && (item as CheckBox).Checked != (bool)(item as CheckBox).Tag)
+                CheckBox cb = item as CheckBox;
+                if (cb != null && cb.Checked != (bool)cb.Tag)
                 {
-                    user.Properties[(item as CheckBox).Name].Value = (item as CheckBox).Checked;
+                    user.Properties[cb.Name].Value = cb.Checked;
                     user.CommitChanges();
-                    cyleZo.logchange(Basis.ActUser, user.Properties["distinguishedName"].Value.ToString(), user.Properties["distinguishedName"].Value.ToString(), (item as CheckBox).Name, (item as CheckBox).Tag.ToString(), (item as CheckBox).Checked.ToString(), "", "user");
-                    (item as CheckBox).Tag = (item as CheckBox).Checked;
+                    cyleZo.logchange(Basis.ActUser, dn, dn, cb.Name, cb.Tag.ToString(), cb.Checked.ToString(), "", "user");
+                    cb.Tag = cb.Checked;
                 }
             }
         }

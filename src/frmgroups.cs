@@ -788,7 +788,7 @@ namespace WindowsApplication3
         private void übernehmen_Click(object sender, System.EventArgs e)
         {
             // Writechanges returns true on error; on success the button is disabled.
-            if (übernehmen.Enabled) { if (Writechanges()) übernehmen.Enabled = true; else übernehmen.Enabled = false; }
+            if (übernehmen.Enabled) übernehmen.Enabled = Writechanges();
         }
 
 
