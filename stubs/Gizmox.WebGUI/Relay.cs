@@ -356,6 +356,8 @@ namespace Gizmox.WebGUI.Forms
             if (tb != null) { if (tb.Checked != value) { if (tb.CheckOnClick) tb.PerformClick(); else tb.Checked = value; } return; }
             var mi = t as ToolStripMenuItem;
             if (mi != null) { if (mi.Checked != value) { if (mi.CheckOnClick) ClickItem(mi); else mi.Checked = value; } return; }
+            var dp = t as DateTimePicker;
+            if (dp != null && dp.ShowCheckBox) { dp.Checked = value; return; }
             Out.WriteLine("cannot check " + t.GetType().Name);
         }
 

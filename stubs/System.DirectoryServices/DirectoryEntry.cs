@@ -252,6 +252,10 @@ namespace System.DirectoryServices
                     }
                 }
                 if (mods.Count > 0) c.Modify(d, mods.ToArray());
+                // ADSI's cache then holds the written values in the attribute's syntax, as a fresh read does
+                LdapAttributeSet set = new LdapAttributeSet();
+                foreach (PropertyValueCollection pv in props.Values) if (pv.replace || pv.added.Count > 0) set.Add(Attr(c, pv.PropertyName, pv.list));
+                foreach (KeyValuePair<string, List<object>> kv in Values(c, new LdapEntry(d, set), false)) props[kv.Key].Reset(kv.Value);
                 if (security != null && security.modified)
                 {
                     LdapConstraints cons = new LdapConstraints();

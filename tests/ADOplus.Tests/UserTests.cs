@@ -163,9 +163,14 @@ namespace ADOplus.Tests
             string ou = Ou("c7");
             string dn = User(ou, "c7");
             // the shipped CustomAttributes.xml, put into the app folder by the start
-            string shown = Relayed.Run(Open("c7") + "click CustomForm\ntype employeeType Werkstudent\ncheck msNPAllowDialin\ntype msTSExpireDate 2027-03-01 12:00\nclick OK\n");
-            Assert.Contains("[TextBox] employeeType", shown);
-            Assert.Equal("Werkstudent", Attr(dn, "employeeType"));
+            // reopened in the same editor: the saved date is read back; its ticked box keeps it while another attribute is saved
+            string shown = Relayed.Run(Open("c7") + "click CustomForm\ntype employeeType Werkstudent\ncheck msNPAllowDialin\ntype msTSExpireDate 2027-03-01 12:00\nclick OK\n"
+                + "click CustomForm\ncheck msTSExpireDate\ntype employeeType Azubi\nclick OK\n");
+            string again = shown.Substring(shown.LastIndexOf("> click CustomForm"));
+            Assert.Contains("[TextBox] employeeType \"Werkstudent\"", again);
+            Assert.Contains("[DateTimePicker] msTSExpireDate \"03/01/2027", again);
+            Assert.Contains("[CheckBox] msNPAllowDialin", again);
+            Assert.Equal("Azubi", Attr(dn, "employeeType"));
             Assert.Equal(true, Attr(dn, "msNPAllowDialin"));
             Assert.Equal("202703011200", ((DateTime)Attr(dn, "msTSExpireDate")).ToString("yyyyMMddHHmm"));
         }
