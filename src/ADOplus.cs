@@ -103,6 +103,10 @@ namespace WindowsApplication3
                     Close();
                     return;
                 }
+                finally
+                {
+                    conn.Dispose();
+                }
 
 
                 string pgmPWD = cyleZo.Readparam("pgmPWD", user.Text);
