@@ -78,7 +78,8 @@ namespace WindowsApplication3
                     {
                         // DirectorySearcher definiert eine
                         // Suchfunktion
-                        DirectorySearcher mySearcher = new DirectorySearcher();
+                        using (DirectorySearcher mySearcher = new DirectorySearcher())
+                        {
 
                         // Gibt den ersten zu suchenden AD-Knoten(Pfad) an
                         mySearcher.SearchRoot = directoryNode;
@@ -115,7 +116,8 @@ namespace WindowsApplication3
                         mySearcher.PropertiesToLoad.Add("distinguishedName");
 
                         // Sucht alle Ergebnisse
-                        foreach (SearchResult resultChild in mySearcher.FindAll())
+                        using (SearchResultCollection results = mySearcher.FindAll())
+                        foreach (SearchResult resultChild in results)
                         {
                             // wenn keine Unter-Organisationseinheit mehr im Zweig vorhanden ist kommt auch nichts mehr zurück...
 
@@ -144,6 +146,7 @@ namespace WindowsApplication3
 
                         }
                         treeView1.Cursor = Cursors.Default;
+                        }
 
                     }
                 }
