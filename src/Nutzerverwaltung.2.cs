@@ -500,7 +500,10 @@ namespace WindowsApplication3
                     f3.ShowDialog();
                     // Reloads the grid for the selected node after the edit dialog closes, then
                     // restores the sort on CName3.
-                    Fillgrid(treeView1.SelectedNode.Tag, 0);
+                    if (treeView1.SelectedNode != null)
+                    {
+                        Fillgrid(treeView1.SelectedNode.Tag, 0);
+                    }
                     dataGridView3.Sort(CName3, ListSortDirection.Ascending);
                 }
             }
