@@ -106,9 +106,9 @@ namespace WindowsApplication3
                         grpArray1 = tA[0];
 
                         String newUsercn = newUser.Properties["distinguishedName"].Value.ToString();
-                        // This throws if the user still has no displayName, which can happen when
+                        // This is empty if the user still has no displayName, which can happen when
                         // the template path was taken and no display name was generated.
-                        String newUserName = newUser.Properties["displayName"].Value.ToString();
+                        String newUserName = Convert.ToString(newUser.Properties["displayName"].Value);
                         if (grpArray1.ToLower() == "memberof")
                         {
                             // canonicalName is a constructed attribute, so it has to be requested
@@ -289,9 +289,9 @@ namespace WindowsApplication3
                                 try
                                 {
                                     grpArray = cyleZo.ReadparamTemp(ADOPLusWeb.Basis.tempName, ADOPLusWeb.Basis.TemplateAttribsExch[i]);
-                                    // Unlike the plain attributes, an empty string passes this
-                                    // check and is written to the attribute.
-                                    if (grpArray != "Fehler" & grpArray != "keinWert" & grpArray != null)
+                                    // As with the plain attributes, an empty string is skipped
+                                    // and not written to the attribute.
+                                    if (grpArray != "Fehler" & grpArray != "keinWert" & grpArray != null & grpArray != "")
                                     {
                                         newUser.Properties[ADOPLusWeb.Basis.TemplateAttribsExch[i]].Value = grpArray;
                                         newUser.CommitChanges();
