@@ -435,8 +435,9 @@ namespace WindowsApplication3
 
 				return retBool;
 			} finally {
-				// Whatever the outcome, the current values become the new baseline, so later
+				// After a successful write, the current values become the new baseline, so later
 				// comparisons measure against what was just submitted.
+				if (retBool == false)
 				foreach (object ctl in cyleZo.GetControls(this))
 				{
 					object c = ctl;
