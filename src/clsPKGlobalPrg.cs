@@ -51,8 +51,8 @@ namespace WindowsApplication3
             finally
             {
             }
-            // After the folder has been created, later errors only overwrite the message in [1];
-            // [0] stays "success".
+            // After the folder has been created, later errors set [0] to "failed" and overwrite
+            // the message in [1].
             try
             {
                 string fRMUSER2 = (string)user.Properties["distinguishedName"].Value.ToString();
@@ -62,6 +62,7 @@ namespace WindowsApplication3
             }
             catch (Exception exception2)
             {
+                array2[0] = "failed";
                 array2[1] = exception2.ToString();
             }
             try
@@ -90,6 +91,7 @@ namespace WindowsApplication3
             }
             catch (Exception exception31)
             {
+                array2[0] = "failed";
                 array2[1] = exception31.ToString();
             }
             return array2;
