@@ -57,16 +57,23 @@ namespace WindowsApplication3
             // Throws if the entry has no distinguishedName value.
             ProcessInfo.Arguments = QuoteArgument(user.Properties["distinguishedName"].Value.ToString()) + " " + QuoteArgument(Basis.Store);
             ProcessInfo.CreateNoWindow = true;
-            // Start the process.
-            Process backupProcess = Process.Start(ProcessInfo);
-            // Wait for the process to terminate.
-            backupProcess.WaitForExit();
-            int status = backupProcess.ExitCode;
-
-            // Registers the library again after the move tool exits, whether or not it succeeded;
-            // this start is not waited for.
-            ProcessInfoC.Arguments = @"""" + exe + @""" /s ";
-            Process.Start(ProcessInfoC);
+            Process backupProcess;
+            int status;
+            try
+            {
+                // Start the process.
+                backupProcess = Process.Start(ProcessInfo);
+                // Wait for the process to terminate.
+                backupProcess.WaitForExit();
+                status = backupProcess.ExitCode;
+            }
+            finally
+            {
+                // Registers the library again after the move tool exits, whether or not it succeeded;
+                // this start is not waited for.
+                ProcessInfoC.Arguments = @"""" + exe + @""" /s ";
+                Process.Start(ProcessInfoC);
+            }
 
             if (backupProcess.ExitCode != 0)
             {
