@@ -373,7 +373,7 @@ namespace WindowsApplication3
                 }
 
                 // The grid is cleared row by row, always removing index 0, for the row count taken
-                // before the loop. It is then refilled with only the type and address columns.
+                // before the loop. It is then refilled from columns 0, 1 and 3 of myArr.
                 // Rows with status "L" and rows with an empty type are left out.
                 if (formname2 == "frmEditUser")
                 {
@@ -385,7 +385,7 @@ namespace WindowsApplication3
                     for (int hh = 0; hh < ((frmEditUser)formname).myArr.GetLength(0); hh++)
                     {
                         if (((frmEditUser)formname).myArr[hh, 2] != "L" & ((frmEditUser)formname).myArr[hh, 0] != "")
-                            ((frmEditUser)formname).dataGridView1.Rows.Add(((frmEditUser)formname).myArr[hh, 0], ((frmEditUser)formname).myArr[hh, 1]);
+                            ((frmEditUser)formname).dataGridView1.Rows.Add(((frmEditUser)formname).myArr[hh, 0], ((frmEditUser)formname).myArr[hh, 1], ((frmEditUser)formname).myArr[hh, 3]);
                     }
                 }
 
@@ -399,7 +399,7 @@ namespace WindowsApplication3
                     for (int hh = 0; hh < ((frmEditGroup)formname).myArr.GetLength(0); hh++)
                     {
                         if (((frmEditGroup)formname).myArr[hh, 2] != "L" & ((frmEditGroup)formname).myArr[hh, 0] != "")
-                            ((frmEditGroup)formname).dataGridView1.Rows.Add(((frmEditGroup)formname).myArr[hh, 0], ((frmEditGroup)formname).myArr[hh, 1]);
+                            ((frmEditGroup)formname).dataGridView1.Rows.Add(((frmEditGroup)formname).myArr[hh, 0], ((frmEditGroup)formname).myArr[hh, 1], ((frmEditGroup)formname).myArr[hh, 3]);
                     }
                 }
 
@@ -413,7 +413,7 @@ namespace WindowsApplication3
                     for (int hh = 0; hh < ((frmeditContact)formname).myArr.GetLength(0); hh++)
                     {
                         if (((frmeditContact)formname).myArr[hh, 2] != "L" & ((frmeditContact)formname).myArr[hh, 0] != "")
-                            ((frmeditContact)formname).dataGridView1.Rows.Add(((frmeditContact)formname).myArr[hh, 0], ((frmeditContact)formname).myArr[hh, 1]);
+                            ((frmeditContact)formname).dataGridView1.Rows.Add(((frmeditContact)formname).myArr[hh, 0], ((frmeditContact)formname).myArr[hh, 1], ((frmeditContact)formname).myArr[hh, 3]);
                     }
                 }
                 else if (formname2 == "frmEditDynDl")
@@ -426,7 +426,7 @@ namespace WindowsApplication3
                     for (int hh = 0; hh < ((frmEditDynDl)formname).myArr.GetLength(0); hh++)
                     {
                         if (((frmEditDynDl)formname).myArr[hh, 2] != "L" & ((frmEditDynDl)formname).myArr[hh, 0] != "")
-                            ((frmEditDynDl)formname).dataGridView1.Rows.Add(((frmEditDynDl)formname).myArr[hh, 0], ((frmEditDynDl)formname).myArr[hh, 1]);
+                            ((frmEditDynDl)formname).dataGridView1.Rows.Add(((frmEditDynDl)formname).myArr[hh, 0], ((frmEditDynDl)formname).myArr[hh, 1], ((frmEditDynDl)formname).myArr[hh, 3]);
                     }
                 }
             }
@@ -783,6 +783,7 @@ namespace WindowsApplication3
             bool authentic = false;
             try
             {
+                if (string.IsNullOrEmpty(pwd)) return false;
                 DirectoryEntry entry = new DirectoryEntry("LDAP://" + srvr, usr, pwd);
                 DirectorySearcher mySearcher = new DirectorySearcher(entry);
                 mySearcher.Filter = ("(objectclass=user)");
