@@ -396,7 +396,7 @@ namespace WindowsApplication3
                                     ,GetObjectClass(u)
                                     });
                                 }
-                                if (((formname).ToString()).Contains("frmEditExchange")) (formname as frmEditExchange).fromfalse.Checked = true;                                
+
                             
                             }
                         }
@@ -779,10 +779,9 @@ namespace WindowsApplication3
             {
                 conn.Open();
 
-                int result = command.ExecuteNonQuery();
-                if (result == 0) return "keinwertda";
+                object result = command.ExecuteScalar();
 
-                string b = (string)command.ExecuteScalar();
+                string b = (string)result;
               
                 return b  ; //gibt den gespeichert Wert zurück
 
