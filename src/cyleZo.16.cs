@@ -28,12 +28,12 @@ namespace WindowsApplication3
             try
             {
                 selectConnection.Open();
-                int num = selectCommand.ExecuteNonQuery();
-                if (num == 0)
+                object num = selectCommand.ExecuteScalar();
+                if ((num == null) || (num == DBNull.Value))
                 {
                     return "keinWert";
                 }
-                string str2 = (string)selectCommand.ExecuteScalar();
+                string str2 = (string)num;
                 return str2;
             }
             catch (Exception exception)
