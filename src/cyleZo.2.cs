@@ -42,7 +42,15 @@ namespace WindowsApplication3
                     // be built from it.
                     if (cul.LCID == 127)
                         continue;
-                    RegionInfo r = new System.Globalization.RegionInfo(cul.LCID);
+                    RegionInfo r;
+                    try
+                    {
+                        r = new System.Globalization.RegionInfo(cul.LCID);
+                    }
+                    catch (ArgumentException)
+                    {
+                        continue;
+                    }
                     if (r.DisplayName == CName)
                     {
                         return r.TwoLetterISORegionName;
@@ -529,7 +537,7 @@ namespace WindowsApplication3
 
                 WSManConnectionInfo wsConnectionInfo = new WSManConnectionInfo(new Uri(connectionStr), "", PsCred);
                 wsConnectionInfo.SkipRevocationCheck = true; 
-                wsConnectionInfo.AuthenticationMechanism = AuthenticationMechanism.NegotiateWithImplicitCredential;
+                wsConnectionInfo.AuthenticationMechanism = AuthenticationMechanism.Negotiate;
                 Basis.LyncConnectionInfo = wsConnectionInfo;
 
                 return wsConnectionInfo;
