@@ -26,7 +26,7 @@ namespace WindowsApplication3
         /// </summary>
         public static string transAttrib(string attrib1)
         {
-            if (attrib1 == "Assistent") { return "assistent"; }
+            if (attrib1 == "Assistent") { return "assistant"; }
             if (attrib1 == "Beschreibung") { return "description"; }
             if (attrib1 == "Bundesland") { return "st"; }
             if (attrib1 == "Büro") { return "physicalDeliveryOfficeName"; }
@@ -583,7 +583,7 @@ namespace WindowsApplication3
                 options.Password = Basis.passWord;
                 // The Authority field selects NTLM authentication against the domain named in the
                 // string.
-                options.Authority = "ntdlmdomain:EXAMPLEDOM";
+                options.Authority = "ntlmdomain:EXAMPLEDOM";
                 ManagementScope scope = new ManagementScope(@"\\" + serverName + @"\root\MicrosoftExchangeV2");
 
                 // Backslashes and single quotes in the legacy DN are escaped for the WQL string
