@@ -257,6 +257,22 @@ namespace WindowsApplication3
                                 }
                             }
                         }
+                        else if (MBType == "Mailbox")
+                        {
+                            int uaccv = (int)user.Properties["useraccountcontrol"].Value;
+                            // a regular mailbox needs an enabled AD user account
+                            if ((uaccv & 2) == 2)
+                            {
+                                user.Properties["useraccountcontrol"].Value = uaccv - 2;
+                                try
+                                { user.CommitChanges(); }
+                                catch (Exception e1)
+                                {
+                                    MessageBox.Show(e1.Message, Resource.ErrorCaption);
+                                    return "failed enable";
+                                }
+                            }
+                        }
                         if (MBType == "Equipment" )
 
               { psCommand.AddParameter("Type", "Equipment"); }
@@ -280,10 +296,11 @@ namespace WindowsApplication3
                                 // the SID buffer mc into an account name.
                                 if (LinkedAccount.Contains("\\") == false)
                                 {
-                                    // mc has not been filled at this point, so the SID is built
-                                    // from the 28-byte buffer as it stands.
+                                    // The name is looked up to fill mc with its binary SID, which
+                                    // is then translated back to the full account name.
+                                    var si = (System.Security.Principal.SecurityIdentifier)new System.Security.Principal.NTAccount(LinkedAccount).Translate(typeof(System.Security.Principal.SecurityIdentifier));
+                                    si.GetBinaryForm(mc, 0);
                                     Basis.LinkedSid = mc;
-                                    var si = new System.Security.Principal.SecurityIdentifier(mc, 0);
                                     try
                                     { var dd = (System.Security.Principal.NTAccount)si.Translate(typeof(System.Security.Principal.NTAccount));
                                         Basis.Master = dd.ToString();
@@ -343,9 +360,8 @@ namespace WindowsApplication3
                             par21 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd21.Parameters.Add(par21);
                             pipeline21.Commands.Add(cmd21);
-                            // Invokes a copy, so pipeline21 itself is never run, and the error
-                            // check on the original may find nothing.
-                            pipeline21.Copy().Invoke();
+                            // Runs pipeline21 itself, so its error stream can be checked below.
+                            pipeline21.Invoke();
                             if (!pipeline21.Error.EndOfPipeline)
                             {
                                 // Read() is called twice, so the message box shows the second
@@ -371,7 +387,7 @@ namespace WindowsApplication3
                             par21 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd21.Parameters.Add(par21);
                             pipeline2.Commands.Add(cmd21);
-                            pipeline2.Copy().Invoke();
+                            pipeline2.Invoke();
                             if (!pipeline2.Error.EndOfPipeline)
                             {
                                 if (pipeline2.Error.Read().ToString().Length > 0)
@@ -395,7 +411,7 @@ namespace WindowsApplication3
                             par21 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd21.Parameters.Add(par21);
                             pipeline3.Commands.Add(cmd21);
-                            pipeline3.Copy().Invoke();
+                            pipeline3.Invoke();
                             if (!pipeline3.Error.EndOfPipeline)
                             {
                                 if (pipeline3.Error.Read().ToString().Length > 0)
@@ -419,6 +435,14 @@ namespace WindowsApplication3
                             // null LinkedMasterAccount leaves it set.
                             user.Properties["msExchMasterAccountSid"].Clear();
                             user.CommitChanges();
+                            powershell.Commands = psCommand;
+                            powershell.Runspace = runspace;
+                            powershell.Invoke();
+                            foreach (var error in powershell.Streams.Error)
+                            {
+                                err = true;
+                                strerr = error.Exception.Message;
+                            }
                             var pipeline = runspace.CreatePipeline();
                             System.Management.Automation.Runspaces.Command cmd1 = new System.Management.Automation.Runspaces.Command("update-recipient");
                             System.Management.Automation.Runspaces.CommandParameter par1 = new System.Management.Automation.Runspaces.CommandParameter("identity", DN);
@@ -428,7 +452,7 @@ namespace WindowsApplication3
                             par1 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd1.Parameters.Add(par1);
                             pipeline.Commands.Add(cmd1);
-                            pipeline.Copy().Invoke();
+                            pipeline.Invoke();
                             if (!pipeline.Error.EndOfPipeline)
                             {
                                 if (pipeline.Error.Read().ToString().Length > 0)
@@ -436,8 +460,8 @@ namespace WindowsApplication3
                                     MessageBox.Show(pipeline.Error.Read().ToString(), Resource.ErrorCaption);
                                 }
                             }
-                            // err is still false on this path, so the "failed" result below is
-                            // never returned.
+                            // err is set when Set-Mailbox reported an error, which returns the
+                            // "failed" result below.
                             if (err == false)
                             {
                                 logchange(Basis.ActUser, user.Properties["Name"].Value.ToString(), user.Properties["distinguishedName"].Value.ToString(), "recipientDisplayType", "", Basis.Type, "mailbox type changed", "user");
@@ -487,7 +511,7 @@ namespace WindowsApplication3
                             par1 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd1.Parameters.Add(par1);
                             pipeline2.Commands.Add(cmd1);
-                            pipeline2.Copy().Invoke();
+                            pipeline2.Invoke();
                             if (!pipeline2.Error.EndOfPipeline)
                             {
                                 if (pipeline2.Error.Read().ToString().Length > 0)
@@ -522,7 +546,7 @@ namespace WindowsApplication3
                             par1 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd1.Parameters.Add(par1);
                             pipeline3.Commands.Add(cmd1);
-                            pipeline3.Copy().Invoke();
+                            pipeline3.Invoke();
                             if (!pipeline3.Error.EndOfPipeline)
                             {
                                 if (pipeline3.Error.Read().ToString().Length > 0)
@@ -545,7 +569,7 @@ namespace WindowsApplication3
                             par1 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd1.Parameters.Add(par1);
                             pipeline4.Commands.Add(cmd1);
-                            pipeline4.Copy().Invoke();
+                            pipeline4.Invoke();
                             if (!pipeline4.Error.EndOfPipeline)
                             {
                                 if (pipeline4.Error.Read().ToString().Length > 0)
@@ -562,7 +586,7 @@ namespace WindowsApplication3
                             par1 = new System.Management.Automation.Runspaces.CommandParameter("confirm", false);
                             cmd1.Parameters.Add(par1);
                             pipeline5.Commands.Add(cmd1);
-                            pipeline5.Copy().Invoke();
+                            pipeline5.Invoke();
                             if (!pipeline5.Error.EndOfPipeline)
                             {
                                 if (pipeline5.Error.Read().ToString().Length > 0)
