@@ -165,6 +165,10 @@ namespace WindowsApplication3
 					}
 					else
 					{
+						object[] savedProxies = new object[user.Properties["proxyaddresses"].Count];
+						user.Properties["proxyaddresses"].CopyTo(savedProxies, 0);
+						object savedGuid = user.Properties["msExchMailboxGuid"].Value;
+						object savedSid = user.Properties["msExchMasterAccountSid"].Value;
 						try
 						{
 							RunspaceConfiguration rsConfig = RunspaceConfiguration.Create();
@@ -218,6 +222,7 @@ namespace WindowsApplication3
 						{
 							Stringi = ex.ToString();
 							user.Properties["msExchUserAccountControl"].Value = 0;
+							RestoreMailboxAttributes(user, LegacyDN, HomeServer, savedProxies, savedGuid, savedSid);
 							user.CommitChanges();
 							MessageBox.Show(ex.Message, Windowsapplication3.Resource.ErrorCaption);
 							return Windowsapplication3.Resource.RestoreMBFail;
@@ -310,6 +315,10 @@ namespace WindowsApplication3
 					}
 					else
 					{
+						object[] savedProxies = new object[user.Properties["proxyaddresses"].Count];
+						user.Properties["proxyaddresses"].CopyTo(savedProxies, 0);
+						object savedGuid = user.Properties["msExchMailboxGuid"].Value;
+						object savedSid = user.Properties["msExchMasterAccountSid"].Value;
 						try
 						{
 
@@ -346,6 +355,7 @@ namespace WindowsApplication3
 						{
 							Stringi = ex.ToString();
 							user.Properties["msExchUserAccountControl"].Value = 0;
+							RestoreMailboxAttributes(user, LegacyDN, HomeServer, savedProxies, savedGuid, savedSid);
 							user.CommitChanges();
 							MessageBox.Show(ex.Message, Windowsapplication3.Resource.ErrorCaption);
 							cRunspace.Close();
@@ -448,6 +458,14 @@ namespace WindowsApplication3
 			}
 
 		}
+		private static void RestoreMailboxAttributes(DirectoryEntry user, string legacyDN, string homeServer, object[] proxies, object guid, object sid)
+		{
+			user.Properties["proxyaddresses"].Value = proxies;
+			user.Properties["legacyExchangeDN"].Value = legacyDN;
+			user.Properties["msExchhomeServerName"].Value = homeServer;
+			user.Properties["msExchMailboxGuid"].Value = guid;
+			user.Properties["msExchMasterAccountSid"].Value = sid;
+		}
 		public static string replVars(string Value, DirectoryEntry user)
 		{
 			string surname = "";
@@ -539,7 +557,7 @@ namespace WindowsApplication3
 			string b = "";
 			for (int i = 0; i <= AccessMa.GetLength(0) - 1; i++)
 			{
-				b = AccessMa.GetValue(i).ToString();
+				b = b + AccessMa.GetValue(i).ToString() + ",";
 			}
 
 
@@ -586,7 +604,7 @@ namespace WindowsApplication3
 			string b = "";
 			for (int i = 0; i <= AccessMa.GetLength(0) - 1; i++)
 			{
-				b = AccessMa.GetValue(i).ToString();
+				b = b + AccessMa.GetValue(i).ToString() + ",";
 			}
 
 

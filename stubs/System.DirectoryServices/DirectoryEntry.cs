@@ -357,6 +357,7 @@ namespace System.DirectoryServices
 
         public string PropertyName { get; private set; }
         public int Count { get { return list.Count; } }
+        public void CopyTo(object[] array, int index) { list.CopyTo(array, index); }
 
         public object Value
         {
