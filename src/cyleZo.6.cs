@@ -566,6 +566,7 @@ namespace WindowsApplication3
                 CDOEXM.MailGroup group = (CDOEXM.MailGroup)user.NativeObject;
                 try
                 {
+                    ((CDOEXM.IMailRecipient)group).MailEnable("");
                     ((CDOEXM.IMailRecipient)group).AutoGenerateEmailAddresses = true;
                     user.CommitChanges();
                 }

@@ -13,6 +13,7 @@ namespace CDOEXM
     public interface IMailRecipient
     {
         bool AutoGenerateEmailAddresses { get; set; }
+        void MailEnable(string targetMailAddress);
         void MailDisable();
     }
 
