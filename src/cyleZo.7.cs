@@ -205,6 +205,14 @@ namespace WindowsApplication3
             // rows that were not copied stay empty.
             for (int n = 0; n < i; n++)
             {
+                if (n >= 64)
+                {
+                    if (mycaption != "")
+                    {
+                        ((DataGridView)mydatagridview).Rows.Add(new object[] { "", "", "" });
+                    }
+                    continue;
+                }
                 if (mycaption == "frmEditUser")
                 {
 
