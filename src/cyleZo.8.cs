@@ -76,7 +76,6 @@ namespace WindowsApplication3
                         }
                     }
                 }
-                return arrProtocolList;
             }
             return arrProtocolList;
         }
@@ -147,6 +146,10 @@ namespace WindowsApplication3
                     }
                 }
 
+                if (arrServerFound.Count > 0)
+                {
+                    return arrServerFound[0].ToString();
+                }
                 return arrServerList2[0].ToString();
 
             }
@@ -644,7 +647,7 @@ namespace WindowsApplication3
                         SearchResult result = search.FindOne();
                         if (result == null)
                         {
-
+                            arrServerADSite.Add(null);
                             continue;
                         }
                         DirectoryEntry HubEntry = DireGC(arrServerSerial[0].ToString());
@@ -667,9 +670,9 @@ namespace WindowsApplication3
 
                 string ActiveDirectorySiteofDC=getDomaincontrollerSite(Basis.DC);
 
-                for (x = 0; x < arrServerFQDN.Count; x++)
+                for (x = 0; x < arrServerADSite.Count; x++)
                 {
-                    if (ActiveDirectorySiteofDC == arrServerADSite[x])
+                    if (ActiveDirectorySiteofDC == (string)arrServerADSite[x])
                     {
                         return arrServerFQDN[x].ToString();
                     }
