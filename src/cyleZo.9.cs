@@ -733,7 +733,7 @@ namespace WindowsApplication3
                     {
                         // Fallback for older management tools: the Move-Mailbox cmdlet from the
                         // Admin snap-in, with StoreDN as the target.
-                        dbo = Dire(Basis.Store);
+                        dbo = Dire(StoreDNn);
                         dde = Dire(dbo.Properties["msExchOwningServer"][0].ToString());
                         DirectoryEntry sde = Dire(StoreDNn);
                         string sdee = dde.Properties["Name"][0].ToString();
