@@ -588,15 +588,15 @@ namespace WindowsApplication3
                 result = System.Text.RegularExpressions.Regex.Replace(result,
                          @"<( )*script([^>])*>", "<script>",
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                // Same normalisation for closing script tags, so the greedy removal below finds
+                // Same normalisation for closing script tags, so the removal below finds
                 // them.
                 result = System.Text.RegularExpressions.Regex.Replace(result,
                          @"(<( )*(/)( )*script( )*>)", "</script>",
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                // Removes from the first <script> to the last </script>, including any text
-                // between separate script blocks.
+                // Removes each script block from its <script> to the nearest </script>, keeping
+                // any text between separate script blocks.
                 result = System.Text.RegularExpressions.Regex.Replace(result,
-                         @"(<script>).*(</script>)", string.Empty,
+                         @"(<script>).*?(</script>)", string.Empty,
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
                 // remove all styles (prepare first by clearing attributes)
@@ -607,7 +607,7 @@ namespace WindowsApplication3
                          @"(<( )*(/)( )*style( )*>)", "</style>",
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 // Removes from the first <style> to the last </style>, in the same greedy way as
-                // for head and script.
+                // for head.
                 result = System.Text.RegularExpressions.Regex.Replace(result,
                          "(<style>).*(</style>)", string.Empty,
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -650,7 +650,7 @@ namespace WindowsApplication3
 
                 // replace special characters:
                 result = System.Text.RegularExpressions.Regex.Replace(result,
-                         @" ", " ",
+                         @"&nbsp;", " ",
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
                 // Named entities are mapped before the catch-all below, which would otherwise drop
@@ -754,6 +754,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption);
             else
             {
+                t_runspace = GetCRunspace();
                 PowerShell ps = PowerShell.Create();
                 PSCommand command = new PSCommand();
                 command.AddCommand("update-Recipient");
@@ -810,7 +811,7 @@ namespace WindowsApplication3
                 // The invariant culture has no region, and RegionInfo would throw for it.
                 if (culture.LCID != 0x7F) //0x7f = invariant culture
                 {
-                    System.Globalization.RegionInfo region = new System.Globalization.RegionInfo(culture.LCID);
+                    System.Globalization.RegionInfo region = new System.Globalization.RegionInfo(culture.Name);
 
                     // List.Contains is a linear search, so building the list is quadratic in the
                     // number of cultures. That stays small here.
