@@ -163,7 +163,7 @@ namespace WindowsApplication3
             {
                 PasswordCannotChange.Checked = false;
             }
-            if ((userFlags & AdsUserFlags.PasswordExpired) > 0)
+            if (((AdsUserFlags)val & AdsUserFlags.PasswordExpired) > 0)
             {
                 PasswordExpired.Checked = true;
             }
@@ -276,13 +276,15 @@ namespace WindowsApplication3
                 if (PasswordExpired.Checked)
                 {
                     userFlags = userFlags | AdsUserFlags.PasswordExpired;
+                    user.Properties["pwdLastSet"].Value = 0;
                 }
                 else
                 {
                     userFlags = userFlags & ~AdsUserFlags.PasswordExpired;
+                    user.Properties["pwdLastSet"].Value = -1;
                 }
-                // This entry records the old and new values of cbablauf, not of PasswordExpired.
-                cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordExpired", cbablauf.Tag.ToString(), cbablauf.Checked.ToString(), "", objecttype);
+                // This entry records the old and new values of PasswordExpired.
+                cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordExpired", (!PasswordExpired.Checked).ToString(), PasswordExpired.Checked.ToString(), "", objecttype);
             }
 
             if ((bool)PasswordNotRequired.Tag != this.PasswordNotRequired.Checked)
