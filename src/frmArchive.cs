@@ -586,10 +586,6 @@ namespace WindowsApplication3
                         if (!((bool)(ctrl as CheckBox).Tag == (ctrl as CheckBox).Checked))
                         {
                             cmd.AddParameter((ctrl as CheckBox).Name, (ctrl as CheckBox).Checked);
-                            // The log entry is written while the parameters are collected, before
-                            // Set-Mailbox runs, so it is recorded even when the command then
-                            // reports an error.
-                            cyleZo.logchange(Session["Basis_ActUser"].ToString(), user.Properties["name"].Value.ToString(), DNText.Text, (ctrl as CheckBox).Name, (ctrl as CheckBox).Tag.ToString(), (ctrl as CheckBox).Checked.ToString(), "", "user");
 
                         }
                     }
@@ -606,7 +602,6 @@ namespace WindowsApplication3
                         if ((ctrl as TextBox).Text != (ctrl as TextBox).Tag.ToString())
                         {
                             cmd.AddParameter((ctrl as TextBox).Name, (ctrl as TextBox).Text);
-                            cyleZo.logchange(Session["Basis_ActUser"].ToString(), user.Properties["name"].Value.ToString(), DNText.Text, (ctrl as TextBox).Name, (ctrl as TextBox).Tag.ToString(), (ctrl as TextBox).Text.ToString(), "", "user");
 
                         }
 
@@ -630,6 +625,22 @@ namespace WindowsApplication3
 
                 }
 
+                // Changes are logged only after Set-Mailbox reported no error.
+                if (!errBool)
+                {
+                    foreach (object ctrl in cyleZo.GetControls(this))
+                    {
+                        if (ctrl is CheckBox && !((bool)(ctrl as CheckBox).Tag == (ctrl as CheckBox).Checked))
+                        {
+                            cyleZo.logchange(Session["Basis_ActUser"].ToString(), user.Properties["name"].Value.ToString(), DNText.Text, (ctrl as CheckBox).Name, (ctrl as CheckBox).Tag.ToString(), (ctrl as CheckBox).Checked.ToString(), "", "user");
+                        }
+                        if (ctrl is TextBox && (ctrl as TextBox).Text != (ctrl as TextBox).Tag.ToString())
+                        {
+                            cyleZo.logchange(Session["Basis_ActUser"].ToString(), user.Properties["name"].Value.ToString(), DNText.Text, (ctrl as TextBox).Name, (ctrl as TextBox).Tag.ToString(), (ctrl as TextBox).Text.ToString(), "", "user");
+                        }
+                    }
+                }
+
             }
             catch (Exception e)
             {
@@ -640,8 +651,9 @@ namespace WindowsApplication3
             }
             finally
             {
-                // Runs on success and failure alike, so after a failed write the rejected values
-                // become the new baseline. They count as unchanged until they are edited again.
+                // After a successful write the sent values become the new baseline. After a failed
+                // write the baseline stays, so a retry sends the same changes again.
+                if (!errBool)
                 foreach (object ctrl in cyleZo.GetControls(this))
                 {
 
