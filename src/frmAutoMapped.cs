@@ -232,7 +232,7 @@ namespace WindowsApplication3
                 if ((string)row.Cells["Status"].Value != "N")
                 {
                     this.delgroups.Add(row.Cells["DN"].Value);
-                    this.dataGridView1.CurrentRow.Visible = false;
+                    row.Visible = false;
                     this.übernehmen.Enabled = true;
                     continue;
                 }
