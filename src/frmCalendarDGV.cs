@@ -442,11 +442,11 @@ namespace WindowsApplication3
                 }
 
 
-                // A non-empty groupType cell must hold a boxed int for the cast below. An empty or
-                // null cell leaves groupType at 0.
+                // A non-empty groupType cell must hold an int or a numeric string for the
+                // conversion below. An empty or null cell leaves groupType at 0.
                 if (RequestOutOfPolicy["groupType",e.RowIndex].Value!=null & RequestOutOfPolicy["groupType", e.RowIndex].Value.ToString() != "")
                 {
-                    groupType = (int)RequestOutOfPolicy["groupType", e.RowIndex].Value;
+                    groupType = Convert.ToInt32(RequestOutOfPolicy["groupType", e.RowIndex].Value);
                 }
 
                 const int ADS_UF_ACCOUNTDISABLE = 0x00000002;
@@ -529,7 +529,7 @@ namespace WindowsApplication3
 
                 if (BookInPolicy["groupType1", e.RowIndex].Value != null & BookInPolicy["groupType1", e.RowIndex].Value.ToString() != "")
                 {
-                    groupType = (int)BookInPolicy["groupType1", e.RowIndex].Value;
+                    groupType = Convert.ToInt32(BookInPolicy["groupType1", e.RowIndex].Value);
                 }
 
                 const int ADS_UF_ACCOUNTDISABLE = 0x00000002;
@@ -607,7 +607,7 @@ namespace WindowsApplication3
 
                 if (RequestInPolicy["groupType2", e.RowIndex].Value != null & RequestInPolicy["groupType2", e.RowIndex].Value.ToString() != "")
                 {
-                    groupType = (int)RequestInPolicy["groupType2", e.RowIndex].Value;
+                    groupType = Convert.ToInt32(RequestInPolicy["groupType2", e.RowIndex].Value);
                 }
 
                 const int ADS_UF_ACCOUNTDISABLE = 0x00000002;
@@ -686,7 +686,7 @@ namespace WindowsApplication3
             for (int i = 0; i < RequestOutOfPolicy.RowCount; i++)
             {
                 // Every existing row needs a non-null canonicalName cell, or ToString throws.
-                if (RequestOutOfPolicy.Rows[i].Cells["canonicalName"].Value.ToString() == dta[1])
+                if (RequestOutOfPolicy.Rows[i].Cells["canonicalName"].Value.ToString().Trim() == dta[1])
                 {
                     if (RequestOutOfPolicy.Rows[i].Visible != true)
                     {
@@ -725,7 +725,7 @@ namespace WindowsApplication3
             string[] dta = V3;
             for (int i = 0; i < BookInPolicy.RowCount; i++)
             {
-                if (BookInPolicy.Rows[i].Cells["canonicalName1"].Value.ToString() == dta[1])
+                if (BookInPolicy.Rows[i].Cells["canonicalName1"].Value.ToString().Trim() == dta[1])
                 {
                     if (BookInPolicy.Rows[i].Visible != true)
                     {
@@ -766,7 +766,7 @@ namespace WindowsApplication3
             string[] dta = V3;
             for (int i = 0; i < RequestInPolicy.RowCount; i++)
             {
-                if (RequestInPolicy.Rows[i].Cells["canonicalName2"].Value.ToString() == dta[1])
+                if (RequestInPolicy.Rows[i].Cells["canonicalName2"].Value.ToString().Trim() == dta[1])
                 {
                     if (RequestInPolicy.Rows[i].Visible != true)
                     {
@@ -1093,9 +1093,10 @@ namespace WindowsApplication3
                     }
                     finally
                     {
-                        // Runs on both success and failure: the current values become the new
-                        // baselines and grid edit marks are cleared. The change handlers are
-                        // attached again each time this runs.
+                        // Only after a successful write do the current values become the new
+                        // baselines and grid edit marks get cleared. The change handlers are
+                        // attached again each time this happens.
+                        if (returns == false)
                         foreach (var Field in cyleZo.GetControls(this))
                         {
                             if (Field is TextBox)
