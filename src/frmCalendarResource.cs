@@ -392,9 +392,10 @@ namespace WindowsApplication3
             }
             finally
             {
-                // Re-baselines every control even when the write failed, so values that were not
-                // written no longer count as changed. Handlers are subscribed again on every call
+                // Re-baselines every control only when the write succeeded, so values that were not
+                // written still count as changed. Handlers are subscribed again on every call
                 // and accumulate.
+                if (!error)
                 foreach (object obj in cyleZo.GetControls(this))
                 {
                     Object ccc = obj;
