@@ -116,15 +116,15 @@ namespace WindowsApplication3
             }
             if (service.RequestedServerVersion.ToString().Contains("2007") & Session["Basis_User2007"] != null)
             {
-                 Dom = Session["Basis_Dom2007"].ToString();
+                 Dom = Convert.ToString(Session["Basis_Dom2007"]);
                  User = Session["Basis_User2007"].ToString();
-                 Pass = Session["Basis_Pass2007"].ToString();
+                 Pass = Convert.ToString(Session["Basis_Pass2007"]);
             }
             if (service.RequestedServerVersion.ToString().Contains("2010") & Session["Basis_User2010"] != null)
             {
-                 Dom = Session["Basis_Dom2010"].ToString();
+                 Dom = Convert.ToString(Session["Basis_Dom2010"]);
                  User = Session["Basis_User2010"].ToString();
-                 Pass = Session["Basis_Pass2010"].ToString();
+                 Pass = Convert.ToString(Session["Basis_Pass2010"]);
             }
 
             // An empty stored user name means no basis account was configured for this version. In
@@ -509,6 +509,31 @@ namespace WindowsApplication3
 
             return al;
         }
+        /// <summary>
+        /// Stores the current value of each control in its Tag, with the same types as the load step.
+        /// </summary>
+        private void SetTags()
+        {
+            foreach (Control c in GetControls(this))
+            {
+                if (c is TextBox)
+                {
+                    c.Tag = (c as TextBox).Text;
+                }
+                if (c is CheckBox)
+                {
+                    c.Tag = (c as CheckBox).Checked;
+                }
+                if (c is ComboBox)
+                {
+                    c.Tag = (c as ComboBox).SelectedIndex;
+                }
+                if (c is DateTimePicker)
+                {
+                    c.Tag = (c as DateTimePicker).Value;
+                }
+            }
+        }
 
         private void label1_Click(object sender, EventArgs e)
         {
@@ -765,6 +790,8 @@ namespace WindowsApplication3
                         // The add is logged once as a whole, not per field. The delegate value
                         // logged is DeluserEmail, which is the last address read in the load loop.
                         cyleZo.logchange(Session["Basis_ActUser"].ToString(), user.Properties["Name"].Value.ToString(), user.Properties["distinguishedName"].Value.ToString(), "publicdelegates", "", DeluserEmail, "publicdelegates added", "user");
+                        NewDel = false;
+                        SetTags();
                     }
 
                 }
@@ -793,6 +820,7 @@ namespace WindowsApplication3
             }
             else
             {
+                ErrorText = "";
                 // When editing an existing delegate, every folder level is sent to the server. A
                 // changed box sends its new index and is logged with old and new index. An
                 // unchanged box resends the value held in Tag, so UpdateDelegates never receives a
@@ -1175,8 +1203,9 @@ namespace WindowsApplication3
                     übernehmen.Enabled = true;
                     return;
                 }
-                // Reached only after a response with no error message. Disabling Apply marks the
-                // dialog as saved for bla and for OK_Click.
+                // Reached only after a response with no error message. Refreshing the Tags and
+                // disabling Apply marks the dialog as saved for bla and for OK_Click.
+                SetTags();
                 übernehmen.Enabled = false;
 
             }
@@ -1196,13 +1225,13 @@ namespace WindowsApplication3
             }
             else
             {
-               // übernehmen_Click resets ErrorText only on the new-delegate path. On the update
-               // path, an error text left from an earlier failed apply still blocks the close.
+               // übernehmen_Click resets ErrorText on both paths, so only an error from this
+               // apply keeps the dialog open.
                übernehmen_Click(null, null);
 
                 if (ErrorText.Length > 0)
                 {
-                    DialogResult drz2 = MessageBox.Show(ErrorText, Resource.ErrorCaption, MessageBoxButtons.OK, MessageClose1);
+                    DialogResult drz2 = MessageBox.Show(ErrorText, Resource.ErrorCaption, MessageBoxButtons.OK, MessageClose);
 
 
 
