@@ -7,6 +7,8 @@ namespace WindowsApplication3
 {
     public partial class frmEditACE : Form
     {
+        private bool pendingFlagEdit;
+
         #region Events
 
         /// <summary>
@@ -113,8 +115,9 @@ namespace WindowsApplication3
         private void SendAsAllow_Click(object sender, EventArgs e)
         {
             // Send-as and receive-as only change grid flags and never the access masks.
-            // ChangeCheck would not see these edits, so Apply is enabled directly.
+            // ChangeCheck cannot compare these edits, so Apply is enabled directly and the edit is recorded.
             übernehmen.Enabled = true;
+            pendingFlagEdit = true;
             if (SendAsAllow.Checked == true)
             {
                 if (SendAsDeny.Enabled & SendAsDeny.Checked == true)
@@ -133,6 +136,7 @@ namespace WindowsApplication3
         private void SendAsDeny_Click(object sender, EventArgs e)
         {
             übernehmen.Enabled = true;
+            pendingFlagEdit = true;
             if (SendAsDeny.Checked == true)
             {
                 if (SendAsAllow.Enabled & SendAsAllow.Checked == true)
@@ -151,6 +155,7 @@ namespace WindowsApplication3
         private void ReceiveAsAllow_Click(object sender, EventArgs e)
         {
             übernehmen.Enabled = true;
+            pendingFlagEdit = true;
             if (ReceiveAsAllow.Checked == true)
             {
                 if (ReceiveAsDeny.Enabled & ReceiveAsDeny.Checked == true)
@@ -169,6 +174,7 @@ namespace WindowsApplication3
         private void ReceiveAsDeny_Click(object sender, EventArgs e)
         {
             übernehmen.Enabled = true;
+            pendingFlagEdit = true;
             if (ReceiveAsDeny.Checked == true)
             {
                 if (ReceiveAsAllow.Enabled & ReceiveAsAllow.Checked == true)
@@ -185,13 +191,14 @@ namespace WindowsApplication3
         }
 
         /// <summary>
-        /// Apply is enabled only when an edited mask differs from the mask the row was loaded with.
+        /// Apply is enabled when an edited mask differs from the mask the row was loaded with, or
+        /// after a send-as or receive-as edit.
         /// Equals compares the boxed cell values by value, so undoing a change disables Apply
         /// again.
         /// </summary>
         private void ChangeCheck()
         {
-            übernehmen.Enabled = false;
+            übernehmen.Enabled = pendingFlagEdit;
             // Each mask is checked on its own, so a difference in either the allow or the deny
             // mask is enough.
             if (!Equals(dataGridView1.CurrentRow.Cells["EXAllowChange"].Value, dataGridView1.CurrentRow.Cells["AccessMaskAllow"].Value))

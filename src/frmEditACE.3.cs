@@ -810,6 +810,7 @@ namespace WindowsApplication3
                     if (!error)
                     {
                         übernehmen.Enabled = false;
+                        pendingFlagEdit = false;
                         cyleZo.getlogArray();
                         cyleZo.clearlog();
                     }
@@ -1065,6 +1066,7 @@ namespace WindowsApplication3
                     if (!error)
                     {
                         übernehmen.Enabled = false;
+                        pendingFlagEdit = false;
                         cyleZo.getlogArray();
                         cyleZo.clearlog();
                     }
@@ -1212,6 +1214,7 @@ namespace WindowsApplication3
                     if (!error)
                     {
                         übernehmen.Enabled = false;
+                        pendingFlagEdit = false;
                         cyleZo.getlogArray();
                         cyleZo.clearlog();
                     }
