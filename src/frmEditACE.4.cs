@@ -59,6 +59,7 @@ namespace WindowsApplication3
                 }
                 catch (Exception Ex)
                 {
+                    thisSid = null;
                     // The tags are matched exactly and case-sensitively, so a tag that differs in
                     // case or spelling from these names sets no SID here.
                     if (Tag == "NT AUTHORITY\\SELF")
@@ -119,7 +120,7 @@ namespace WindowsApplication3
                         thisSid = new System.Security.Principal.SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
 
                     }
-                    if (Tag == "VORDEFINIERT\\Administatoren")
+                    if (Tag == "VORDEFINIERT\\Administratoren")
                     {
 
                         thisSid = new System.Security.Principal.SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
@@ -127,8 +128,13 @@ namespace WindowsApplication3
                     }
 
                     // thisSid is only assigned by the matches above, so a tag matching none of
-                    // them leaves SID holding whatever value thisSid already had.
+                    // them leaves SID null and nothing is added.
                     SID = thisSid;
+                    if (SID == null)
+                    {
+                        Result = MessageBox.Show(Resource.HintUserRes, Resource.ErrorCaption, MessageBoxButtons.OK, MessageNoClose);
+                        return;
+                    }
                 }
 
                 NTAccount acc;
@@ -204,9 +210,8 @@ namespace WindowsApplication3
 
                 for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                // Because hidden rows are skipped above, the branch that shows a hidden row again
-                // is never reached from this loop, and any match only shows the hint.
-                if (!dataGridView1.Rows[i].Visible) continue;
+                // A matching hidden row is shown again, and a matching visible row only shows
+                // the hint.
                 if (dataGridView1.Rows[i].Cells["Trustee"].Value.ToString().ToUpper() == UselLogName.ToString().ToUpper())
                 {
 
@@ -220,6 +225,7 @@ namespace WindowsApplication3
                         dataGridView1.Rows[i].Cells["EXDenyChange"].Value =0;
 
                         dataGridView1.Rows[i].Visible = true;
+                        übernehmen.Enabled = true;
                     }
                     else
                     {
@@ -385,9 +391,8 @@ namespace WindowsApplication3
             }
             catch (Exception ex)
             {
-                // InnerException may be null, and then this line itself throws a
-                // NullReferenceException.
-                MessageBox.Show(ex.InnerException.ToString());
+                // The inner exception is shown when there is one, otherwise the exception itself.
+                MessageBox.Show((ex.InnerException ?? ex).ToString());
             }
         }
 
