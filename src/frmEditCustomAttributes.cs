@@ -188,8 +188,8 @@ namespace WindowsApplication3
             dt.Top = left + top;
             dt.Left = leftl;
      
-            // The picker starts unchecked with empty text. It is checked only by the user, not
-            // when a stored value is loaded below.
+            // The picker starts unchecked with empty text. It is checked by the user, or when a
+            // stored value is loaded below.
             dt.Text = null;
             dt.ShowCheckBox = true;
         
@@ -211,6 +211,7 @@ namespace WindowsApplication3
                 // Tag captures this text as the baseline.
                 DateTime val = Convert.ToDateTime(user.Properties[AttributeName.ToString()].Value);
                 dt.Text = val.ToLocalTime().ToLongDateString() + " " + val.ToLocalTime().ToLongTimeString(); 
+                dt.Checked = true;
             }
            toolTip1.SetToolTip(dt, o["Description"].ToString());
 		
@@ -477,7 +478,7 @@ namespace WindowsApplication3
                         if ((item as DateTimePicker).Text != ((item as DateTimePicker).Tag).ToString())
                         {
                             DateTime uCT = (item as DateTimePicker).Value;
-                            uCT = uCT.ToLocalTime();
+                            uCT = DateTime.SpecifyKind(uCT, DateTimeKind.Local);
                             string dateString = uCT.ToString();
                             
                             uCT = DateTime.Parse(dateString);
