@@ -260,9 +260,12 @@ namespace WindowsApplication3
             {
                 // FindAll is lazy, so enumerating the first item is what actually sends the query;
                 // the break stops after one hit. An empty result still counts as a valid filter.
-                foreach (SearchResult s in search.FindAll())
+                using (SearchResultCollection results = search.FindAll())
                 {
-                    break;
+                    foreach (SearchResult s in results)
+                    {
+                        break;
+                    }
                 }
             }
             catch (Exception ex)
@@ -270,6 +273,11 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.HintLDAP, Resource.Information);
                 msExchDynamicDLFilter.Focus();
                 return false;
+            }
+            finally
+            {
+                search.Dispose();
+                if (e != null) e.Dispose();
             }
             return true;
         }
