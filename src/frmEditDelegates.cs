@@ -581,7 +581,8 @@ namespace WindowsApplication3
                     {
                         b = true;
                         MessageBox.Show(e1.Message, Windowsapplication3.Resource.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, new System.EventHandler(this.MessageClose));
-                        übernehmen.Enabled = false;
+                        user.RefreshCache(new string[] { "publicDelegates" });
+                        übernehmen.Enabled = true;
                         // The continue skips the reset below, so a failed row keeps its "N" mark
                         // and is tried again on the next apply.
                         continue;
