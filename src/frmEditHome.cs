@@ -148,11 +148,10 @@ namespace WindowsApplication3
             {
                 vn = user.Properties["givenname"].Value.ToString();
             }
-            // This handler fills %Username% from the name attribute, while the Click handler uses
-            // samaccountname.
-            if (user.Properties["name"].Value != null)
+            // Like the Click handler, this handler fills %Username% from samaccountname.
+            if (user.Properties["samaccountname"].Value != null)
             {
-                un = user.Properties["name"].Value.ToString();
+                un = user.Properties["samaccountname"].Value.ToString();
             }
             
             // Same substitution as in the Click handler, so typed patterns are expanded while
