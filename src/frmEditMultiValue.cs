@@ -42,7 +42,7 @@ namespace WindowsApplication3
             this.Cursor  = Gizmox.WebGUI.Forms.Cursors.WaitCursor;
             this.Text += " - " + cyleZo.transOther(attrib);
             dpn = (string)user.Properties["Name"].Value;
-            objecttype = (string)user.Properties["Name"].Value;
+            objecttype = user.SchemaClassName;
             dnstr.Text = dpn;
             // übernehmen.Enabled doubles as the "unsaved changes" flag checked by Abbrechen and
             // OK.
