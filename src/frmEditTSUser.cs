@@ -1542,9 +1542,9 @@ namespace WindowsApplication3
                 }
 
 
-                // Program and working directory are written only while the start program box is
-                // checked.
-                if (cbStartInitialProgram.Checked == true)
+                // Program and working directory are written while the start program box is
+                // checked, or emptied when the box has been cleared.
+                if (cbStartInitialProgram.Checked == true || (bool)cbStartInitialProgram.Tag != cbStartInitialProgram.Checked)
                 {
                     if ((string)TerminalServicesInitialProgram.Tag != TerminalServicesInitialProgram.Text)
                     {
@@ -1783,10 +1783,11 @@ namespace WindowsApplication3
 
             try
             {
-                // One commit covers all fields assigned above. The finally block runs after both
-                // success and failure, so the apply button ends up disabled and the entry is
-                // closed either way.
+                // One commit covers all fields assigned above. Only after success is the apply
+                // button disabled and the entry closed, so a failed commit can be repeated.
                 user.CommitChanges();
+                übernehmen.Enabled = false;
+                user.Close();
             }
             catch (Exception exline)
             {
@@ -1796,8 +1797,6 @@ namespace WindowsApplication3
             }
             finally     
             {
-                übernehmen.Enabled = false;
-                user.Close();
             }
         }
 
