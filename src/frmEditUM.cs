@@ -386,6 +386,7 @@ namespace WindowsApplication3
                 // Invoke the pipeline
               string Ext = "";
                 string[] Extensionen;
+                dataGridView1.Rows.Clear();
 
                 // Get-UMMailbox by distinguished name should yield at most one object. If it
                 // yields several, later objects overwrite the fields and append more extension
@@ -463,15 +464,15 @@ namespace WindowsApplication3
                 if (pipeline1.Error.Count > 0)
                 {
                     error1 = true;
-                    Collection<ErrorRecord> procErrors = pipeline1.Error.Read() as Collection<ErrorRecord>;
+                    Collection<object> procErrors = pipeline1.Error.ReadToEnd();
 
                     if (procErrors != null)
                     {
-                        foreach (ErrorRecord item in procErrors)
+                        foreach (object item in procErrors)
                         {
                             // These messages use MessageCloseY, which closes the form when the
                             // user confirms, so a failed load does not leave an empty editor open.
-                            MessageBox.Show(item.Exception.Message, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageCloseY));
+                            MessageBox.Show(ErrorText(item), Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageCloseY));
                         }
                     }
                 }
@@ -780,16 +781,17 @@ namespace WindowsApplication3
                 {
                 }
 
-                // Errors on the pipeline's error stream are only shown; error1 is not set. The
-                // save is still treated as successful and changes are logged.
+                // Errors on the pipeline's error stream set error1, so the save is treated as
+                // failed and no changes are logged.
                 if (pipeline1.Error.Count > 0)
                 {
-                    Collection<ErrorRecord> procErrors = pipeline1.Error.Read() as Collection<ErrorRecord>;
+                    error1 = true;
+                    Collection<object> procErrors = pipeline1.Error.ReadToEnd();
                     if (procErrors != null)
                     {
-                        foreach (ErrorRecord item in procErrors)
+                        foreach (object item in procErrors)
                         {
-                            MessageBox.Show(item.Exception.Message + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
+                            MessageBox.Show(ErrorText(item) + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                         }
                     }
                 }
@@ -924,6 +926,14 @@ namespace WindowsApplication3
                 foreach (PSObject result1 in pipeline1.Invoke())
                 {
                 }
+                if (pipeline1.Error.Count > 0)
+                {
+                    error1 = true;
+                    foreach (object item in pipeline1.Error.ReadToEnd())
+                    {
+                        MessageBox.Show(ErrorText(item), Windowsapplication3.Resource.ErrorCaption);
+                    }
+                }
                 foreach (ErrorRecord error in powershell.Streams.Error)
                 {
                     error1 = true;
@@ -940,13 +950,8 @@ namespace WindowsApplication3
             {
                 if (!error1)
                 {
-                    // The disable action is logged only when the policy field also differs from
-                    // its loaded value. An unchanged form therefore writes no log entry for the
-                    // disable.
-                    if (UMMailboxPolicy.Text != UMMailboxPolicy.Tag.ToString())
-                    {
-                        cyleZo.logchange(Basis.ActUser, displayname, identity, "", "", "", "Unified Messaging disabled", "user");
-                    }
+                    // The disable action is logged after every successful run.
+                    cyleZo.logchange(Basis.ActUser, displayname, identity, "", "", "", "Unified Messaging disabled", "user");
 
                 }
                 // do not dispose Runspace.
@@ -975,6 +980,11 @@ namespace WindowsApplication3
 
             }
 
+        }
+        private string ErrorText(object errItem)
+        {
+            ErrorRecord record = (errItem is PSObject ? ((PSObject)errItem).BaseObject : errItem) as ErrorRecord;
+            return record != null ? record.Exception.Message : errItem.ToString();
         }
         private void MessageCloseY(object sender, EventArgs e)
         {

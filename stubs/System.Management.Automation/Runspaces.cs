@@ -127,6 +127,7 @@ namespace System.Management.Automation.Runspaces
         public int Count { get { return items.Count; } }
         public bool EndOfPipeline { get { return items.Count == 0; } }
         public T Read() { return items.Count > 0 ? items.Dequeue() : default(T); }
+        public Collection<T> ReadToEnd() { var all = new Collection<T>(items.ToArray()); items.Clear(); return all; }
     }
 
     public sealed class Command
