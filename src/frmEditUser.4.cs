@@ -36,7 +36,7 @@ namespace WindowsApplication3
                 mailNickname.Text = "";
                 homeMDB.Text = "";
                 msExchArchiveDatabaseLink.Text = "";
-                Array.Clear(myArr, 0, myArr.Length - 1);
+                Array.Clear(myArr, 0, myArr.Length);
                 // Rows are removed from last to first so removing one does not shift the index of
                 // rows still to be removed.
                 for (int i = dataGridView1.Rows.Count - 1; i >= 0; i--)
