@@ -447,8 +447,15 @@ namespace WindowsApplication3
                 {
                     // error records were written to the error stream.
                     err = true;
-                    Collection<ErrorRecord> errs = pipeline.Error.Read() as
-                      Collection<ErrorRecord>;
+                    Collection<ErrorRecord> errs = new Collection<ErrorRecord>();
+                    foreach (object errObj in pipeline.Error.ReadToEnd())
+                    {
+                        ErrorRecord rec = (errObj is PSObject ? ((PSObject)errObj).BaseObject : errObj) as ErrorRecord;
+                        if (rec != null)
+                        {
+                            errs.Add(rec);
+                        }
+                    }
                     if (errs != null)
                     {
          
