@@ -212,15 +212,15 @@ namespace WindowsApplication3
 
                             // Read the Object from the pipeline 
                             Object outputItem = pipeline.Error.Read();
-                            // The item read from the error stream is treated as a collection of
-                            // error records. Only the last message is kept for the final error
-                            // box.
-                            System.Collections.ObjectModel.Collection<System.Management.Automation.ErrorRecord> er = (System.Collections.ObjectModel.Collection<System.Management.Automation.ErrorRecord>)outputItem;
-                            foreach (System.Management.Automation.ErrorRecord x in er)
+                            // The item read from the error stream is a single error record,
+                            // possibly wrapped in a PSObject. Its message is kept for the final
+                            // error box.
+                            System.Management.Automation.ErrorRecord er = outputItem as System.Management.Automation.ErrorRecord;
+                            if (er == null && outputItem is System.Management.Automation.PSObject)
                             {
-                                exMsg = x.Exception.Message.ToString();
-
+                                er = ((System.Management.Automation.PSObject)outputItem).BaseObject as System.Management.Automation.ErrorRecord;
                             }
+                            exMsg = (er != null && er.Exception != null) ? er.Exception.Message : Convert.ToString(outputItem);
                             runspace.Close();
                             PowerShellInstance.Dispose();
                             PowerShellInstance = null;
