@@ -338,7 +338,7 @@ namespace WindowsApplication3
                 Basis.passWord = Session["Basis_passWord"].ToString();
                 Basis.loginName = Session["Basis_loginName"].ToString();
 
-                string[] Domarray = Basis_loginName.Split('\\');
+                string[] Domarray = (Basis_loginName.Contains("\\") ? Basis_loginName : "\\" + Basis_loginName).Split('\\');
                 Session["Basis_Dom2007"] = Domarray[0];
                 Session["Basis_User2007"] = Domarray[1];
                 Session["Basis_Pass2007"] = Basis_passWord;
