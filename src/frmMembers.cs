@@ -697,6 +697,9 @@ namespace WindowsApplication3
             {
             }
 
+            if (dataGridView1.CurrentRow == null)
+                return;
+
             string dname = (string)dataGridView1.CurrentRow.Cells["distinguishedName1"].Value;
             string typ = (string)dataGridView1.CurrentRow.Cells["objectClass"].Value;
 
@@ -786,6 +789,7 @@ namespace WindowsApplication3
                             MessageBox.Show(SVN_Ex.Message, Resource.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, new EventHandler(this.MessageClose));
                             übernehmen.Enabled = false;
                             retval = true;
+                            user.RefreshCache(new string[] { "member" });
                             continue;
                         }
 
