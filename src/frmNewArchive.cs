@@ -78,6 +78,8 @@ namespace WindowsApplication3
             myPSCommandE.AddParameter("ArchiveName", this.ArchiveName.Text);
             myPSCommandE.AddParameter("DomainController", Basis.DC);
             myPSCommandE.AddParameter("Archive", true);
+            if (this.informationStore.Text.Trim().Length > 0)
+                myPSCommandE.AddParameter("ArchiveDatabase", this.informationStore.Text);
             psE.Runspace = Space;
             psE.Commands = myPSCommandE;
             try
