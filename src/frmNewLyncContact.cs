@@ -41,8 +41,8 @@ namespace WindowsApplication3
             // distinguishedName is read without a null check, so the entry must carry it.
             DN.Text = user.Properties["distinguishedName"].Value.ToString();
             ArrayList Pools = cyleZo.getLyncPools();
-            for (int i = 0; i < Pools.Count; i++)
-            { i++; comboPool.Items.Add(Pools[i]); }
+            for (int i = 1; i < Pools.Count; i += 2)
+            { comboPool.Items.Add(Pools[i]); }
             if (comboPool.Items.Count == 1)
             {
                 comboPool.SelectedIndex = 0;
@@ -168,7 +168,10 @@ namespace WindowsApplication3
                 nspaceCommand.AddParameter("LineUri", LineURI.Text);
                 nspaceCommand.AddParameter("Displayname", DisplayName.Text);
                 nspaceCommand.AddParameter("DisplayNumber", DisplayNumber.Text);
-                nspaceCommand.AddParameter("SipAddress", "sip:" + EditSIPText.Text.Trim() + "@" + EditSIPCombo.Text);
+                if (SipAddressType == "None")
+                {
+                    nspaceCommand.AddParameter("SipAddress", "sip:" + EditSIPText.Text.Trim() + "@" + EditSIPCombo.Text);
+                }
 
 		       
 		        // assign command to powershell object
