@@ -1269,14 +1269,14 @@ namespace WindowsApplication3
                 {
                     powershellcommand.AddParameter("SipAddressType", SipAddressType);
                     // SamAccountName and FirstLastName derive the local part from the user object
-                    // and need only a domain. UserPrincipalName needs neither. Every other type
-                    // gets an explicit address.
+                    // and need only a domain. UserPrincipalName and EmailAddress need neither. Only
+                    // None gets an explicit address.
                     if (SipAddressType == "SamAccountName" | SipAddressType == "FirstLastName")
                     {
                         powershellcommand.AddParameter("SipDomain", SIPDomain.Text);
                     }
 
-                    else if (SipAddressType != "UserPrincipalName")
+                    else if (SipAddressType == "None")
                     {
                         powershellcommand.AddParameter("SipAddress", ("sip:" + EditSIPText.Text.Trim() + "@" + EditSIPCombo.Text));
                     }
@@ -1314,6 +1314,10 @@ namespace WindowsApplication3
                     powershellcommand.AddParameter("Identity", DN.Text);
                     powershellcommand.AddParameter("DomainController", Basis.DC);
                     powershellcommand.AddParameter("LineURI", LineURI.Text);
+                    if (LineServerURI.Text.Length > 0)
+                    {
+                        powershellcommand.AddParameter("LineServerURI", LineServerURI.Text);
+                    }
                     powershell.Commands = powershellcommand;
                     powershell.Runspace = rs;
                     powershell.Invoke();
@@ -2232,9 +2236,8 @@ namespace WindowsApplication3
         #endregion
 
         /// <summary>
-        /// The bytes are read as a binary SID starting at offset 0. Unlike the load path, this sets
-        /// only sidb, SID and the shown account name. msRTCSIP-OriginatorSid on the user is not
-        /// touched here.
+        /// The bytes are read as a binary SID starting at offset 0. Like the load path, this sets
+        /// sidb, SID, the shown account name and the cached msRTCSIP-OriginatorSid on the user.
         /// </summary>
         public void Extern_DoWork(byte[] Extsid)
         {
@@ -2257,6 +2260,7 @@ namespace WindowsApplication3
             // Reached only when the SID translated to an account name. On failure the previous
             // name stays in the box while sidb and SID already hold the new SID.
             LyncExternalAccount.Text = account.ToString();
+            user.Properties["msRTCSIP-OriginatorSid"].Value = sidb;
         }
         /// <summary>
         /// This is the close callback for message boxes in Visual WebGUI, where the result comes
@@ -2280,12 +2284,13 @@ namespace WindowsApplication3
         }
 
         /// <summary>
-        /// Only the shown name is cleared. sidb, SID and any msRTCSIP-OriginatorSid cached during
-        /// load stay as they were.
+        /// The shown name and any cached msRTCSIP-OriginatorSid are cleared. sidb and SID stay as
+        /// they were.
         /// </summary>
         private void ExternalDelete_Click(object sender, EventArgs e)
         {
             LyncExternalAccount.Text = "";
+            user.Properties["msRTCSIP-OriginatorSid"].Clear();
         }
 
         /// <summary>
