@@ -74,11 +74,12 @@ namespace WindowsApplication3
             poolserver = cyleZo.GetLyncPoolServer(user);
 
             WSManConnectionInfo connectionInfo = cyleZo.GetLyncPSWaninfo(poolserver);
-            Runspace runspace = RunspaceFactory.CreateRunspace(connectionInfo);
-            runspace.Open();
+            Runspace runspace = null;
             bool failed = false;
             try
             {
+                runspace = RunspaceFactory.CreateRunspace(connectionInfo);
+                runspace.Open();
                 PowerShell shell = PowerShell.Create();
                 PSCommand command = new PSCommand();
                 command.AddCommand("Set-CSClientPin");
@@ -106,7 +107,10 @@ namespace WindowsApplication3
             finally
             {
                 // The runspace is closed on both the success and exception paths.
-                runspace.Close();
+                if (runspace != null)
+                {
+                    runspace.Close();
+                }
             }
 
             // On failure the log entry is skipped and the dialog stays open, so the PIN can be
