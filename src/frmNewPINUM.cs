@@ -345,10 +345,13 @@ namespace WindowsApplication3
                     PSCommand myCommand = new PSCommand();
                     myCommand.AddCommand("Set-UMMailboxPin");
                     myCommand.AddParameter("Identity", DN.Text);
-                    // PinExpired is sent only when checked. Lockedout is always sent, so
-                    // unchecking it sends an explicit false.
+                    // PinExpired and Lockedout are always sent, so
+                    // unchecking either sends an explicit false.
                     if (PinExpired.Checked) {
                         myCommand.AddParameter("PinExpired", true);
+                    }
+                    else {
+                        myCommand.AddParameter("PinExpired", false);
                     }
                     if (Lockedout.Checked) {
                         myCommand.AddParameter("Lockedout", true);
