@@ -132,9 +132,10 @@ namespace WindowsApplication3
 
             // The custom type with an empty type box yields ":address".
             this.Tag = this.Addrestype.Text + ":" + this.Adresse.Text.Trim();
-            // On a duplicate, Tag keeps the rejected value until cancel or Escape clears it.
+            // On a duplicate, Tag is set back to the empty string.
             if (cyleZo.existProxy(this.Tag.ToString()) == "exist")
             {
+                this.Tag = "";
                 MessageBox.Show(Windowsapplication3.Resource.HintProxyExists, Windowsapplication3.Resource.Information);
                 this.Adresse.Focus();
             }
@@ -219,6 +220,7 @@ namespace WindowsApplication3
             this.comboBox1.Location = new Point(139, 65);
             this.comboBox1.Name = "comboBox1";
             resources.ApplyResources(this.comboBox1, "comboBox1");
+            this.comboBox1.SelectionChangeCommitted += new EventHandler(this.comboBox1_SelectionChangeCommitted);
             //
             // label1
             //

@@ -159,6 +159,8 @@ namespace Gizmox.WebGUI.Forms
     {
         public ComboBoxStyle DropDownStyle { get; set; } = ComboBoxStyle.DropDown;
         public int DropDownWidth { get; set; }
+        public event EventHandler SelectionChangeCommitted;
+        internal void RaiseSelectionChangeCommitted() { SelectionChangeCommitted?.Invoke(this, EventArgs.Empty); }
     }
 
     public class MaskedComboBox : ComboBox

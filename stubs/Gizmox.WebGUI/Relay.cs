@@ -373,6 +373,7 @@ namespace Gizmox.WebGUI.Forms
                 if (i < 0 || i >= lc.Items.Count) { Out.WriteLine("no item '" + item + "'"); return; }
                 lc.Focus();
                 lc.SelectedIndex = i;
+                (lc as ComboBox)?.RaiseSelectionChangeCommitted();
                 return;
             }
             var tv = t as TreeView;
