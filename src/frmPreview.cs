@@ -303,7 +303,8 @@ namespace WindowsApplication3
             try
             {
                 int groupType;
-                foreach (SearchResult result in mysearch.FindAll())
+                using (SearchResultCollection results = mysearch.FindAll())
+                foreach (SearchResult result in results)
                 {
                     // An object without groupType gets 0.
                     if (result.Properties["groupType"].Count > 0)
@@ -326,6 +327,10 @@ namespace WindowsApplication3
             {
                 // Any search failure lands here, and rows already added stay in the grid.
                 MessageBox.Show(Resource.HintLDAP, Resource.Information);
+            }
+            finally
+            {
+                mysearch.Dispose();
             }
         }
         private void OK_Click(object sender, EventArgs e)
