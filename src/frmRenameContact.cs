@@ -279,7 +279,7 @@ namespace WindowsApplication3
             if (!Basis.contactEdit)
             {
                 MessageBox.Show(Windowsapplication3.Resource.ErrorNotAuthorized, Windowsapplication3.Resource.Information, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                this.Close(); return;
             }
 
             user = cyleZo.Dire(stringDN);
