@@ -574,6 +574,11 @@ namespace WindowsApplication3
             {
                 return;
             }
+            if (!Basis.userLock)
+            {
+                MessageBox.Show(Resource.ErrorNotAuthorized, Resource.ErrorCaption);
+                return;
+            }
             string localselecteddistinguishedName = (string)dataGridView1.CurrentRow.Cells["distinguishedName1"].Value;
             string localobjectclass = (string)dataGridView1.CurrentRow.Cells["objectclass1"].Value;
             if (localobjectclass != "user")
@@ -734,7 +739,7 @@ namespace WindowsApplication3
                 return;
             }
             Optionen.Close();
-            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+            foreach (DataGridViewRow row in new ArrayList(dataGridView1.SelectedRows))
             {
                 int localgroupType = 0;
                 string localdistinguishedName = (string)row.Cells["distinguishedName1"].Value;
@@ -830,9 +835,9 @@ namespace WindowsApplication3
                     myentry.Close();
                     cyleZo.logchange(Session["Basis_ActUser"].ToString(), localdelCN, localdistinguishedName, "",
                         "", "", localdelobjectclass + " deleted", localdelobjectclass);
-                    if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.SelectedRows[0].Index != dataGridView1.Rows.Count - 1)
+                    if (row.Index >= 0)
                     {
-                        this.dataGridView1.Rows.RemoveAt(this.dataGridView1.SelectedRows[0].Index);
+                        this.dataGridView1.Rows.RemoveAt(row.Index);
                     }
                     dataGridView1.Refresh();
                 }

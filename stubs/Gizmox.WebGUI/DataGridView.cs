@@ -330,13 +330,16 @@ namespace Gizmox.WebGUI.Forms
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class DataGridViewSelectedRowCollection : IEnumerable<DataGridViewRow>, IEnumerable
+    public class DataGridViewSelectedRowCollection : IEnumerable<DataGridViewRow>, ICollection
     {
         readonly List<DataGridViewRow> rows;
         internal DataGridViewSelectedRowCollection(IEnumerable<DataGridViewRow> rows) { this.rows = rows.ToList(); }
         public int Count { get { return rows.Count; } }
         public DataGridViewRow this[int index] { get { return rows[index]; } }
         public bool Contains(DataGridViewRow row) { return rows.Contains(row); }
+        void ICollection.CopyTo(Array array, int index) { ((ICollection)rows).CopyTo(array, index); }
+        bool ICollection.IsSynchronized { get { return false; } }
+        object ICollection.SyncRoot { get { return rows; } }
         public IEnumerator<DataGridViewRow> GetEnumerator() { return rows.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
