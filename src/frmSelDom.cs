@@ -168,9 +168,11 @@ namespace WindowsApplication3
             // defaultNamingContext.
             System.DirectoryServices.DirectoryEntry rootDSE = cyleZo.Dire("RootDSE");
             String defaultNamingContext = (string)rootDSE.Properties["defaultNamingContext"][0];
+            rootDSE.Dispose();
 
-           System.DirectoryServices.DirectoryEntry searchRoot = cyleZo.DireGC("CN=System," + defaultNamingContext);
-           System.DirectoryServices.DirectorySearcher adSearch = new System.DirectoryServices.DirectorySearcher();
+           using (System.DirectoryServices.DirectoryEntry searchRoot = cyleZo.DireGC("CN=System," + defaultNamingContext))
+           using (System.DirectoryServices.DirectorySearcher adSearch = new System.DirectoryServices.DirectorySearcher())
+           {
            adSearch.SearchRoot = searchRoot;
            adSearch.Asynchronous = true;
            adSearch.SearchScope = System.DirectoryServices.SearchScope.Subtree;
@@ -187,7 +189,8 @@ namespace WindowsApplication3
 
            System.DirectoryServices.DirectoryEntry g;
            int fTGT;
-           foreach (System.DirectoryServices.SearchResult result in adSearch.FindAll())
+           using (System.DirectoryServices.SearchResultCollection results = adSearch.FindAll())
+           foreach (System.DirectoryServices.SearchResult result in results)
            {
                // The trustattributes flag is read from this bound entry, not from the search
                // result.
@@ -207,6 +210,7 @@ namespace WindowsApplication3
                    else dataGridView1.Rows.Add(null, trustTarget, trustType1);
                }
             }
+           }
 
             // Sorting comes first so that row 0, which becomes current below, is the
             // alphabetically first trust.
