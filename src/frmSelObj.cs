@@ -220,7 +220,7 @@ namespace WindowsApplication3
                 }
                 if (this.USE == "SEC")
                 {
-                    this.dv.RowFilter = "objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID' AND DNBase like  '%" + str3 + "'";
+                    this.dv.RowFilter = "(objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID') AND DNBase like  '%" + str3 + "'";
                 }
                 if (this.USE == "MUserCan")
                 {
@@ -234,7 +234,10 @@ namespace WindowsApplication3
                 this.dataGridView1.DataSource = this.dv;
                 this.dataGridView1.Sort(this.Name1, ListSortDirection.Ascending);
                 this.Path.Text = this.Path.Text + "      " + this.dv.Count.ToString() + " Objects";
-                this.dataGridView1.Rows[0].Selected = true;
+                if (this.dataGridView1.Rows.Count > 0)
+                {
+                    this.dataGridView1.Rows[0].Selected = true;
+                }
             }
         }
 
@@ -632,11 +635,15 @@ namespace WindowsApplication3
                 }
                 if (this.USE == "SEC")
                 {
-                    dataView.RowFilter = "objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID' AND DNBase like  '%" + text1 + "'";
+                    dataView.RowFilter = "(objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID') AND DNBase like  '%" + text1 + "'";
                 }
                 if (this.USE == "MUserCan")
                 {
                     dataView.RowFilter = "objectclass='user' AND mailnickname LIKE '*' AND DNBase like  '%" + text1 + "'";
+                }
+                if (this.USE == "Delegate")
+                {
+                    dataView.RowFilter = "(msexchRecipientTypeDetails='1' OR objectclass='group' ) AND mailnickname LIKE '*' AND DNBase like  '%" + text1 + "'";
                 }
                 // DataSource is cleared first so the grid rebinds to the new view instead of
                 // keeping its old columns and rows.
@@ -763,11 +770,15 @@ namespace WindowsApplication3
                 }
                 if (this.USE == "SEC")
                 {
-                    dataView.RowFilter = "objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID' AND DNBase like  '%" + basisldap + "'";
+                    dataView.RowFilter = "(objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID') AND DNBase like  '%" + basisldap + "'";
                 }
                 if (this.USE == "MUserCan")
                 {
                     dataView.RowFilter = "objectclass='user' AND mailnickname LIKE '*' AND DNBase like  '%" + basisldap + "'";
+                }
+                if (this.USE == "Delegate")
+                {
+                    dataView.RowFilter = "(msexchRecipientTypeDetails='1' OR objectclass='group' ) AND mailnickname LIKE '*' AND DNBase like  '%" + basisldap + "'";
                 }
                 this.dataGridView1.DataSource = null;
                 this.dataGridView1.DataSource = dataView;
@@ -817,11 +828,15 @@ namespace WindowsApplication3
                 }
                 if (this.USE == "SEC")
                 {
-                    dataView.RowFilter = "objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID' AND DNBase like  '%" + text1 + "'";
+                    dataView.RowFilter = "(objectclass='user' OR objectclass='group' OR objectclass='WellKnownSID') AND DNBase like  '%" + text1 + "'";
                 }
                 if (this.USE == "MUserCan")
                 {
                     dataView.RowFilter = "objectclass='user' AND mailnickname LIKE '*' AND DNBase like  '%" + text1 + "'";
+                }
+                if (this.USE == "Delegate")
+                {
+                    dataView.RowFilter = "(msexchRecipientTypeDetails='1' OR objectclass='group' ) AND mailnickname LIKE '*' AND DNBase like  '%" + text1 + "'";
                 }
                 this.dataGridView1.DataSource = null;
                 this.dataGridView1.DataSource = dataView;
