@@ -159,8 +159,8 @@ namespace WindowsApplication3
                         if (objClass != "group")
                         {
                             // Column order must match the grid: icon, name, canonical name,
-                            // distinguished name, object class. Non-groups get no scope cell.
-                            dataGridView1.Rows.Add("", cn, canon, sAMAccountName, objClass);
+                            // object class, distinguished name. Non-groups get no scope cell.
+                            dataGridView1.Rows.Add("", cn, canon, objClass, sAMAccountName);
                         }
                         if (objClass == "group")
                         {
@@ -179,7 +179,7 @@ namespace WindowsApplication3
                             else if ((uac & 4) > 0) { groupScope = "Local"; }
                             else if ((uac & 8) > 0) { groupScope = "Universal"; }
 
-                            dataGridView1.Rows.Add("", cn, canon, sAMAccountName, objClass, groupScope);
+                            dataGridView1.Rows.Add("", cn, canon, objClass, sAMAccountName, groupScope);
                         }
                     }
                     // Live results arrive in directory order, so they are sorted by name here to
@@ -423,7 +423,7 @@ namespace WindowsApplication3
             }
             catch (Exception exe)
             {
-                MessageBox.Show(exe.InnerException.ToString());
+                MessageBox.Show((exe.InnerException ?? exe).ToString());
             }
         }
 
