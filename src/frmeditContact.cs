@@ -2296,7 +2296,7 @@ namespace WindowsApplication3
 
         private void frmeditContact_Enter(object sender, EventArgs e)
         {
-            MessageBox.Show("Enter", true);
+            System.Diagnostics.Debug.WriteLine("Enter");
         }
 
         private void targetAddress_Click(object sender, EventArgs e)
