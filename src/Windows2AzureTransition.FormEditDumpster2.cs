@@ -228,6 +228,7 @@ namespace WindowsApplication3
 				MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);
 				return;
 			}
+			MyRSes = cyleZo.GetCRunspace();
 			PowerShell PowerShellInst = PowerShell.Create();
 			PSCommand psCommand = new PSCommand();
 			psCommand.AddCommand("Get-MailBox");
@@ -378,6 +379,7 @@ namespace WindowsApplication3
 				MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);
 				return true;
 			}
+			MyRSes = cyleZo.GetCRunspace();
 			PowerShell PowerShellInst = PowerShell.Create();
 			PSCommand psCommand = new PSCommand();
 			psCommand.AddCommand("Set-Mailbox");

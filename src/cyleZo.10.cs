@@ -91,6 +91,7 @@ namespace WindowsApplication3
                 }
                 Runspace runspace = GetCRunspace();
                 bool executionCheck = ExRunCheck(runspace);
+                runspace = GetCRunspace();
                 if(executionCheck == false)
                 {
                     Gizmox.WebGUI.Forms.MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);

@@ -267,6 +267,7 @@ namespace WindowsApplication3
 				}
 				else
 				{
+					cRunspace = GetCRunspace();
 
 					try
 					{

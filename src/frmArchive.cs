@@ -276,6 +276,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            myRunSpace = cyleZo.GetCRunspace();
 
             Pipeline pipeline = myRunSpace.CreatePipeline();
             PowerShell pshell = PowerShell.Create();
@@ -564,6 +565,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return true;
             }
+            myRunSpace = cyleZo.GetCRunspace();
 
             PowerShell pshell = PowerShell.Create();
             PSCommand cmd = new PSCommand();
@@ -719,6 +721,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            myRunSpace = cyleZo.GetCRunspace();
 
             Pipeline pipeline = myRunSpace.CreatePipeline();
             PowerShell pshell = PowerShell.Create();
@@ -813,6 +816,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            myRunSpace = cyleZo.GetCRunspace();
 
             PowerShell pshell = PowerShell.Create();
             PSCommand lCMD = new PSCommand();

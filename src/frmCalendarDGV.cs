@@ -60,6 +60,7 @@ namespace WindowsApplication3
             }
             else
             {
+                myRunSpace = cyleZo.GetCRunspace();
                 using (PowerShell psinst = PowerShell.Create())
                 {
                     PSCommand newCommand = new PSCommand();
@@ -966,6 +967,7 @@ namespace WindowsApplication3
             }
             else
             {
+                myRunSpace = cyleZo.GetCRunspace();
                 using (PowerShell psinst = PowerShell.Create())
                 {
                     PSCommand newCommand = new PSCommand();

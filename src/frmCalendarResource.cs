@@ -47,6 +47,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption);
                 return;
             }
+            localRunspace = cyleZo.GetCRunspace();
             PowerShell powerShell = PowerShell.Create();
             PSCommand psCommand = new PSCommand();
             psCommand.AddCommand("Get-CalendarProcessing");
@@ -311,6 +312,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);
                 return true;
             }
+            localRunspace = cyleZo.GetCRunspace();
             PowerShell powerShell = PowerShell.Create();
             PSCommand psCommand = new PSCommand();
             psCommand.AddCommand("Set-CalendarProcessing");

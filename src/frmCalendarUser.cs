@@ -32,6 +32,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
+            myrs = cyleZo.GetCRunspace();
 
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();
@@ -227,6 +228,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
+            myrs = cyleZo.GetCRunspace();
 
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();

@@ -830,6 +830,7 @@ namespace WindowsApplication3
                         MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                         return true;
                     }
+                    crunspace = cyleZo.GetCRunspace();
 
 
                     try

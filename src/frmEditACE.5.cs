@@ -94,6 +94,7 @@ namespace WindowsApplication3
                             MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, MessageClose1);
                             return;
                         }
+                        rs = cyleZo.GetCRunspace();
                     }
                     else
                     {

@@ -39,6 +39,7 @@ namespace WindowsApplication3
                 this.Close();
                 return;
             }
+            runspace = cyleZo.GetCRunspace();
             this.Cursor = Cursors.WaitCursor;
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();
@@ -124,6 +125,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return false;
             }
+            runspace = cyleZo.GetCRunspace();
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();
             psc.AddCommand("Set-CASMailbox");

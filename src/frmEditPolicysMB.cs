@@ -523,6 +523,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
+            runspace = cyleZo.GetCRunspace();
 
             // One PowerShell object serves both reads. The command is cleared and refilled for
             // Get-CasMailbox below, and the object is disposed only after the second read.
@@ -900,6 +901,7 @@ namespace WindowsApplication3
                 // Reported as a failure, so the apply button stays enabled and nothing is logged.
                 return true;
             }
+            runspace = cyleZo.GetCRunspace();
       
 
             PowerShell powerShell = PowerShell.Create();

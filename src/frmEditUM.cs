@@ -356,6 +356,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            CRunspace = cyleZo.GetCRunspace();
         
             // Create a PowerShell object to run commands in the Runspace
             PowerShell powershell = PowerShell.Create();
@@ -704,6 +705,7 @@ namespace WindowsApplication3
                 // its button enabled.
                 return true;
             }
+            CRunspace = cyleZo.GetCRunspace();
 
             // Create a PowerShell object to run commands in the Runspace
             PowerShell powershell = PowerShell.Create();
@@ -892,6 +894,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            CRunspace = cyleZo.GetCRunspace();
         
 
             // Create a PowerShell object to run commands in the Runspace

@@ -390,6 +390,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            runspace = cyleZo.GetCRunspace();
 
             PowerShell ps = PowerShell.Create();
 

@@ -62,6 +62,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
+            runspace = cyleZo.GetCRunspace();
 
             this.Cursor = Cursors.WaitCursor;
             // The time makes the request name differ between imports into the same mailbox.

@@ -122,6 +122,7 @@ namespace WindowsApplication3
             }
             else
             { 
+                runspace = cyleZo.GetCRunspace();
                 try
                 {
                     string DisplayName, Status, TotalMailboxSize, TotalArchiveSize, PercentComplete, Identity, CompletionTimeStamp;
@@ -305,6 +306,7 @@ namespace WindowsApplication3
             }
             else
             {
+                runspace = cyleZo.GetCRunspace();
                 // Each selected row gets its own PowerShell instance on the shared runspace. A
                 // failure on one row is reported and the loop continues with the next.
                 foreach (DataGridViewRow row in z)

@@ -69,6 +69,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            Space = cyleZo.GetCRunspace();
             PowerShell psE = PowerShell.Create();
             PSCommand myPSCommandE = new PSCommand();
             myPSCommandE.AddCommand("Enable-Mailbox");
@@ -139,6 +140,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
+            Space = cyleZo.GetCRunspace();
             string homeMDB = "";
             PowerShell psE = PowerShell.Create();
             PSCommand myPSCommandE = new PSCommand();

@@ -248,6 +248,7 @@ namespace WindowsApplication3
             }
             else
             {
+                myRunSpace = cyleZo.GetCRunspace();
                 PowerShell PowerShellInstance = PowerShell.Create();
                 Boolean Exerr = false;
 
@@ -330,6 +331,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
             }
             else {
+                myRunSpace = cyleZo.GetCRunspace();
 
                 PowerShell PowerShellInstance = PowerShell.Create();
                 Boolean Exerr = false;

@@ -108,6 +108,7 @@ namespace WindowsApplication3
              }
              else
              {
+                 Runspace = cyleZo.GetCRunspace();
                  var Powershell = PowerShell.Create();
                  PSCommand schreiben = new PSCommand();
                  schreiben.AddCommand(PolicyCommand);

@@ -228,6 +228,7 @@ namespace WindowsApplication3
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);                
                 return;
             }       
+            runspace = cyleZo.GetCRunspace();
 
             // The PowerShell instance lives only for this load and is disposed in finally. The
             // runspace is not disposed here.
