@@ -1067,11 +1067,11 @@ namespace WindowsApplication3
                         {
                             returns = true;
                             // Only the first error record is shown before returning.
-                            Collection<ErrorRecord> recordCollection = myPipeLine.Error.Read() as Collection<ErrorRecord>; if (recordCollection != null)
+                            Collection<object> recordCollection = myPipeLine.Error.ReadToEnd(); if (recordCollection != null)
                             {
                                 foreach (var error in recordCollection)
                                 {
-                                    MessageBox.Show(error.Exception.Message + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, MessageClose);
+                                    MessageBox.Show(error.ToString() + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, MessageClose);
                                     return returns;
                                 }
                             }

@@ -367,12 +367,12 @@ namespace WindowsApplication3
                 if (pipeline.Error.Count > 0)
                 {
                     error = true;
-                    Collection<System.Management.Automation.ErrorRecord> errors = pipeline.Error.Read() as Collection<System.Management.Automation.ErrorRecord>;
+                    Collection<object> errors = pipeline.Error.ReadToEnd();
                     if (errors != null)
                     {
-                        foreach (System.Management.Automation.ErrorRecord er in errors)
+                        foreach (object er in errors)
                         {
-                            MessageBox.Show(er.Exception.Message + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, MessageClose);
+                            MessageBox.Show(er.ToString() + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, MessageClose);
                         }
 
                     }
@@ -459,7 +459,7 @@ namespace WindowsApplication3
             }
             catch (Exception er)
             {
-                MessageBox.Show(er.InnerException.ToString());
+                MessageBox.Show((er.InnerException ?? er).ToString());
             }
 
         }
@@ -486,7 +486,7 @@ namespace WindowsApplication3
             for (int i = 0; i < ResourceDelegates.RowCount; i++)
             {
                 // Index 1 is read before the length check below, so an empty array throws here.
-                if (ResourceDelegates.Rows[i].Cells["canonicalName"].Value.ToString() == selected[1])
+                if (ResourceDelegates.Rows[i].Cells["canonicalName"].Value.ToString().Trim() == selected[1])
                 {
                     if (ResourceDelegates.Rows[i].Visible == false)
                     {

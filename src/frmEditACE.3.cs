@@ -919,11 +919,11 @@ namespace WindowsApplication3
                         if (pipelineServerSetting.Error.Count > 0)
                         {
 
-                            Collection<ErrorRecord> arErrObjs = pipelineServerSetting.Error.Read() as Collection<ErrorRecord>;
+                            Collection<object> arErrObjs = pipelineServerSetting.Error.ReadToEnd();
                             if (arErrObjs != null)
                             {
-                                foreach (ErrorRecord pserror in arErrObjs)
-                                { MessageBox.Show(pserror.Exception.Message + Resource.NoRights, Resource.ErrorCaption, MessageClose); }
+                                foreach (object pserror in arErrObjs)
+                                { MessageBox.Show(pserror.ToString() + Resource.NoRights, Resource.ErrorCaption, MessageClose); }
                             }
                         }
 

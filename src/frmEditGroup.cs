@@ -923,7 +923,7 @@ namespace WindowsApplication3
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.InnerException.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).ToString());
             }
         }
 

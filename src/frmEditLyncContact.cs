@@ -282,7 +282,16 @@ namespace WindowsApplication3
 
 
             Runspace runspace = RunspaceFactory.CreateRunspace(connectionInfo);  //pseinformation wird übergeben
-            runspace.Open();   //Connecting
+            try
+            {
+                runspace.Open();   //Connecting
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message, Windowsapplication3.Resource.ErrorCaption);
+                return false;
+            }
             bool fehler=false;
 
           
@@ -645,7 +654,7 @@ namespace WindowsApplication3
                 Help.ShowHelp(this, path + "ADOplus.chm",  HelpNavigator.TableOfContents );
             }
             catch (Exception ex)
-            { MessageBox.Show(ex.InnerException.ToString()); }
+            { MessageBox.Show((ex.InnerException ?? ex).ToString()); }
 
 
 

@@ -1010,12 +1010,12 @@ namespace WindowsApplication3
                 if (pipeline.Error.Count > 0)
                 {
                     error = true;
-                    Collection<ErrorRecord> errors = pipeline.Error.Read() as Collection<ErrorRecord>;
+                    Collection<object> errors = pipeline.Error.ReadToEnd();
                     if (errors != null)
                     {
-                        foreach (ErrorRecord record in errors)
+                        foreach (object record in errors)
                         {
-                            MessageBox.Show(record.Exception.Message + Resource.NoRights, Resource.ErrorCaption, new EventHandler(MessageClose));
+                            MessageBox.Show(record.ToString() + Resource.NoRights, Resource.ErrorCaption, new EventHandler(MessageClose));
                         }
                     }
                 }
@@ -1217,7 +1217,7 @@ namespace WindowsApplication3
             catch (Exception e1)
             {
 
-                Gizmox.WebGUI.Forms.MessageBox.Show(e1.InnerException.ToString());
+                Gizmox.WebGUI.Forms.MessageBox.Show((e1.InnerException ?? e1).ToString());
             }
         }
 

@@ -643,7 +643,7 @@ namespace WindowsApplication3
             {
                 // InnerException may be null here, in which case this line throws a
                 // NullReferenceException of its own.
-                MessageBox.Show(error.InnerException.ToString());
+                MessageBox.Show((error.InnerException ?? error).ToString());
             }
         }
 

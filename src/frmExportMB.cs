@@ -303,7 +303,7 @@ namespace WindowsApplication3
             }
             catch (Exception ex)
             {
-                Gizmox.WebGUI.Forms.MessageBox.Show(ex.InnerException.ToString());
+                Gizmox.WebGUI.Forms.MessageBox.Show((ex.InnerException ?? ex).ToString());
             }
         }
     }

@@ -416,7 +416,7 @@ namespace WindowsApplication3
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show(ex.InnerException.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).ToString());
             }
         }
 
