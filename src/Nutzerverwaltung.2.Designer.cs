@@ -499,6 +499,11 @@ namespace WindowsApplication3
                 {
                     return;
                 }
+                if (!Convert.ToBoolean(Session["Basis_userLock"]))
+                {
+                    MessageBox.Show(global::Windowsapplication3.Resource.ErrorNotAuthorized, global::Windowsapplication3.Resource.ErrorCaption);
+                    return;
+                }
                 DirectoryEntry rdc = cyleZo.Dire(OU);
                 byte[] sidarr = new byte[28];
                 sidarr = (byte[])rdc.Properties["objectSID"].Value;

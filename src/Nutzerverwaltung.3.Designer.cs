@@ -695,6 +695,11 @@ namespace WindowsApplication3
             {
                 return;
             }
+            if (!Convert.ToBoolean(Session["Basis_userLock"]))
+            {
+                MessageBox.Show(Windowsapplication3.Resource.ErrorNotAuthorized, Windowsapplication3.Resource.ErrorCaption);
+                return;
+            }
             //aktivieren/deaktivieren nur bei Usern
 
             System.DirectoryServices.DirectoryEntry eU = cyleZo.Dire(opath);

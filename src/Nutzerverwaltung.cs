@@ -311,7 +311,7 @@ namespace WindowsApplication3
                                 try
                                 {
                                     grpArray = cyleZo.ReadparamTemp(ADOPLusWeb.Basis.tempName, ADOPLusWeb.Basis.TemplateAttribsExch1[i]);
-                                    if (grpArray != "Fehler" & grpArray != "keinWert" & grpArray != null)
+                                    if (grpArray != "Fehler" & grpArray != "keinWert" & grpArray != null & grpArray != "")
                                     {
 
                                         newUser.Properties[ADOPLusWeb.Basis.TemplateAttribsExch1[i]].Value = grpArray;
@@ -576,7 +576,8 @@ namespace WindowsApplication3
                 search.SearchScope = SearchScope.OneLevel;
                 search.PageSize = 1000;
                 search.Filter = "(objectClass=organizationalUnit)";
-                foreach (SearchResult result in search.FindAll())
+                using (SearchResultCollection results = search.FindAll())
+                foreach (SearchResult result in results)
                 {
                     TreeNode node = e.Node.Nodes.Add(result.Properties["Name"][0].ToString());
                     node.Tag = result.GetDirectoryEntry();

@@ -632,7 +632,7 @@ namespace WindowsApplication3
                     // not from StoreDN.
                     if (CheckCDOEXM().Length > 0 && !CheckPowerShell())
                     {
-                        dbo = Dire(Basis.Store);
+                        dbo = Dire(StoreDNn);
                         dde = Dire(dbo.Properties["msExchOwningServer"][0].ToString());
                         DirectoryEntry sde = Dire(StoreDNn);
                         string sdee = dde.Properties["Name"][0].ToString();
@@ -642,7 +642,7 @@ namespace WindowsApplication3
                     }
                     else if (CheckCDOEXM().Length > 0 && CheckPowerShell() && aNumber.StartsWith("Version 6") && oNumber.StartsWith("Version 6"))
                     {
-                        dbo = Dire(Basis.Store);
+                        dbo = Dire(StoreDNn);
                         dde = Dire(dbo.Properties["msExchOwningServer"][0].ToString());
                         DirectoryEntry sde = Dire(StoreDNn);
                         string sdee = dde.Properties["Name"][0].ToString();
@@ -652,7 +652,7 @@ namespace WindowsApplication3
                     }
                     else if (Check2010MMT())
                     {
-                        dbo = Dire(Basis.Store);
+                        dbo = Dire(StoreDNn);
                         dde = Dire(dbo.Properties["msExchOwningServer"][0].ToString());
                         DirectoryEntry sde = Dire(StoreDNn);
                         string sdee = dde.Properties["Name"][0].ToString();

@@ -606,10 +606,10 @@ namespace WindowsApplication3
                 result = System.Text.RegularExpressions.Regex.Replace(result,
                          @"(<( )*(/)( )*style( )*>)", "</style>",
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                // Removes from the first <style> to the last </style>, in the same greedy way as
-                // for head.
+                // Removes each style block from its <style> to the nearest </style>, as for
+                // script.
                 result = System.Text.RegularExpressions.Regex.Replace(result,
-                         "(<style>).*(</style>)", string.Empty,
+                         "(<style>).*?(</style>)", string.Empty,
                          System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
                 // insert tabs in spaces of <td> tags

@@ -235,6 +235,7 @@ namespace WindowsApplication3
             psc.AddCommand("Set-CalendarProcessing");
             psc.AddParameter("Identity", DNRes);
             psc.AddParameter("DomainController", Basis.DC);
+            bool failed = false;
 
             try
             {
@@ -278,19 +279,21 @@ namespace WindowsApplication3
                 {
                     DialogResult res = MessageBox.Show(currentError.Exception.Message, Resource.ErrorCaption,
                         (sender, e) => MessageClose(sender, e));
-
+                    failed = true;
                     return;
                 }
             }
             catch (Exception e)
             {
                 DialogResult res = MessageBox.Show(e.Message, Resource.ErrorCaption, (sender, e1) => MessageClose(sender, e1));
+                failed = true;
                 return;
             }
             finally
             {
-                // The baselines are reset to the current values whether or not the write
-                // succeeded, so after a failed write the displayed values count as unchanged.
+                // The baselines are reset to the current values only after a successful write,
+                // so after a failed write the unsaved values still count as changed.
+                if (!failed)
                 foreach (object co in cyleZo.GetControls(this))
                 {
                     object cox = co;

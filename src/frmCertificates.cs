@@ -87,7 +87,7 @@ namespace WindowsApplication3
                         // removal.
                         if (((string) row.Cells["Flag"].Value) != "N")
                         {
-                            this.dataGridView1.CurrentRow.Visible = false;
+                            row.Visible = false;
                             row.Cells["Flag"].Value = "D";
                             this.übernehmen.Enabled = true;
                         }

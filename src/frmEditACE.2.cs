@@ -192,7 +192,7 @@ namespace WindowsApplication3
 
         /// <summary>
         /// Apply is enabled when an edited mask differs from the mask the row was loaded with, or
-        /// after a send-as or receive-as edit.
+        /// after an edit it cannot compare (send-as, receive-as, or a row added, restored or deleted).
         /// Equals compares the boxed cell values by value, so undoing a change disables Apply
         /// again.
         /// </summary>

@@ -108,7 +108,7 @@ namespace WindowsApplication3
                         thisSid = new System.Security.Principal.SecurityIdentifier(WellKnownSidType.BuiltinAccountOperatorsSid, null);
 
                     }
-                    if (Tag == "VORDEFINIERT\\Kontenoperatoren")
+                    if (Tag == "VORDEFINIERT\\Konten-Operatoren")
                     {
 
                         thisSid = new System.Security.Principal.SecurityIdentifier(WellKnownSidType.BuiltinAccountOperatorsSid, null);
@@ -226,6 +226,7 @@ namespace WindowsApplication3
 
                         dataGridView1.Rows[i].Visible = true;
                         übernehmen.Enabled = true;
+                        pendingFlagEdit = true;
                     }
                     else
                     {
@@ -289,6 +290,7 @@ namespace WindowsApplication3
                        (int)dataGridView1.Rows[Zeile].Cells["AccessMaskInhDeny"].Value, Zeile); 
 
             übernehmen.Enabled = true;
+            pendingFlagEdit = true;
             // The sort moves the new row, so CurrentRow is used afterwards instead of Zeile.
             dataGridView1.Sort(DisplayName, System.ComponentModel.ListSortDirection.Ascending);
             if (dataGridView1.CurrentRow.Displayed==false)
@@ -467,7 +469,6 @@ namespace WindowsApplication3
 
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                if (!dataGridView1.Rows[i].Visible) continue;
                 if (dataGridView1.Rows[i].Cells["Trustee"].Value.ToString().ToUpper() == acc.ToString().ToUpper())
                 {
 
@@ -481,6 +482,8 @@ namespace WindowsApplication3
                         dataGridView1.Rows[i].Cells["EXDenyChange"].Value = 0;
 
                         dataGridView1.Rows[i].Visible = true;
+                        übernehmen.Enabled = true;
+                        pendingFlagEdit = true;
                     }
                     else
                     {
@@ -527,6 +530,7 @@ namespace WindowsApplication3
                        (int)dataGridView1.Rows[Zeile].Cells["AccessMaskInhDeny"].Value, Zeile);
 
             übernehmen.Enabled = true;
+            pendingFlagEdit = true;
 
             // Unlike Neu_ClickDoWork, this path confirms the added trustee in a message and does
             // not move the selection.
@@ -550,7 +554,7 @@ namespace WindowsApplication3
             for (int i = 0; i < AccessMa.GetLength(0); ++i)
             {
 
-                Bit = AccessMa.GetValue(i).ToString();
+                Bit = Bit + AccessMa.GetValue(i).ToString() + ",";
             }
 
             // Contains matches substrings, so every name that contains "Read" sets the

@@ -431,6 +431,7 @@ namespace WindowsApplication3
 
 
                 ((Gizmox.WebGUI.Forms.ToolStripItem)this.übernehmen).Enabled = true;
+                pendingFlagEdit = true;
 
             }
         }

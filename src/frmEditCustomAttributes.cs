@@ -365,7 +365,7 @@ namespace WindowsApplication3
                         (item as DateTimePicker).Format = DateTimePickerFormat.Long;
 
 
-                        (item as DateTimePicker).Text = ((item as DateTimePicker).Value.ToLocalTime()).ToLongDateString();
+                        (item as DateTimePicker).Text = ((item as DateTimePicker).Value).ToLongDateString();
                         übernehmen.Enabled = true;
                         
                 

@@ -606,6 +606,7 @@ namespace WindowsApplication3
                 {
                     b = true;
                     MessageBox.Show(e1.Message, Windowsapplication3.Resource.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, new System.EventHandler(this.MessageClose));
+                    user.RefreshCache(new string[] { "publicDelegates" });
                     continue;
                 }
                 cyleZo.logchange(Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "publicDelegates", udn, "", "delegate deleted", objecttype);

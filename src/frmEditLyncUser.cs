@@ -928,9 +928,8 @@ namespace WindowsApplication3
                 SIPDomain.Items.Add(SipDomains[i]);
             }
             ArrayList Pools = Basis.LyncPools;            
-            for (int i = 0; i < Pools.Count; i++)
+            for (int i = 1; i < Pools.Count; i += 2)
             {
-                i++;
                 RegistrarPool.Items.Add(Pools[i]);
             }
             

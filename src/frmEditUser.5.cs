@@ -390,7 +390,7 @@ namespace WindowsApplication3
                 // Reset all possible attribute values
                 mailNickname.Text = "";
                 displayName.Text = "";
-                Array.Clear(myArr, 0, myArr.Length - 1);
+                Array.Clear(myArr, 0, myArr.Length);
                 // Rows are removed from the last to the first so the remaining indices stay valid
                 // during removal.
                 for (int j = dataGridView1.Rows.Count - 1; j >= 0; j--)
@@ -438,7 +438,7 @@ namespace WindowsApplication3
                 // Reset all possible attribute values
                 mailNickname.Text = "";
                 displayName.Text = "";
-                Array.Clear(myArr, 0, myArr.Length - 1);
+                Array.Clear(myArr, 0, myArr.Length);
                 for (int j = dataGridView1.Rows.Count - 1; j >= 0; j--)
                 {
                     dataGridView1.Rows.RemoveAt(j);

@@ -434,7 +434,7 @@ namespace WindowsApplication3
                     LyncFEPath = "Https://" + FEServer + "/OcsPowershell";
                     WSManConnectionInfo LyncConnectionInfo = new WSManConnectionInfo(new Uri(LyncFEPath), "", LyncCreds);
                     LyncConnectionInfo.SkipRevocationCheck = true;
-                    LyncConnectionInfo.AuthenticationMechanism = AuthenticationMechanism.NegotiateWithImplicitCredential;
+                    LyncConnectionInfo.AuthenticationMechanism = AuthenticationMechanism.Negotiate;
 
                     Basis_LyncConnectionInfo = LyncConnectionInfo;
                 }

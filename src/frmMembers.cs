@@ -821,6 +821,7 @@ namespace WindowsApplication3
                 catch (Exception SVN_Ex)
                 {
                     MessageBox.Show(SVN_Ex.Message, Resource.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, new EventHandler(this.MessageClose));
+                    user.RefreshCache(new string[] { "member" });
                     continue;
                 }
                 cyleZo.logchange(((object)base.Session["Basis_ActUser"]).ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "member", udn, "", "membership deleted", objecttype);

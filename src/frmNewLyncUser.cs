@@ -1046,9 +1046,8 @@ namespace WindowsApplication3
             // command in Ok_Click.
             DN.Text =  user.Properties["distinguishedName"].Value.ToString();
             ArrayList Node = Basis.LyncPools;
-            for (int nodenr = 0; nodenr < Node.Count; nodenr++)
+            for (int nodenr = 1; nodenr < Node.Count; nodenr += 2)
             {
-                nodenr++;
                 comboPool.Items.Add(Node[nodenr]);
             }
             if (comboPool.Items.Count > 0)

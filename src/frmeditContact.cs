@@ -2104,7 +2104,7 @@ namespace WindowsApplication3
                     mailNickname.Enabled = false;
                     mailNickname.Text = "";
                     displayName.Text = "";
-                    Array.Clear(myArr, 0, myArr.Length - 1);
+                    Array.Clear(myArr, 0, myArr.Length);
                     for (int rowCounter = dataGridView1.Rows.Count - 1; rowCounter >= 0; rowCounter--)
                     {
                         dataGridView1.Rows.RemoveAt(rowCounter);
@@ -2148,7 +2148,7 @@ namespace WindowsApplication3
 
                     mailNickname.Text = "";
                     displayName.Text = "";
-                    Array.Clear(myArr, 0, myArr.Length - 1);
+                    Array.Clear(myArr, 0, myArr.Length);
                     for (int rowCounter = dataGridView1.Rows.Count - 1; rowCounter >= 0; rowCounter--)
                     {
                         dataGridView1.Rows.RemoveAt(rowCounter);
