@@ -56,13 +56,18 @@ namespace ADOplus.Tests
             string ou = Ou("adforms2-b4");
             string g1 = Add(ou, "adforms2-b4-g1", "group"), g2 = Add(ou, "adforms2-b4-g2", "group"), u = Add(ou, "adforms2-b4-u", "user");
             string shown = Relayed.Run(Relayed.Login + "select treeView1 DC=example\\adforms2-b4\nclick Seek\ntype textBox1 adforms2-b4-u\nclick OK\nrows dataGridView1\n" +
-                "click Seek\nclick Erweitert\nselect objectClass Gruppe\ntype attribut cn\nselect bedingung beginnt mit\ntype wert adforms2-b4\nclick Add\nclick OK\n");
+                "click Seek\nclick Erweitert\nselect objectClass Gruppe\ntype attribut cn\nselect bedingung beginnt mit\ntype wert adforms2-b4\nclick Add\nclick OK\n" +
+                "select dataGridView1 0,1\nclick Löschen\nanswer Yes\nanswer Yes\nanswer Yes\nrows dataGridView1\n");
             Assert.Contains(">*2: ", shown.Split('\n').First(l => l.Contains("| " + u + " |")));
             string found = shown.Substring(shown.IndexOf("=== frmSeekDG"));
             Assert.Contains("Anzahl: 2", found);
             Assert.Contains(g1, found);
             Assert.Contains(g2, found);
-            Assert.DoesNotContain(u, found);
+            Assert.DoesNotContain(u, found.Substring(0, found.IndexOf("> select dataGridView1")));
+            // both found groups are deleted and leave the list
+            string left = found.Substring(found.LastIndexOf("> rows"));
+            Assert.DoesNotContain(g1, left);
+            Assert.DoesNotContain(g2, left);
         }
 
         [Fact]

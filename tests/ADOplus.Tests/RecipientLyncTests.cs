@@ -130,6 +130,11 @@ namespace ADOplus.Tests
             Relayed.Run(Open("exrcpt-d25", "exrcpt-d25u") + "click proxyNeu\ntype textBox2 exrcpt-d25b@example.test\nclick OK\n" +
                 "select dataGridView1 1\nclick proxyEdit\ntype textBox2 exrcpt-d25c@example.test\nclick toolStripButton1\nclick OK\n");
             Assert.Equal(new[] { "SMTP:exrcpt-d25@partner.test", "smtp:exrcpt-d25c@example.test" }, Proxies(u));
+            // after a new primary address, deleting another row deletes that row's address
+            string v = Add(ous.Ou("exrcpt-d25"), "exrcpt-d25v", "user", "mailNickname", "exrcpt-d25v",
+                "proxyAddresses", new[] { "SMTP:exrcpt-d25x@example.test", "smtp:exrcpt-d25y@example.test", "smtp:exrcpt-d25z@example.test" });
+            Relayed.Run(Open("exrcpt-d25", "exrcpt-d25v") + "select dataGridView1 0\nclick proxyMain\nselect dataGridView1 2\nclick proxyDel\nanswer Yes\nclick OK\n");
+            Assert.Equal(new[] { "SMTP:exrcpt-d25y@example.test", "smtp:exrcpt-d25x@example.test" }, Proxies(v).OrderBy(p => p, StringComparer.Ordinal));
         }
 
         // ---- Lync users (EU › Lync) ----

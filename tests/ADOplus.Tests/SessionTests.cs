@@ -13,6 +13,9 @@ namespace ADOplus.Tests
             string shown = Relayed.Run(Relayed.Login + "forms\n");
             Assert.Contains("Nutzerverwaltung", shown);
             Assert.Contains("Domain Controllers", shown);
+            // a logon name without a domain part opens the main window too
+            shown = Relayed.Run("type user Administrator@example.test\ntype password " + Relayed.Password + "\nclick button1\nforms\n");
+            Assert.Contains("2: Nutzerverwaltung", shown);
         }
 
         [Fact]

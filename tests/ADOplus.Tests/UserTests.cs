@@ -163,14 +163,15 @@ namespace ADOplus.Tests
             string ou = Ou("c7");
             string dn = User(ou, "c7");
             // the shipped CustomAttributes.xml, put into the app folder by the start
-            // reopened in the same editor: the saved date is read back; its ticked box keeps it while another attribute is saved
+            // reopened in the same editor: the saved date is read back; its ticked box keeps it while another attribute is saved,
+            // and a stored date is shown ticked, so it is kept when the box is left alone
             string shown = Relayed.Run(Open("c7") + "click CustomForm\ntype employeeType Werkstudent\ncheck msNPAllowDialin\ntype msTSExpireDate 2027-03-01 12:00\nclick OK\n"
-                + "click CustomForm\ncheck msTSExpireDate\ntype employeeType Azubi\nclick OK\n");
-            string again = shown.Substring(shown.LastIndexOf("> click CustomForm"));
+                + "click CustomForm\ncheck msTSExpireDate\ntype employeeType Azubi\nclick OK\nclick CustomForm\ntype employeeType Azubi2\nclick OK\n");
+            string again = shown.Substring(shown.IndexOf("> click CustomForm", shown.IndexOf("> click CustomForm") + 1));
             Assert.Contains("[TextBox] employeeType \"Werkstudent\"", again);
             Assert.Contains("[DateTimePicker] msTSExpireDate \"03/01/2027", again);
             Assert.Contains("[CheckBox] msNPAllowDialin", again);
-            Assert.Equal("Azubi", Attr(dn, "employeeType"));
+            Assert.Equal("Azubi2", Attr(dn, "employeeType"));
             Assert.Equal(true, Attr(dn, "msNPAllowDialin"));
             Assert.Equal("202703011200", ((DateTime)Attr(dn, "msTSExpireDate")).ToString("yyyyMMddHHmm"));
         }
