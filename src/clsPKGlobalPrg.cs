@@ -55,7 +55,7 @@ namespace WindowsApplication3
             // the message in [1].
             try
             {
-                string fRMUSER2 = (string)user.Properties["distinguishedName"].Value.ToString();
+                string fRMUSER2 = user.Properties["distinguishedName"].Value.ToString();
                 // If the translation fails, ntName stays empty and the Modify rule below is
                 // attempted for an empty account name.
                 ntName = GetNTName(fRMUSER2);

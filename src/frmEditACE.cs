@@ -304,12 +304,12 @@ namespace WindowsApplication3
         
             if (WriteChanges())
             {
-                ((Gizmox.WebGUI.Forms.ToolStripItem)this.übernehmen).Enabled = true;
+                this.übernehmen.Enabled = true;
                 this.Cursor = Gizmox.WebGUI.Forms.Cursors.Arrow;
             }
             else
             {
-                ((Gizmox.WebGUI.Forms.ToolStripItem)this.übernehmen).Enabled = false;
+                this.übernehmen.Enabled = false;
             }
 
 
@@ -325,7 +325,7 @@ namespace WindowsApplication3
         private void Abbrechen_Click(object sender, EventArgs e)
         {
 
-            if (((Gizmox.WebGUI.Forms.ToolStripItem)this.übernehmen).Enabled)
+            if (this.übernehmen.Enabled)
             {
 
                 DialogResult _res =
@@ -351,13 +351,13 @@ namespace WindowsApplication3
         /// </summary>
         private void OK_Click(object sender, EventArgs e)
         {
-            if (((Gizmox.WebGUI.Forms.ToolStripItem)this.übernehmen).Enabled)
+            if (this.übernehmen.Enabled)
             {
                 Cursor = Gizmox.WebGUI.Forms.Cursors.WaitCursor;
 
                 if (WriteChanges())
                 {
-                    ((Gizmox.WebGUI.Forms.ToolStripItem)this.übernehmen).Enabled = true;
+                    this.übernehmen.Enabled = true;
                     this.Cursor = Gizmox.WebGUI.Forms.Cursors.Arrow;
                     return;
                 }
@@ -430,7 +430,7 @@ namespace WindowsApplication3
 
 
 
-                ((Gizmox.WebGUI.Forms.ToolStripItem)this.übernehmen).Enabled = true;
+                this.übernehmen.Enabled = true;
                 pendingFlagEdit = true;
 
             }

@@ -796,7 +796,7 @@ namespace WindowsApplication3
                        // The audit entry is written only after a commit succeeds. The acting user
                        // comes from the session key "Basis_ActUser", which must be set or ToString
                        // throws.
-                       cyleZo.logchange(((object)base.Session["Basis_ActUser"]).ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "member", "", grp, "membership added",objecttype);
+                       cyleZo.logchange(Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "member", "", grp, "membership added",objecttype);
                     }
                 // ART is cleared on every row, including rows whose commit failed, so a second
                 // apply will not retry them.
@@ -824,7 +824,7 @@ namespace WindowsApplication3
                     user.RefreshCache(new string[] { "member" });
                     continue;
                 }
-                cyleZo.logchange(((object)base.Session["Basis_ActUser"]).ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "member", udn, "", "membership deleted", objecttype);
+                cyleZo.logchange(Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "member", udn, "", "membership deleted", objecttype);
 
                 
             }

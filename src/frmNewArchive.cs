@@ -61,7 +61,7 @@ namespace WindowsApplication3
 
             }
             this.Cursor = Cursors.WaitCursor;
-            Runspace Space = (Runspace)cyleZo.GetCRunspace();
+            Runspace Space = cyleZo.GetCRunspace();
             // Without a working runspace the dialog reports the error and returns, leaving the
             // wait cursor set.
             if (!cyleZo.ExRunCheck(Space))
@@ -134,7 +134,7 @@ namespace WindowsApplication3
             }
 
             this.Cursor = Cursors.WaitCursor;
-            Runspace Space = (Runspace)cyleZo.GetCRunspace();
+            Runspace Space = cyleZo.GetCRunspace();
             if (!cyleZo.ExRunCheck(Space))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));

@@ -70,7 +70,7 @@ namespace WindowsApplication3
        
         private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            switch (((Object)(comboBox1.SelectedItem)).ToString())
+            switch (comboBox1.SelectedItem.ToString())
             {
                 case "SMTP-Adresse":
                     textBox1.Text = "SMTP";
@@ -193,7 +193,7 @@ namespace WindowsApplication3
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-                       switch (((Object)(comboBox1.SelectedItem)).ToString())
+                       switch (comboBox1.SelectedItem.ToString())
             {                
                 case "SMTP-Adresse":
                     textBox1.Text = "SMTP";
