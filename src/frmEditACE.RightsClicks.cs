@@ -7,7 +7,7 @@ namespace WindowsApplication3
 {
     public partial class frmEditACE : Form
     {
-        private bool pendingFlagEdit;
+        private bool pendingUncomparedEdit;
 
         #region Events
 
@@ -117,7 +117,7 @@ namespace WindowsApplication3
             // Send-as and receive-as only change grid flags and never the access masks.
             // ChangeCheck cannot compare these edits, so Apply is enabled directly and the edit is recorded.
             übernehmen.Enabled = true;
-            pendingFlagEdit = true;
+            pendingUncomparedEdit = true;
             if (SendAsAllow.Checked == true)
             {
                 if (SendAsDeny.Enabled & SendAsDeny.Checked == true)
@@ -136,7 +136,7 @@ namespace WindowsApplication3
         private void SendAsDeny_Click(object sender, EventArgs e)
         {
             übernehmen.Enabled = true;
-            pendingFlagEdit = true;
+            pendingUncomparedEdit = true;
             if (SendAsDeny.Checked == true)
             {
                 if (SendAsAllow.Enabled & SendAsAllow.Checked == true)
@@ -155,7 +155,7 @@ namespace WindowsApplication3
         private void ReceiveAsAllow_Click(object sender, EventArgs e)
         {
             übernehmen.Enabled = true;
-            pendingFlagEdit = true;
+            pendingUncomparedEdit = true;
             if (ReceiveAsAllow.Checked == true)
             {
                 if (ReceiveAsDeny.Enabled & ReceiveAsDeny.Checked == true)
@@ -174,7 +174,7 @@ namespace WindowsApplication3
         private void ReceiveAsDeny_Click(object sender, EventArgs e)
         {
             übernehmen.Enabled = true;
-            pendingFlagEdit = true;
+            pendingUncomparedEdit = true;
             if (ReceiveAsDeny.Checked == true)
             {
                 if (ReceiveAsAllow.Enabled & ReceiveAsAllow.Checked == true)
@@ -198,7 +198,7 @@ namespace WindowsApplication3
         /// </summary>
         private void ChangeCheck()
         {
-            übernehmen.Enabled = pendingFlagEdit;
+            übernehmen.Enabled = pendingUncomparedEdit;
             // Each mask is checked on its own, so a difference in either the allow or the deny
             // mask is enough.
             if (!Equals(dataGridView1.CurrentRow.Cells["EXAllowChange"].Value, dataGridView1.CurrentRow.Cells["AccessMaskAllow"].Value))

@@ -226,7 +226,7 @@ namespace WindowsApplication3
 
                         dataGridView1.Rows[i].Visible = true;
                         übernehmen.Enabled = true;
-                        pendingFlagEdit = true;
+                        pendingUncomparedEdit = true;
                     }
                     else
                     {
@@ -290,7 +290,7 @@ namespace WindowsApplication3
                        (int)dataGridView1.Rows[Zeile].Cells["AccessMaskInhDeny"].Value, Zeile); 
 
             übernehmen.Enabled = true;
-            pendingFlagEdit = true;
+            pendingUncomparedEdit = true;
             // The sort moves the new row, so CurrentRow is used afterwards instead of Zeile.
             dataGridView1.Sort(DisplayName, System.ComponentModel.ListSortDirection.Ascending);
             if (dataGridView1.CurrentRow.Displayed==false)
@@ -483,7 +483,7 @@ namespace WindowsApplication3
 
                         dataGridView1.Rows[i].Visible = true;
                         übernehmen.Enabled = true;
-                        pendingFlagEdit = true;
+                        pendingUncomparedEdit = true;
                     }
                     else
                     {
@@ -530,7 +530,7 @@ namespace WindowsApplication3
                        (int)dataGridView1.Rows[Zeile].Cells["AccessMaskInhDeny"].Value, Zeile);
 
             übernehmen.Enabled = true;
-            pendingFlagEdit = true;
+            pendingUncomparedEdit = true;
 
             // Unlike Neu_ClickDoWork, this path confirms the added trustee in a message and does
             // not move the selection.

@@ -810,7 +810,7 @@ namespace WindowsApplication3
                     if (!error)
                     {
                         übernehmen.Enabled = false;
-                        pendingFlagEdit = false;
+                        pendingUncomparedEdit = false;
                         cyleZo.getlogArray();
                         cyleZo.clearlog();
                     }
@@ -1067,7 +1067,7 @@ namespace WindowsApplication3
                     if (!error)
                     {
                         übernehmen.Enabled = false;
-                        pendingFlagEdit = false;
+                        pendingUncomparedEdit = false;
                         cyleZo.getlogArray();
                         cyleZo.clearlog();
                     }
@@ -1215,7 +1215,7 @@ namespace WindowsApplication3
                     if (!error)
                     {
                         übernehmen.Enabled = false;
-                        pendingFlagEdit = false;
+                        pendingUncomparedEdit = false;
                         cyleZo.getlogArray();
                         cyleZo.clearlog();
                     }

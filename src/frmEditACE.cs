@@ -431,7 +431,7 @@ namespace WindowsApplication3
 
 
                 this.übernehmen.Enabled = true;
-                pendingFlagEdit = true;
+                pendingUncomparedEdit = true;
 
             }
         }
