@@ -243,9 +243,9 @@ namespace WindowsApplication3
                                 // useraccountcontrol, and commits only if that bit was clear.
                                 int uaccv = (int)user.Properties["useraccountcontrol"].Value;
                                 // equipment, room, shared and linked mailboxes need a disabled AD user account
-                                if ((uaccv & 2) == 0)
+                                if ((uaccv & (int)AdsUserFlags.AccountDisabled) == 0)
                                 {
-                                    uaccv = uaccv | 2;
+                                    uaccv = uaccv | (int)AdsUserFlags.AccountDisabled;
                                     withBlock.Value = uaccv;
                                     try
                                     { user.CommitChanges(); }
@@ -261,9 +261,9 @@ namespace WindowsApplication3
                         {
                             int uaccv = (int)user.Properties["useraccountcontrol"].Value;
                             // a regular mailbox needs an enabled AD user account
-                            if ((uaccv & 2) == 2)
+                            if ((uaccv & (int)AdsUserFlags.AccountDisabled) == (int)AdsUserFlags.AccountDisabled)
                             {
-                                user.Properties["useraccountcontrol"].Value = uaccv - 2;
+                                user.Properties["useraccountcontrol"].Value = uaccv - (int)AdsUserFlags.AccountDisabled;
                                 try
                                 { user.CommitChanges(); }
                                 catch (Exception e1)
@@ -670,9 +670,9 @@ namespace WindowsApplication3
                             var withBlock = user.Properties["useraccountcontrol"];
                             int uaccv = (int)user.Properties["useraccountcontrol"].Value;
                             withBlock.Value = uaccv;
-                            if ((uaccv & 2) == 2)
+                            if ((uaccv & (int)AdsUserFlags.AccountDisabled) == (int)AdsUserFlags.AccountDisabled)
                             {
-                                uaccv = uaccv - 2;
+                                uaccv = uaccv - (int)AdsUserFlags.AccountDisabled;
                                 withBlock.Value = uaccv;
                             }
                             try
