@@ -183,7 +183,7 @@ namespace WindowsApplication3
 
             übernehmen.Enabled = false;
             // Each editable control's initial value is stored in its Tag and every change calls
-            // bla, which compares current values to the Tags to enable the apply button;
+            // CheckChanges, which compares current values to the Tags to enable the apply button;
             // übernehmen_Click relies on these Tags holding the last saved state.
             foreach (object c in cyleZo.GetControls(this))
             {
@@ -395,13 +395,13 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// Enables the apply button once any tracked control differs from its stored Tag; it never
         /// disables it again, so reverting a change leaves the button enabled.
         /// </summary>
-        void bla()
+        void CheckChanges()
         {
             foreach (object c in cyleZo.GetControls(this))
             {

@@ -23,7 +23,7 @@ namespace WindowsApplication3
         private Gizmox.WebGUI.Forms.ToolStripButton OK;
         private Gizmox.WebGUI.Forms.ToolStripSeparator toolStripSeparator2;
         /// <summary>
-        /// The Enabled state marks unsaved edits. bla sets it, and a successful write clears it.
+        /// The Enabled state marks unsaved edits. CheckChanges sets it, and a successful write clears it.
         /// </summary>
         public Gizmox.WebGUI.Forms.ToolStripButton übernehmen;
         private Gizmox.WebGUI.Forms.ToolStripSeparator toolStripSeparator1;
@@ -421,7 +421,7 @@ namespace WindowsApplication3
 
 
 
-                // Tag keeps the loaded value as the baseline that bla and writeChanges compare
+                // Tag keeps the loaded value as the baseline that CheckChanges and writeChanges compare
                 // against. Handlers are attached after the fields are filled, so loading does not
                 // enable the apply button.
                 foreach (object ctrl in cyleZo.GetControls(this))
@@ -461,7 +461,7 @@ namespace WindowsApplication3
                 pshell = null;
             }
             // Reached only after a successful load, since the catch returns. Each pass adds one
-            // more subscription, and bla then runs once per subscription.
+            // more subscription, and CheckChanges then runs once per subscription.
             foreach (object ctrl in cyleZo.GetControls(this))
             {
 
@@ -488,14 +488,14 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
 
         /// <summary>
         /// This only ever enables the apply button, so reverting a field to its loaded value does
         /// not disable it. Disabling happens in übernehmen_Click after a successful write.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
 
             foreach (object ctrl in cyleZo.GetControls(this))

@@ -165,7 +165,7 @@ namespace WindowsApplication3
                                    
                                     
                         }
-                        // Baseline: Tag holds the loaded value. bla and writeChanges treat any
+                        // Baseline: Tag holds the loaded value. CheckChanges and writeChanges treat any
                         // difference from Tag as an edit, and each control's change event re-runs
                         // that check.
                         foreach (var ctr in cyleZo.GetControls(this))
@@ -254,14 +254,14 @@ namespace WindowsApplication3
         /// </summary>
         private void displayName_Validated(object sender, System.EventArgs e) 
         {
-            bla(); 
+            CheckChanges(); 
         }
 
         /// <summary>
         /// Enables übernehmen as soon as any control differs from its Tag, or any grid carries a
         /// non-null Tag. It only ever enables the button and never turns it off again.
         /// </summary>
-        private void bla() 
+        private void CheckChanges() 
         {
             foreach (var ctr in cyleZo.GetControls(this))
             {

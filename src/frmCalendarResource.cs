@@ -198,7 +198,7 @@ namespace WindowsApplication3
         private void displayName_Validated(object sender, EventArgs e)
         {
             // überprüfen ob Enable gesetzt werden kann
-            bla();
+            CheckChanges();
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace WindowsApplication3
         /// delegate grid's Tag is set. It only ever enables the button and never disables it again,
         /// so reverting an edit by hand leaves the button enabled.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object obj in cyleZo.GetControls(this))
             {
@@ -510,7 +510,7 @@ namespace WindowsApplication3
                                         selected[4],
                                         "N");
             this.übernehmen.Enabled = true;
-            // Any non-null Tag marks the delegate list as changed, both for bla and for
+            // Any non-null Tag marks the delegate list as changed, both for CheckChanges and for
             // writeChanges.
             ResourceDelegates.Tag = "Change";
             }

@@ -119,7 +119,7 @@ namespace WindowsApplication3
                         }
                     }
                 }
-                // Tag records each control's loaded value as the baseline that bla and
+                // Tag records each control's loaded value as the baseline that CheckChanges and
                 // writeChanges compare against. The change handlers are attached only after the
                 // baseline is set, so filling the controls above does not enable apply.
                 foreach (object co in cyleZo.GetControls(this))
@@ -185,13 +185,13 @@ namespace WindowsApplication3
           }
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// This method only ever enables apply. Changing a value back to its baseline does not
         /// disable it again; only a save does.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object co in cyleZo.GetControls(this))
             {

@@ -37,7 +37,7 @@ namespace WindowsApplication3
         void frmDelOptions_Load(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            // Apply stays disabled until bla finds a control that differs from its loaded Tag.
+            // Apply stays disabled until CheckChanges finds a control that differs from its loaded Tag.
             übernehmen.Enabled = false;
 
             string homeMdb = "";
@@ -393,7 +393,7 @@ namespace WindowsApplication3
 
                 // This snapshots the loaded state into each control's Tag and only then hooks the
                 // change handlers. The order matters: setting values above has already raised
-                // events, and hooking first would compare against a Tag that is still unset. bla
+                // events, and hooking first would compare against a Tag that is still unset. CheckChanges
                 // casts Tag as string, bool or int, so the stored type must match the control
                 // type.
                 foreach (object c in cyleZo.GetControls(this))
@@ -455,7 +455,7 @@ namespace WindowsApplication3
 
         void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
 
         }
 
@@ -464,7 +464,7 @@ namespace WindowsApplication3
         /// never disables Apply again, so reverting a change by hand still leaves Apply enabled.
         /// DateTimePicker controls get a Tag at load but are not compared here.
         /// </summary>
-        void bla()
+        void CheckChanges()
         {
             foreach (Control c in GetControls(this))
             {
@@ -1204,7 +1204,7 @@ namespace WindowsApplication3
                     return;
                 }
                 // Reached only after a response with no error message. Refreshing the Tags and
-                // disabling Apply marks the dialog as saved for bla and for OK_Click.
+                // disabling Apply marks the dialog as saved for CheckChanges and for OK_Click.
                 SetTags();
                 übernehmen.Enabled = false;
 

@@ -104,7 +104,7 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla(); ;
+            CheckChanges(); ;
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace WindowsApplication3
         /// method never disables it: undoing an edit by hand leaves it enabled, and only a save or
         /// a reload clears it.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (var ctrl in cyleZo.GetControls(this))
             {

@@ -119,7 +119,7 @@ namespace WindowsApplication3 {
 
         /// <summary>
         /// Runs on load and on refresh; a refresh attaches the change handlers a second time, so
-        /// each edit triggers bla once more per refresh.
+        /// each edit triggers CheckChanges once more per refresh.
         /// </summary>
         private void FormLoad(){
             cyleZo.LoadForm(user, this);
@@ -132,7 +132,7 @@ namespace WindowsApplication3 {
                 toolTip1.SetToolTip(managedByOut, managedBy.Text);
             }
             // Each input's Tag is set to its loaded value before the change handlers are attached,
-            // so filling the form does not enable Apply; bla compares against these Tags later.
+            // so filling the form does not enable Apply; CheckChanges compares against these Tags later.
             foreach (Control Control in GetControls(this)){
                 if (Control is TextBox){
                     (Control as TextBox).Tag = (Control as TextBox).Text;
@@ -194,14 +194,14 @@ namespace WindowsApplication3 {
         }
 
         private void cn_Validated(object sender, EventArgs e){
-            bla();
+            CheckChanges();
         }
 
         /// <summary>
         /// Only ever sets Apply to enabled. Editing a field back to its loaded value does not
         /// disable it again; a successful Apply or a refresh is needed for that.
         /// </summary>
-        private void bla(){
+        private void CheckChanges(){
             foreach (Control Control in GetControls(this)){
                 if (Control is TextBox){
                     if ((Control as TextBox).Text != (string)(Control as TextBox).Tag){

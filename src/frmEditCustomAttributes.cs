@@ -250,7 +250,7 @@ namespace WindowsApplication3
                 // status strip and margins.
                 Height = top + 150;
            
-            // The Tag values are the baseline that bla compares against. This loop must run after
+            // The Tag values are the baseline that CheckChanges compares against. This loop must run after
             // every control has been filled from the user object. Handlers are attached only
             // afterwards, so filling the controls never counts as a change.
             foreach (var item in cyleZo.GetControls(this))
@@ -312,9 +312,9 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            // bla only ever enables the Apply button. Undoing an edit back to its original value
+            // CheckChanges only ever enables the Apply button. Undoing an edit back to its original value
             // does not disable it again.
-            bla();
+            CheckChanges();
         }
         private void datetimepicker_Checked(object sender, EventArgs e)
         {
@@ -322,7 +322,7 @@ namespace WindowsApplication3
             // the baseline.
             übernehmen.Enabled = true;
         }
-        private void bla()
+        private void CheckChanges()
         {
             foreach (var item in cyleZo.GetControls(this))
             {

@@ -119,11 +119,11 @@ namespace WindowsApplication3
 
         private void displayName_Validated(Object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
 
         //Fürs Update-Feature
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object c in cyleZo.GetControls(this))
             {

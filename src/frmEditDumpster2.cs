@@ -289,7 +289,7 @@ namespace WindowsApplication3
 						}
 					}
 				}
-				// Tag stores each control's loaded value as the baseline, which bla and
+				// Tag stores each control's loaded value as the baseline, which CheckChanges and
 				// writeChanges compare against to detect edits.
 				foreach (object ctl in cyleZo.GetControls(this))
 				{
@@ -336,14 +336,14 @@ namespace WindowsApplication3
 
 		private void displayName_Validated(object sender, System.EventArgs e)
 		{
-			bla();
+			CheckChanges();
 		}
 
 		/// <summary>
 		/// This only ever enables the apply button. It is disabled again only after a successful
 		/// apply, so undoing an edit by hand still leaves it enabled.
 		/// </summary>
-		private void bla()
+		private void CheckChanges()
 		{
 			foreach (object ctl in cyleZo.GetControls(this))
 			{

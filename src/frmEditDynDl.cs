@@ -125,7 +125,7 @@ namespace WindowsApplication3
             
 
             // Each editable control keeps its loaded value in Tag as a baseline, and a change
-            // handler is hooked up. bla compares against that baseline to enable übernehmen.
+            // handler is hooked up. CheckChanges compares against that baseline to enable übernehmen.
             // Because Refresh calls FormLoad again, the handlers are added once more on every
             // refresh.
             foreach (object ctl in cyleZo.GetControls(this))
@@ -743,14 +743,14 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// übernehmen is enabled as soon as any control differs from the value stored in its Tag.
         /// This method never disables it. Only a successful write in übernehmen_Click does that,
         /// and also when a user without edit permission presses it.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object ctl in cyleZo.GetControls(this))
             {

@@ -52,7 +52,7 @@ namespace WindowsApplication3 {
             }
             dGVAuth.Sort(CName, ListSortDirection.Ascending);
           
-            // Each editable control's Tag takes its loaded value here, and bla compares against
+            // Each editable control's Tag takes its loaded value here, and CheckChanges compares against
             // it. This must run after LoadForm and the default toggles above, or those defaults
             // would count as user changes.
             foreach (object obj in GetControls(this)) {
@@ -81,7 +81,7 @@ namespace WindowsApplication3 {
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace WindowsApplication3 {
         /// the button again. Grid rows are not compared, so dGVAuth_Do and delUser enable the
         /// button directly.
         /// </summary>
-        private void bla() {
+        private void CheckChanges() {
             foreach (object obj in GetControls(this)) {
                 if (obj is TextBox) {
                     if ((obj as TextBox).Text != (string)(obj as TextBox).Tag) {

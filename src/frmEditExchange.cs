@@ -79,7 +79,7 @@ namespace WindowsApplication3
             dGVAuth.Sort(CName, ListSortDirection.Ascending);
             dGVSendOnBehalf.Sort(CName1, ListSortDirection.Ascending);
             #region event handler fürs Change der Fenster
-            // Each input's current value is stored in its Tag as the baseline for bla(). This
+            // Each input's current value is stored in its Tag as the baseline for CheckChanges(). This
             // happens after LoadForm and the default toggles above, so those values count as
             // unchanged. The handlers are attached only now, so setting controls during load does
             // not raise them.
@@ -118,7 +118,7 @@ namespace WindowsApplication3
         #region handler change
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// Compares every input with the baseline in its Tag and enables übernehmen on the first
@@ -126,7 +126,7 @@ namespace WindowsApplication3
         /// value leaves the button enabled. Grids are not checked here; their handlers enable the
         /// button directly.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (Control Ctrl in GetControls(this))
             {

@@ -417,14 +417,14 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
 
         /// <summary>
         /// Enables apply as soon as any tracked control differs from its Tag. It never disables it
         /// again, so undoing an edit by hand still leaves apply enabled.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
 
             foreach (object ctl in cyleZo.GetControls(this))

@@ -1041,7 +1041,7 @@ namespace WindowsApplication3
             // This baseline must be taken after every field is filled. If the snapshot moved
             // earlier, every loaded value would count as a user change and be sent and logged on
             // apply. TextBox and ComboBox tags hold the Text string, and CheckBox tags hold the
-            // Checked bool. bla and übernehmenDo cast the Tag back to exactly those types.
+            // Checked bool. CheckChanges and übernehmenDo cast the Tag back to exactly those types.
             foreach (object control in cyleZo.GetControls(this))
             {
                 if (control is TextBox)
@@ -1069,13 +1069,13 @@ namespace WindowsApplication3
         /// </summary>
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// Compares every tracked control with the value stored in its Tag during Load. It only
         /// ever enables the apply button, so reverting an edit by hand leaves the button enabled.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object control in cyleZo.GetControls(this))
             {
@@ -2214,7 +2214,7 @@ namespace WindowsApplication3
                 }
             }
             // Reached only when both directory writes succeeded. It turns the apply button off
-            // again, which bla never does.
+            // again, which CheckChanges never does.
             this.Cursor = Cursors.Default;
             this.übernehmen.Enabled = false;
             return true;                

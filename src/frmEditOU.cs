@@ -42,7 +42,7 @@ namespace WindowsApplication3
             
 
             // Snapshot every field's loaded value into Tag before attaching handlers, so loading
-            // never counts as an edit and bla() compares against what the directory returned.
+            // never counts as an edit and CheckChanges() compares against what the directory returned.
             foreach (object o in cyleZo.GetControls(this))
             {
                 if (o is TextBox)
@@ -139,13 +139,13 @@ namespace WindowsApplication3
         private void displayName_Validated(object sender, EventArgs e)
         {
 
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// Marks the form as changed when any field differs from its Tag snapshot. It only ever
         /// enables the Apply button; editing a field back to its original value leaves it enabled.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object o in cyleZo.GetControls(this))
             {

@@ -322,7 +322,7 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
 
 
@@ -330,7 +330,7 @@ namespace WindowsApplication3
         /// Only ever enables Apply. Setting a value back to its original leaves the button enabled
         /// until an apply resets it.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object ctl in cyleZo.GetControls(this))
             {

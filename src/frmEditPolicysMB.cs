@@ -679,14 +679,14 @@ namespace WindowsApplication3
         /// </summary>
         private void displayName_Validated(Object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
 
         /// <summary>
         /// Only enables the apply button, never disables it. Reverting a field by hand leaves it
         /// enabled; it is switched off only by a successful apply.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (Object control in cyleZo.GetControls(this))
             {
@@ -733,7 +733,7 @@ namespace WindowsApplication3
             }
 
             ActiveSyncMailboxPolicy.Text = fSP.Tag.ToString();
-            bla();
+            CheckChanges();
 
         }
 
@@ -750,7 +750,7 @@ namespace WindowsApplication3
                 return;
             }
             retentionPolicy.Text = fSP.Tag.ToString();
-            bla();
+            CheckChanges();
         }
 
         private void RoleAssignmentSelect_Click(object sender, EventArgs e)
@@ -766,7 +766,7 @@ namespace WindowsApplication3
                 return;
             }
             RoleAssignmentPolicy.Text = fSP.Tag.ToString();
-            bla();
+            CheckChanges();
         }
 
         private void sharingSelect_Click(object sender, EventArgs e)
@@ -782,7 +782,7 @@ namespace WindowsApplication3
                 return;
             }
             SharingPolicy.Text = fSP.Tag.ToString();
-            bla();
+            CheckChanges();
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -798,7 +798,7 @@ namespace WindowsApplication3
                 return;
             }
             ManagedFolderMailboxPolicy.Text = fSP.Tag.ToString();
-            bla();
+            CheckChanges();
         }
 
         private void abbrechen_Click(object sender, EventArgs e)
@@ -833,7 +833,7 @@ namespace WindowsApplication3
                 return;
             }
             OwaMailboxPolicy.Text = fSP.Tag.ToString();
-            bla();
+            CheckChanges();
 
         }
 
@@ -1191,7 +1191,7 @@ namespace WindowsApplication3
                 return;
             }
             AddressBookPolicy.Text = fSP.Tag.ToString();
-            bla();
+            CheckChanges();
         }
 
         private void AddressBookPolicyDel_Click(object sender, EventArgs e)

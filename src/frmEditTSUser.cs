@@ -1048,14 +1048,14 @@ namespace WindowsApplication3
         /// </summary>
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
 
         /// <summary>
         /// Turns on the apply button as soon as any control differs from its Tag. It never turns
         /// the button off, so changing a value and then reverting it still leaves apply enabled.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object ctrl in cyleZo.GetControls(this))
             {

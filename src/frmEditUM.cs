@@ -537,13 +537,13 @@ namespace WindowsApplication3
         }
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// This method only ever enables the apply button. Reverting a field to its loaded value
         /// leaves the button enabled. Apply and the post-save reload are what disable it again.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (Control item in GetControls(this))
             {

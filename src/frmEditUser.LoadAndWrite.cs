@@ -286,7 +286,7 @@ namespace WindowsApplication3
             {
                 // FormLoad runs again after every apply, and each run subscribes these handlers
                 // again, so after n loads a single edit calls displayName_Validated n times. The
-                // Tag is set before subscribing because bla casts it to string or bool.
+                // Tag is set before subscribing because CheckChanges casts it to string or bool.
                 if (c is TextBox)
                 {
                     (c as TextBox).Tag = (c as TextBox).Text;
@@ -529,14 +529,14 @@ namespace WindowsApplication3
         #endregion
         private void displayName_Validated(object sender, System.EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// Enables übernehmen as soon as any TextBox, CheckBox or ComboBox differs from the
         /// original value stored in its Tag. It never disables it, so undoing an edit leaves the
         /// button enabled; only übernehmen_Click turns it off.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (Control c in GetControls(this))
             {
@@ -608,7 +608,7 @@ namespace WindowsApplication3
         private void übernehmen_Click(object sender, EventArgs e)
         {
             // The button is disabled after a denial, and the next edit enables it again through
-            // bla.
+            // CheckChanges.
             if ((bool)Session["Basis_userEdit"] == false)
             {
                 MessageBox.Show(Windowsapplication3.Resource.Deny, Windowsapplication3.Resource.Information, MessageBoxButtons.OK,MessageBoxIcon.Warning);

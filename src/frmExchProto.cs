@@ -321,7 +321,7 @@ namespace WindowsApplication3
                 inform.Enabled = false;
             }
             // Apply starts disabled. The loop below stores each control's loaded value in Tag, and
-            // bla later compares against it.
+            // CheckChanges later compares against it.
             übernehmen.Enabled = false;
             // This must run after all checkboxes have been set from the directory. Otherwise Tag
             // would hold the defaults and not the stored state.
@@ -347,7 +347,7 @@ namespace WindowsApplication3
                     ((RadioButton)c).Tag = ((RadioButton)c).Checked;
                     ((RadioButton)c).CheckedChanged += new EventHandler(displayName_Validated);
                 }
-                // Grid Tags are set to false but never read by bla, so grid edits do not enable
+                // Grid Tags are set to false but never read by CheckChanges, so grid edits do not enable
                 // Apply.
                 if (c is DataGridView)
                 {
@@ -360,13 +360,13 @@ namespace WindowsApplication3
         }
         private void displayName_Validated(object sender, EventArgs e)
         {
-            bla();
+            CheckChanges();
         }
         /// <summary>
         /// Apply is only ever switched on here, never off. Reverting a change by hand leaves it
         /// enabled until übernehmen1 resets it.
         /// </summary>
-        private void bla()
+        private void CheckChanges()
         {
             foreach (object c in cyleZo.GetControls(this))
             {

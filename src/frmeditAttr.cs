@@ -104,7 +104,7 @@ namespace WindowsApplication3
             // The Enabled state of this button is the form's "unsaved changes" flag. OK, Cancel,
             // Refresh and Escape all read it.
             übernehmen.Enabled = false;
-            // Each Tag keeps the value as loaded, and bla compares against it. Refresh calls this
+            // Each Tag keeps the value as loaded, and CheckChanges compares against it. Refresh calls this
             // again, which resets the baseline and attaches the handler once more.
             foreach (object control in cyleZo.GetControls(this))
             {
@@ -153,13 +153,13 @@ namespace WindowsApplication3
         private void displayName_Validated(object sender, EventArgs e)
         {
 
-            bla();
+            CheckChanges();
 
 
 
         }
 
-        private void bla()
+        private void CheckChanges()
         {
 
 

@@ -1596,10 +1596,10 @@ namespace WindowsApplication3
 
         private void displayName_Validated(object sender, System.EventArgs e)  // Editierzustand immer wenn Text geändert
         {
-            bla();
+            CheckChanges();
 
         }
-        private void bla()
+        private void CheckChanges()
         {
             foreach (var ctrl in GetControls(this))
             {
