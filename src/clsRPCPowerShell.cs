@@ -58,14 +58,12 @@ namespace WindowsApplication3
             ProcessInfo.Arguments = QuoteArgument(user.Properties["distinguishedName"].Value.ToString()) + " " + QuoteArgument(Basis.Store);
             ProcessInfo.CreateNoWindow = true;
             Process backupProcess;
-            int status;
             try
             {
                 // Start the process.
                 backupProcess = Process.Start(ProcessInfo);
                 // Wait for the process to terminate.
                 backupProcess.WaitForExit();
-                status = backupProcess.ExitCode;
             }
             finally
             {
