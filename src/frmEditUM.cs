@@ -473,7 +473,7 @@ namespace WindowsApplication3
                         {
                             // These messages use MessageCloseY, which closes the form when the
                             // user confirms, so a failed load does not leave an empty editor open.
-                            MessageBox.Show(ErrorText(item), Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageCloseY));
+                            MessageBox.Show(item.ToString(), Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageCloseY));
                         }
                     }
                 }
@@ -793,7 +793,7 @@ namespace WindowsApplication3
                     {
                         foreach (object item in procErrors)
                         {
-                            MessageBox.Show(ErrorText(item) + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
+                            MessageBox.Show(item.ToString() + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                         }
                     }
                 }
@@ -934,7 +934,7 @@ namespace WindowsApplication3
                     error1 = true;
                     foreach (object item in pipeline1.Error.ReadToEnd())
                     {
-                        MessageBox.Show(ErrorText(item), Windowsapplication3.Resource.ErrorCaption);
+                        MessageBox.Show(item.ToString(), Windowsapplication3.Resource.ErrorCaption);
                     }
                 }
                 foreach (ErrorRecord error in powershell.Streams.Error)
@@ -983,11 +983,6 @@ namespace WindowsApplication3
 
             }
 
-        }
-        private string ErrorText(object errItem)
-        {
-            ErrorRecord record = (errItem is PSObject ? ((PSObject)errItem).BaseObject : errItem) as ErrorRecord;
-            return record != null ? record.Exception.Message : errItem.ToString();
         }
         private void MessageCloseY(object sender, EventArgs e)
         {

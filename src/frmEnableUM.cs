@@ -448,21 +448,13 @@ namespace WindowsApplication3
                 {
                     // error records were written to the error stream.
                     err = true;
-                    Collection<ErrorRecord> errs = new Collection<ErrorRecord>();
-                    foreach (object errObj in pipeline.Error.ReadToEnd())
-                    {
-                        ErrorRecord rec = (errObj is PSObject ? ((PSObject)errObj).BaseObject : errObj) as ErrorRecord;
-                        if (rec != null)
-                        {
-                            errs.Add(rec);
-                        }
-                    }
+                    Collection<object> errs = pipeline.Error.ReadToEnd();
                     if (errs != null)
                     {
          
-                        foreach (ErrorRecord err1 in errs)
+                        foreach (object err1 in errs)
                         {
-                            MessageBox.Show(err1.Exception.Message.ToString(), Windowsapplication3.Resource.ErrorCaption,new EventHandler(MessageClose));
+                            MessageBox.Show(err1.ToString(), Windowsapplication3.Resource.ErrorCaption,new EventHandler(MessageClose));
                         }
 
                     }

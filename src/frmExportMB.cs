@@ -213,14 +213,9 @@ namespace WindowsApplication3
                             // Read the Object from the pipeline 
                             Object outputItem = pipeline.Error.Read();
                             // The item read from the error stream is a single error record,
-                            // possibly wrapped in a PSObject. Its message is kept for the final
-                            // error box.
-                            System.Management.Automation.ErrorRecord er = outputItem as System.Management.Automation.ErrorRecord;
-                            if (er == null && outputItem is System.Management.Automation.PSObject)
-                            {
-                                er = ((System.Management.Automation.PSObject)outputItem).BaseObject as System.Management.Automation.ErrorRecord;
-                            }
-                            exMsg = (er != null && er.Exception != null) ? er.Exception.Message : Convert.ToString(outputItem);
+                            // possibly wrapped in a PSObject; its text is the error message,
+                            // which is kept for the final error box.
+                            exMsg = Convert.ToString(outputItem);
                             runspace.Close();
                             PowerShellInstance.Dispose();
                             PowerShellInstance = null;
