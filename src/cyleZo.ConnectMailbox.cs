@@ -30,6 +30,11 @@ namespace WindowsApplication3
 			int _msExchUserAccountControl = (int)user.Properties["msExchUserAccountControl"].Value;
 			string s = "";
 			string HomeServer = user.Properties["msExchhomeServerName"].Value.ToString();
+			// kept with LegacyDN and HomeServer, to be put back if a reconnect fails after clearing them
+			object[] savedProxies = new object[user.Properties["proxyaddresses"].Count];
+			user.Properties["proxyaddresses"].CopyTo(savedProxies, 0);
+			object savedGuid = user.Properties["msExchMailboxGuid"].Value;
+			object savedSid = user.Properties["msExchMasterAccountSid"].Value;
 			string SamAccName = user.Properties["samAccountName"].Value.ToString();
 			string de_distinguishedName = "";
 			DirectoryEntry tmp_de = null;
@@ -165,10 +170,6 @@ namespace WindowsApplication3
 					}
 					else
 					{
-						object[] savedProxies = new object[user.Properties["proxyaddresses"].Count];
-						user.Properties["proxyaddresses"].CopyTo(savedProxies, 0);
-						object savedGuid = user.Properties["msExchMailboxGuid"].Value;
-						object savedSid = user.Properties["msExchMasterAccountSid"].Value;
 						try
 						{
 							RunspaceConfiguration rsConfig = RunspaceConfiguration.Create();
@@ -316,10 +317,6 @@ namespace WindowsApplication3
 					}
 					else
 					{
-						object[] savedProxies = new object[user.Properties["proxyaddresses"].Count];
-						user.Properties["proxyaddresses"].CopyTo(savedProxies, 0);
-						object savedGuid = user.Properties["msExchMailboxGuid"].Value;
-						object savedSid = user.Properties["msExchMasterAccountSid"].Value;
 						try
 						{
 
