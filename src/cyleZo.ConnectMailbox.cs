@@ -260,7 +260,7 @@ namespace WindowsApplication3
 				}
 
 				Runspace cRunspace = GetCRunspace();
-				if (!ExRunCheck(cRunspace))
+				if (!ExRunCheck(ref cRunspace))
 				{
 
 					MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption);
@@ -268,7 +268,6 @@ namespace WindowsApplication3
 				}
 				else
 				{
-					cRunspace = GetCRunspace();
 
 					try
 					{

@@ -90,8 +90,7 @@ namespace WindowsApplication3
                     surN = user.Properties["sn"].Value.ToString();
                 }
                 Runspace runspace = GetCRunspace();
-                bool executionCheck = ExRunCheck(runspace);
-                runspace = GetCRunspace();
+                bool executionCheck = ExRunCheck(ref runspace);
                 if(executionCheck == false)
                 {
                     Gizmox.WebGUI.Forms.MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);

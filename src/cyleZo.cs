@@ -129,10 +129,10 @@ namespace WindowsApplication3
         /// Keeps the shared mail-server runspace usable and returns true only when it ends up
         /// Opened. A null runspace throws here. A runspace that was never opened is opened in
         /// place. Broken, Closed and Closing ones are not reused: a new runspace is built from the
-        /// stored connection info. Every other state returns false, Opening and Disconnected among
-        /// them.
+        /// stored connection info, and the caller's variable is pointed at it. Every other state
+        /// returns false, Opening and Disconnected among them.
         /// </summary>
-        public static bool ExRunCheck(System.Management.Automation.Runspaces.Runspace runspace)
+        public static bool ExRunCheck(ref System.Management.Automation.Runspaces.Runspace runspace)
         {
             switch (runspace.RunspaceStateInfo.State)
             {
@@ -149,13 +149,13 @@ namespace WindowsApplication3
                     Runspace RS = RunspaceFactory.CreateRunspace(GetPSWaninfo());
                     RS.Open();
                     if (RS.RunspaceStateInfo.State == RunspaceState.Opened)
-                    { SetCRunspace(RS); return true; }
+                    { SetCRunspace(RS); runspace = RS; return true; }
                     break;
                 case RunspaceState.Closed:
                     RS = RunspaceFactory.CreateRunspace(GetPSWaninfo());
                     RS.Open();
                     if (RS.RunspaceStateInfo.State == RunspaceState.Opened)
-                    { SetCRunspace(RS); return true; }
+                    { SetCRunspace(RS); runspace = RS; return true; }
                     break;
                 // A runspace that is closing will not become usable again, so it is treated like a
                 // closed one and replaced.
@@ -163,7 +163,7 @@ namespace WindowsApplication3
                     RS = RunspaceFactory.CreateRunspace(GetPSWaninfo());
                     RS.Open();
                     if (RS.RunspaceStateInfo.State == RunspaceState.Opened)
-                    { SetCRunspace(RS); return true; }
+                    { SetCRunspace(RS); runspace = RS; return true; }
                     break;
                 // Already usable, so nothing is replaced or stored.
                 case RunspaceState.Opened:
@@ -750,11 +750,10 @@ namespace WindowsApplication3
         public static void updateRecipient(string DN, string mode)
         {
             Runspace t_runspace = GetCRunspace();
-            if (ExRunCheck(t_runspace) == false)
+            if (ExRunCheck(ref t_runspace) == false)
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption);
             else
             {
-                t_runspace = GetCRunspace();
                 PowerShell ps = PowerShell.Create();
                 PSCommand command = new PSCommand();
                 command.AddCommand("update-Recipient");

@@ -269,14 +269,13 @@ namespace WindowsApplication3
             this.Icon = Basis.Ex2010;
 
             Runspace myRunSpace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(myRunSpace))
+            if (!cyleZo.ExRunCheck(ref myRunSpace))
             {
 
                 // Without a management connection the form stays open with its fields unfilled.
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            myRunSpace = cyleZo.GetCRunspace();
 
             Pipeline pipeline = myRunSpace.CreatePipeline();
             PowerShell pshell = PowerShell.Create();
@@ -559,13 +558,12 @@ namespace WindowsApplication3
 
             bool errBool = false;
             Runspace myRunSpace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(myRunSpace))
+            if (!cyleZo.ExRunCheck(ref myRunSpace))
             {
 
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return true;
             }
-            myRunSpace = cyleZo.GetCRunspace();
 
             PowerShell pshell = PowerShell.Create();
             PSCommand cmd = new PSCommand();
@@ -715,13 +713,12 @@ namespace WindowsApplication3
             // sender is the message box form, and its DialogResult carries the first confirmation.
             if ((sender as Form).DialogResult == DialogResult.Cancel) { return; }
             Runspace myRunSpace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(myRunSpace))
+            if (!cyleZo.ExRunCheck(ref myRunSpace))
             {
 
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            myRunSpace = cyleZo.GetCRunspace();
 
             Pipeline pipeline = myRunSpace.CreatePipeline();
             PowerShell pshell = PowerShell.Create();
@@ -810,13 +807,12 @@ namespace WindowsApplication3
         public void CreateArchive(string identity, string ArchiveDN)
         {
             Runspace myRunSpace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(myRunSpace))
+            if (!cyleZo.ExRunCheck(ref myRunSpace))
             {
 
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            myRunSpace = cyleZo.GetCRunspace();
 
             PowerShell pshell = PowerShell.Create();
             PSCommand lCMD = new PSCommand();

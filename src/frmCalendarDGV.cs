@@ -54,13 +54,12 @@ namespace WindowsApplication3
             Runspace myRunSpace = cyleZo.GetCRunspace();
             // Without a usable Exchange runspace the controls stay empty and no baselines are
             // recorded.
-            if (cyleZo.ExRunCheck(myRunSpace) == false)
+            if (cyleZo.ExRunCheck(ref myRunSpace) == false)
             {
                  MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption);
             }
             else
             {
-                myRunSpace = cyleZo.GetCRunspace();
                 using (PowerShell psinst = PowerShell.Create())
                 {
                     PSCommand newCommand = new PSCommand();
@@ -960,14 +959,13 @@ namespace WindowsApplication3
         {
             bool returns = false;
             Runspace myRunSpace = cyleZo.GetCRunspace();
-            if (cyleZo.ExRunCheck(myRunSpace) == false)
+            if (cyleZo.ExRunCheck(ref myRunSpace) == false)
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);
                 return true;
             }
             else
             {
-                myRunSpace = cyleZo.GetCRunspace();
                 using (PowerShell psinst = PowerShell.Create())
                 {
                     PSCommand newCommand = new PSCommand();

@@ -42,12 +42,11 @@ namespace WindowsApplication3
             Runspace localRunspace = cyleZo.GetCRunspace();
             // Without a working management shell session nothing can be loaded; the dialog stays
             // open with empty controls and no baseline Tags are set.
-            if (!cyleZo.ExRunCheck(localRunspace))
+            if (!cyleZo.ExRunCheck(ref localRunspace))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption);
                 return;
             }
-            localRunspace = cyleZo.GetCRunspace();
             PowerShell powerShell = PowerShell.Create();
             PSCommand psCommand = new PSCommand();
             psCommand.AddCommand("Get-CalendarProcessing");
@@ -307,12 +306,11 @@ namespace WindowsApplication3
         {
             bool error = false;
             Runspace localRunspace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(localRunspace))
+            if (!cyleZo.ExRunCheck(ref localRunspace))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);
                 return true;
             }
-            localRunspace = cyleZo.GetCRunspace();
             PowerShell powerShell = PowerShell.Create();
             PSCommand psCommand = new PSCommand();
             psCommand.AddCommand("Set-CalendarProcessing");

@@ -25,14 +25,13 @@ namespace WindowsApplication3
 
             Runspace myrs = cyleZo.GetCRunspace();
 
-            if (!cyleZo.ExRunCheck(myrs))
+            if (!cyleZo.ExRunCheck(ref myrs))
             {
                 // Returning here leaves the form open with no values loaded and no change
                 // tracking.
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
-            myrs = cyleZo.GetCRunspace();
 
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();
@@ -223,12 +222,11 @@ namespace WindowsApplication3
         {
             Runspace myrs = cyleZo.GetCRunspace();
 
-            if (!cyleZo.ExRunCheck(myrs))
+            if (!cyleZo.ExRunCheck(ref myrs))
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
-            myrs = cyleZo.GetCRunspace();
 
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();

@@ -89,12 +89,11 @@ namespace WindowsApplication3
                     if (Method.Text == "PowerShell2010")
                     {
                         rs = cyleZo.GetCRunspace();
-                        if (!cyleZo.ExRunCheck(rs))
+                        if (!cyleZo.ExRunCheck(ref rs))
                         {
                             MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption, MessageClose1);
                             return;
                         }
-                        rs = cyleZo.GetCRunspace();
                     }
                     else
                     {

@@ -825,12 +825,11 @@ namespace WindowsApplication3
                     // When the shell session cannot reach the mail server, the method returns
                     // true, which callers read as an error, without touching the mailbox
                     // permissions.
-                    if (!cyleZo.ExRunCheck(crunspace))
+                    if (!cyleZo.ExRunCheck(ref crunspace))
                     {
                         MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                         return true;
                     }
-                    crunspace = cyleZo.GetCRunspace();
 
 
                     try

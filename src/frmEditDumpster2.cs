@@ -224,11 +224,10 @@ namespace WindowsApplication3
 		private void frmEditDumpster2_Load(object sender, System.EventArgs e)
 		{
 			Runspace MyRSes = cyleZo.GetCRunspace();
-			if (cyleZo.ExRunCheck(MyRSes) == false) {
+			if (cyleZo.ExRunCheck(ref MyRSes) == false) {
 				MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);
 				return;
 			}
-			MyRSes = cyleZo.GetCRunspace();
 			PowerShell PowerShellInst = PowerShell.Create();
 			PSCommand psCommand = new PSCommand();
 			psCommand.AddCommand("Get-MailBox");
@@ -375,11 +374,10 @@ namespace WindowsApplication3
 		{
 			bool retBool = false;
 			Runspace MyRSes = cyleZo.GetCRunspace();
-			if (cyleZo.ExRunCheck(MyRSes) == false) {
+			if (cyleZo.ExRunCheck(ref MyRSes) == false) {
 				MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);
 				return true;
 			}
-			MyRSes = cyleZo.GetCRunspace();
 			PowerShell PowerShellInst = PowerShell.Create();
 			PSCommand psCommand = new PSCommand();
 			psCommand.AddCommand("Set-Mailbox");

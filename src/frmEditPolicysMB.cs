@@ -518,12 +518,11 @@ namespace WindowsApplication3
             Boolean error1 = false;
             Boolean error2 = false;
             Runspace runspace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(runspace))
+            if (!cyleZo.ExRunCheck(ref runspace))
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
-            runspace = cyleZo.GetCRunspace();
 
             // One PowerShell object serves both reads. The command is cleared and refilled for
             // Get-CasMailbox below, and the object is disposed only after the second read.
@@ -895,13 +894,12 @@ namespace WindowsApplication3
             identity = user.Properties["distinguishedName"].Value.ToString();
 
             Runspace runspace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(runspace))
+            if (!cyleZo.ExRunCheck(ref runspace))
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 // Reported as a failure, so the apply button stays enabled and nothing is logged.
                 return true;
             }
-            runspace = cyleZo.GetCRunspace();
       
 
             PowerShell powerShell = PowerShell.Create();

@@ -351,12 +351,11 @@ namespace WindowsApplication3
             
             Runspace CRunspace = cyleZo.GetCRunspace();
 
-            if (!cyleZo.ExRunCheck(CRunspace))
+            if (!cyleZo.ExRunCheck(ref CRunspace))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            CRunspace = cyleZo.GetCRunspace();
         
             // Create a PowerShell object to run commands in the Runspace
             PowerShell powershell = PowerShell.Create();
@@ -698,14 +697,13 @@ namespace WindowsApplication3
                    
             Runspace CRunspace = cyleZo.GetCRunspace();
 
-            if (!cyleZo.ExRunCheck(CRunspace))
+            if (!cyleZo.ExRunCheck(ref CRunspace))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 // Returning true here reports failure, so OK leaves the form open and apply keeps
                 // its button enabled.
                 return true;
             }
-            CRunspace = cyleZo.GetCRunspace();
 
             // Create a PowerShell object to run commands in the Runspace
             PowerShell powershell = PowerShell.Create();
@@ -889,12 +887,11 @@ namespace WindowsApplication3
 
             Runspace CRunspace = cyleZo.GetCRunspace();
 
-            if (!cyleZo.ExRunCheck(CRunspace))
+            if (!cyleZo.ExRunCheck(ref CRunspace))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            CRunspace = cyleZo.GetCRunspace();
         
 
             // Create a PowerShell object to run commands in the Runspace

@@ -384,13 +384,12 @@ namespace WindowsApplication3
             // Exchange cmdlets are available.
             Runspace runspace = cyleZo.GetCRunspace();
 
-            if (!(cyleZo.ExRunCheck(runspace)))
+            if (!(cyleZo.ExRunCheck(ref runspace)))
             {
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            runspace = cyleZo.GetCRunspace();
 
             PowerShell ps = PowerShell.Create();
 

@@ -57,12 +57,11 @@ namespace WindowsApplication3
             }
 
             Runspace runspace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(runspace))
+            if (!cyleZo.ExRunCheck(ref runspace))
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return;
             }
-            runspace = cyleZo.GetCRunspace();
 
             this.Cursor = Cursors.WaitCursor;
             // The time makes the request name differ between imports into the same mailbox.

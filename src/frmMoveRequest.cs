@@ -116,13 +116,12 @@ namespace WindowsApplication3
             Runspace runspace = cyleZo.GetCRunspace();
             // When no Exchange server is reachable through the runspace, only a message is shown
             // and the grid stays unchanged.
-            if (!cyleZo.ExRunCheck(runspace)) // Vorhandensein Exchange Server prüfen
+            if (!cyleZo.ExRunCheck(ref runspace)) // Vorhandensein Exchange Server prüfen
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
             }
             else
             { 
-                runspace = cyleZo.GetCRunspace();
                 try
                 {
                     string DisplayName, Status, TotalMailboxSize, TotalArchiveSize, PercentComplete, Identity, CompletionTimeStamp;
@@ -300,13 +299,12 @@ namespace WindowsApplication3
             Runspace runspace = cyleZo.GetCRunspace();
             //---------------------------------
 
-            if (!cyleZo.ExRunCheck(runspace)) // Vorhandensein Exchange Server prüfen
+            if (!cyleZo.ExRunCheck(ref runspace)) // Vorhandensein Exchange Server prüfen
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
             }
             else
             {
-                runspace = cyleZo.GetCRunspace();
                 // Each selected row gets its own PowerShell instance on the shared runspace. A
                 // failure on one row is reported and the loop continues with the next.
                 foreach (DataGridViewRow row in z)

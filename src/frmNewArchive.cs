@@ -64,12 +64,11 @@ namespace WindowsApplication3
             Runspace Space = cyleZo.GetCRunspace();
             // Without a working runspace the dialog reports the error and returns, leaving the
             // wait cursor set.
-            if (!cyleZo.ExRunCheck(Space))
+            if (!cyleZo.ExRunCheck(ref Space))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            Space = cyleZo.GetCRunspace();
             PowerShell psE = PowerShell.Create();
             PSCommand myPSCommandE = new PSCommand();
             myPSCommandE.AddCommand("Enable-Mailbox");
@@ -135,12 +134,11 @@ namespace WindowsApplication3
 
             this.Cursor = Cursors.WaitCursor;
             Runspace Space = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(Space))
+            if (!cyleZo.ExRunCheck(ref Space))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, new EventHandler(MessageClose));
                 return;
             }
-            Space = cyleZo.GetCRunspace();
             string homeMDB = "";
             PowerShell psE = PowerShell.Create();
             PSCommand myPSCommandE = new PSCommand();

@@ -243,12 +243,11 @@ namespace WindowsApplication3
             Runspace myRunSpace = cyleZo.GetCRunspace();
             // If the runspace check fails, only a message is shown. The dialog stays open with the
             // defaults above.
-            if (!cyleZo.ExRunCheck(myRunSpace)) {
+            if (!cyleZo.ExRunCheck(ref myRunSpace)) {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
             }
             else
             {
-                myRunSpace = cyleZo.GetCRunspace();
                 PowerShell PowerShellInstance = PowerShell.Create();
                 Boolean Exerr = false;
 
@@ -327,11 +326,10 @@ namespace WindowsApplication3
             String UserDN = user.Properties["distinguishedName"].Value.ToString();
 
             Runspace myRunSpace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(myRunSpace)) {
+            if (!cyleZo.ExRunCheck(ref myRunSpace)) {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
             }
             else {
-                myRunSpace = cyleZo.GetCRunspace();
 
                 PowerShell PowerShellInstance = PowerShell.Create();
                 Boolean Exerr = false;

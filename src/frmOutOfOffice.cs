@@ -33,13 +33,12 @@ namespace WindowsApplication3
             DNText.Text = "DN: " + identity;
 
             Runspace runspace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(runspace))
+            if (!cyleZo.ExRunCheck(ref runspace))
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 this.Close();
                 return;
             }
-            runspace = cyleZo.GetCRunspace();
             this.Cursor = Cursors.WaitCursor;
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();
@@ -124,12 +123,11 @@ namespace WindowsApplication3
         private bool writeChanges()
         {
             Runspace runspace = cyleZo.GetCRunspace();
-            if (!cyleZo.ExRunCheck(runspace))
+            if (!cyleZo.ExRunCheck(ref runspace))
             {
                 MessageBox.Show(Resource.NoExchange, Resource.ErrorCaption);
                 return false;
             }
-            runspace = cyleZo.GetCRunspace();
             PowerShell ps = PowerShell.Create();
             PSCommand psc = new PSCommand();
             psc.AddCommand("Set-MailboxAutoReplyConfiguration");

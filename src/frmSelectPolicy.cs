@@ -102,13 +102,12 @@ namespace WindowsApplication3
              // reset on this path.
              Runspace Runspace = cyleZo.GetCRunspace();
 
-             if (cyleZo.ExRunCheck(Runspace) == false)
+             if (cyleZo.ExRunCheck(ref Runspace) == false)
              {
                  Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, this.MessageClose);
              }
              else
              {
-                 Runspace = cyleZo.GetCRunspace();
                  var Powershell = PowerShell.Create();
                  PSCommand schreiben = new PSCommand();
                  schreiben.AddCommand(PolicyCommand);

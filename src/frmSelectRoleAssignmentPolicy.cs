@@ -223,12 +223,11 @@ namespace WindowsApplication3
 
             Runspace runspace = cyleZo.GetCRunspace();
             // This returns before the try, so no command runs and the grid stays empty.
-            if (!cyleZo.ExRunCheck(runspace))
+            if (!cyleZo.ExRunCheck(ref runspace))
             {
                 MessageBox.Show(Windowsapplication3.Resource.NoExchange, Windowsapplication3.Resource.ErrorCaption, MessageClose);                
                 return;
             }       
-            runspace = cyleZo.GetCRunspace();
 
             // The PowerShell instance lives only for this load and is disposed in finally. The
             // runspace is not disposed here.
