@@ -664,6 +664,7 @@ namespace WindowsApplication3
                 int uac = (int)(this.dataGridView2.CurrentRow.Cells["useraccountcontrol2"].Value);
                 string cls = (string)(this.dataGridView2.CurrentRow.Cells["objectclass2"].Value);
                 this.bearbeiten2.Enabled = true;
+                this.umbenennen2.Enabled = true;
                 this.entsperren2.Enabled = true;
                 this.passwort2.Enabled = true;
                 this.aktivieren2.Enabled = true;

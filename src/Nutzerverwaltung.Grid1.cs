@@ -154,7 +154,7 @@ namespace WindowsApplication3
                             byte[] sidarr = new byte[28];
                             sidarr = (byte[])ou1.Properties["objectSID"].Value;
                             SecurityIdentifier sid = new SecurityIdentifier(sidarr, 0);
-                            if (sid.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid))
+                            if (sid.IsWellKnown(WellKnownSidType.AccountAdministratorSid))
                             {
                                 MessageBox.Show(global::Windowsapplication3.Resource.HintWellKnownAdmin, global::Windowsapplication3.Resource.Information);
                                 continue;
@@ -195,6 +195,7 @@ namespace WindowsApplication3
                                 if (x.Text == nam)
                                 {
                                     x.Remove();
+                                    break;
                                 }
 
                             }

@@ -154,7 +154,7 @@ namespace WindowsApplication3
 
                             SecurityIdentifier MySid = new SecurityIdentifier(mysid, 0);
 
-                            if (MySid.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid))
+                            if (MySid.IsWellKnown(WellKnownSidType.AccountAdministratorSid))
                             {
                                 MessageBox.Show(Windowsapplication3.Resource.HintWellKnownAdmin, Windowsapplication3.Resource.Information);
                                 continue;
@@ -198,6 +198,7 @@ namespace WindowsApplication3
                                 if (nodi.Text == nameb)
                                 {
                                     nodi.Remove();
+                                    break;
                                 }
                             }
                         }

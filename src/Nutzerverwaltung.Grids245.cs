@@ -112,7 +112,7 @@ namespace WindowsApplication3
                             System.Security.Principal.SecurityIdentifier secObjSID = new
                                 System.Security.Principal.SecurityIdentifier(objSID, 0);
                             if (secObjSID.IsWellKnown
-                            (System.Security.Principal.WellKnownSidType.BuiltinAdministratorsSid))
+                            (System.Security.Principal.WellKnownSidType.AccountAdministratorSid))
                             {
 
                                 MessageBox.Show(Resource.HintWellKnownAdmin, Resource.Information);

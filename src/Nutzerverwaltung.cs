@@ -155,7 +155,7 @@ namespace WindowsApplication3
                                 grpDE = new DirectoryEntry("LDAP://" + grpArray);
                                 grpDE.Username = Basis.loginName;
                                 grpDE.Password = Basis.passWord;
-                                grpDE.AuthenticationType = AuthenticationTypes.Delegation;
+                                grpDE.AuthenticationType = AuthenticationTypes.Secure | AuthenticationTypes.Delegation;
                                 grpDE.Properties["member"].AddRange(new object[] { newUsercn });
                                 cyleZo.logchange(Session["Basis_ActUser"].ToString(), newUserName, newUser.Properties["distinguishedName"].Value.ToString(), "memberOf", "", grpArray, "membership added", "user");
                                 try

@@ -645,7 +645,9 @@ namespace WindowsApplication3
                         // this lookup still works after the grid has been sorted by name or rows
                         // have been removed.
                         this.user.Properties["userCertificate"].AddRange(new object[] { this.Raw[((int) this.dataGridView1.Rows[i].Cells["Index"].Value)] });
-                        cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), this.userName.Text, this.userName.Text, "userCerificate", "", str, "Certificate added", "user");
+                        // Only rows flagged "N" are new; loaded certificates are written back unlogged.
+                        if (((string) this.dataGridView1.Rows[i].Cells["Flag"].Value) == "N")
+                            cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), this.userName.Text, this.userName.Text, "userCerificate", "", str, "Certificate added", "user");
                     }
                     // This runs inside the loop, so with zero rows the apply button stays enabled
                     // even though the cleared attribute is still committed.

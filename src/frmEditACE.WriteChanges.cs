@@ -51,9 +51,9 @@ namespace WindowsApplication3
                         }
 
                         System.Security.Principal.NTAccount ntAccount = new System.Security.Principal.NTAccount(dataGridView1.Rows[i].Cells["Trustee"].Value.ToString());
-                        // SelfSid is the fallback when the trustee name cannot be translated and
-                        // matches none of the names below.
-                        SecurityIdentifier sidTo = new SecurityIdentifier(WellKnownSidType.SelfSid, sid);
+                        // A trustee name that cannot be translated and matches none of the names
+                        // below is reported, and its row is skipped.
+                        SecurityIdentifier sidTo = null;
 
                         try
                         {
@@ -80,6 +80,7 @@ namespace WindowsApplication3
                             if (ntAccount.ToString() == "VORDEFINIERT\\Konten-Operatoren") { sidTo = new SecurityIdentifier(WellKnownSidType.BuiltinAccountOperatorsSid, sid); }
                             if (ntAccount.ToString() == "BUILTIN\\Administrators") { sidTo = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, sid); }
                             if (ntAccount.ToString() == "VORDEFINIERT\\Administratoren") { sidTo = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, sid); }
+                            if (sidTo == null) { error = true; MessageBox.Show(e.Message, Resource.ErrorCaption, MessageClose); continue; }
                         }
 
                         // ADAL holds the directory entries. AceType 5 entries are paired with
@@ -273,7 +274,7 @@ namespace WindowsApplication3
                         NTAccount ntAccount = new NTAccount(dataGridView1.Rows[i].Cells["Trustee"].Value.ToString());
                         // The fallback trustee resolution is the same as in the deleted-row branch
                         // above.
-                        SecurityIdentifier sidTo = new SecurityIdentifier(WellKnownSidType.SelfSid, sid);
+                        SecurityIdentifier sidTo = null;
 
                         try
                         {
@@ -294,7 +295,7 @@ namespace WindowsApplication3
                             if (ntAccount.ToString() == "VORDEFINIERT\\Konten-Operatoren") { sidTo = new SecurityIdentifier(WellKnownSidType.BuiltinAccountOperatorsSid, sid); }
                             if (ntAccount.ToString() == "BUILTIN\\Administrators") { sidTo = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, sid); }
                             if (ntAccount.ToString() == "VORDEFINIERT\\Administratoren") { sidTo = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, sid); }
-                            
+                            if (sidTo == null) { error = true; MessageBox.Show(e.Message, Resource.ErrorCaption, MessageClose); continue; }
                         }
 
                         //Send As

@@ -231,7 +231,6 @@ namespace WindowsApplication3
             if (!Basis.userExchange)
             {
                 MessageBox.Show(Resource.Deny, Resource.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                übernehmen.Enabled = false;
                 return;
             }
 

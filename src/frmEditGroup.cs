@@ -28,6 +28,8 @@ namespace WindowsApplication3
         public IADsSecurityDescriptor ADSD = new ActiveDs.SecurityDescriptorClass();
         public IADsAccessControlList AL = new AccessControlListClass();
         DirectoryEntry user;
+        // The manager as FormLoad read it; manageDELSet removes this manager's rule.
+        string managedByLoaded;
 
         /// <summary>
         /// vorcheck holds the alias as it was on entering the field and is restored when a change
@@ -305,6 +307,7 @@ namespace WindowsApplication3
                     (ctl as ComboBox).TextChanged += new EventHandler(displayName_Validated);
                 }
             }
+            managedByLoaded = managedBy.Text;
         }
 
         #endregion
@@ -489,10 +492,10 @@ namespace WindowsApplication3
                 return;
             }
             cyleZo.WriteChanges(user, this);
-            FormLoad();
-            // Runs after FormLoad, which reads managerCanEdit back from the ACL. The Tag
-            // comparison inside still uses the Tag that FormLoad just reset.
+            // Runs before FormLoad, which resets the Tag that manageDELSet compares with and
+            // reads managerCanEdit back from the ACL.
             manageDELSet();
+            FormLoad();
             cyleZo.FillDS(user);
             if (Basis.Fehler)
             {
@@ -1092,15 +1095,16 @@ namespace WindowsApplication3
         }
 
         /// <summary>
-        /// Adds or removes a WriteProperty allow rule on the member attribute for the manager's
-        /// SID. It does nothing when the checkbox equals its loaded Tag. The rule must match the
-        /// existing ACE exactly, or RemoveAccessRule leaves it in place.
+        /// Adds a WriteProperty allow rule on the member attribute for the chosen manager's SID, or
+        /// removes the one of the manager the form loaded. It does nothing when the checkbox equals
+        /// its loaded Tag and a ticked box keeps its manager. The rule must match the existing ACE
+        /// exactly, or RemoveAccessRule leaves it in place.
         /// </summary>
         private void manageDELSet()
         {
             try
             {
-                if (((bool)(managerCanEdit.Tag)) == managerCanEdit.Checked)
+                if (((bool)(managerCanEdit.Tag)) == managerCanEdit.Checked && (!managerCanEdit.Checked || managedBy.Text == managedByLoaded))
                 {
                     return;
                 }
@@ -1110,7 +1114,7 @@ namespace WindowsApplication3
                 user.Options.SecurityMasks = SecurityMasks.Dacl;
                 System.DirectoryServices.ActiveDirectorySecurity sd = user.ObjectSecurity;
                 byte[] SIDArray = new byte[28];
-                DirectoryEntry Dire = cyleZo.DireGC(managedBy.Text);
+                DirectoryEntry Dire = cyleZo.DireGC(managerCanEdit.Checked ? managedBy.Text : managedByLoaded);
                 SIDArray = (byte[])Dire.Properties["objectSID"].Value;
                 SecurityIdentifier ownerSID = new SecurityIdentifier(SIDArray, 0);
 
@@ -1118,6 +1122,11 @@ namespace WindowsApplication3
                 if (managerCanEdit.Checked)
                 {
                     sd.AddAccessRule(ace);
+                    // A replaced manager loses the rule.
+                    if ((bool)managerCanEdit.Tag)
+                    {
+                        sd.RemoveAccessRule(new ActiveDirectoryAccessRule(new SecurityIdentifier((byte[])cyleZo.DireGC(managedByLoaded).Properties["objectSID"].Value, 0), ActiveDirectoryRights.WriteProperty, System.Security.AccessControl.AccessControlType.Allow, attributeGuid));
+                    }
                 }
                 else
                 {

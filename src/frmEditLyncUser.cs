@@ -1026,8 +1026,12 @@ namespace WindowsApplication3
                 return;
             }           
             string[] s = SipAddress.Split('@');
-            this.EditSIPText.Text = s[0].Substring(4);
-            this.SIPDomain.Text = s[1];
+            // An account the lookup did not return has no SIP address; its fields stay empty.
+            if (s.Length > 1)
+            {
+                this.EditSIPText.Text = s[0].Substring(4);
+                this.SIPDomain.Text = s[1];
+            }
             // Casting to int requires the attribute to be present on the entry. Each of the five
             // values selects the TelephoneMode entry at the same position as in übernehmenDo. Any
             // other value leaves no entry selected.

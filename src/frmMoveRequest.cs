@@ -223,7 +223,6 @@ namespace WindowsApplication3
                     }
                     //-----------------------------------
                     MessageBox.Show(d.Message, Resource.ErrorCaption);
-                    DialogResult Meld3 = MessageBox.Show(d.Message, Resource.ErrorCaption, new EventHandler(DelUser), true);
                 }
                 finally
                 {

@@ -226,7 +226,7 @@ namespace WindowsApplication3
                             Entrytow = new DirectoryEntry("LDAP://" + dnm);
                             Entrytow.Username = Basis.loginName;
                             Entrytow.Password = Basis.passWord;
-                            Entrytow.AuthenticationType = AuthenticationTypes.Delegation;
+                            Entrytow.AuthenticationType = AuthenticationTypes.Secure | AuthenticationTypes.Delegation;
                             Entrytow.Properties["member"].AddRange(new object[] { udn });
                             cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "memberOf", "", dnm, "membership added", objecttype);
                             try
@@ -312,12 +312,12 @@ namespace WindowsApplication3
                     {
                         Entrytow = cyleZo.Dire(gdn);
                         Entrytow.Properties["member"].AddRange(new object[] { udn });
-                        cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "memberOf", "", gdn, "membership added", objecttype);
 
                         try
                         {
 
                             Entrytow.CommitChanges();
+                            cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "memberOf", "", gdn, "membership added", objecttype);
 
                         }
                         catch (Exception ex)
@@ -345,13 +345,13 @@ namespace WindowsApplication3
 
                         // Delegation lets the credentials be passed on to the other domain's
                         // controller.
-                        Entrytow.AuthenticationType = AuthenticationTypes.Delegation;
+                        Entrytow.AuthenticationType = AuthenticationTypes.Secure | AuthenticationTypes.Delegation;
                         Entrytow.Properties["member"].AddRange(new object[] { udn });
-                        cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "memberOf", "", gdn, "membership added", objecttype);
                         try
                         {
 
                             Entrytow.CommitChanges();
+                            cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "memberOf", "", gdn, "membership added", objecttype);
 
                         }
                         catch (System.DirectoryServices.DirectoryServicesCOMException ex)
@@ -374,21 +374,18 @@ namespace WindowsApplication3
                 Entrytow = cyleZo.Dire(gdn);
 
                 Entrytow.Properties["member"].Remove(udn);
-                cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "memberOf", gdn, "", "membership deleted", objecttype);
 
                 try
                 {
 
                     Entrytow.CommitChanges();
+                    cyleZo.logchange(base.Session["Basis_ActUser"].ToString(), dpn, user.Properties["distinguishedName"].Value.ToString(), "memberOf", gdn, "", "membership deleted", objecttype);
 
                 }
                 catch (Exception ex)
                 {
-                    if (ex.Data.Contains(1377))
-                    {
-                        fehler = true;
-                        MessageBox.Show(ex.Message + Windowsapplication3.Resource.NoRights, Windowsapplication3.Resource.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, this.MessageClose);
-                    }
+                    fehler = true;
+                    MessageBox.Show(ex.Message + (ex.Data.Contains(1377) ? Windowsapplication3.Resource.NoRights : ""), Windowsapplication3.Resource.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, this.MessageClose);
                 }
 
 

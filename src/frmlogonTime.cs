@@ -179,9 +179,9 @@ namespace WindowsApplication3
 		{
 			string ztime;
 			int ntime;
-			// The offset is taken for DateTime.MinValue, not for today, so daylight saving is
-			// never applied, and only whole hours are kept, so a +05:30 zone shifts by 5.
-			TimeSpan currentoffset = TimeZone.CurrentTimeZone.GetUtcOffset(new DateTime());
+			// The offset is taken for now, so daylight saving applies while it is in force. Only
+			// whole hours are kept, as the stored grid has hours, so a +05:30 zone shifts by 5.
+			TimeSpan currentoffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
 			int offset = currentoffset.Hours;
 			foreach (var tmpcontrol in GetControls(this))
 			{
@@ -334,7 +334,7 @@ namespace WindowsApplication3
 		{
 			string ztime;
 			int ntime;
-			TimeSpan currentoffset = TimeZone.CurrentTimeZone.GetUtcOffset(new DateTime());
+			TimeSpan currentoffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
 			int offset = currentoffset.Hours;
 			foreach (var tmpcontrol in GetControls(this))
 			{

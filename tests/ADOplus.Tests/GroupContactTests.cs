@@ -42,6 +42,21 @@ namespace ADOplus.Tests
             Assert.Equal(m, Attr(g, "managedBy"));
             Assert.Equal("F2 group", Attr(g, "description"));
             Assert.EndsWith("[x]", Line(shown, "managerCanEdit"));
+            // Apply with a new manager moves the right to it; removing the manager takes the right away
+            string m2 = Add(ou, "adjobs2-f2n", "user");
+            Relayed.Run(Open("adjobs2-f2", "adjobs2-f2g") + "click Select\n" + Seek("adjobs2-f2n") + "click OK\nclick übernehmen\nclick OK\n");
+            Assert.Equal(m2, Attr(g, "managedBy"));
+            Assert.Equal(new[] { @"EXAMPLE\adjobs2-f2n" }, MemberWriters(g));
+            Relayed.Run(Open("adjobs2-f2", "adjobs2-f2g") + "click Select\nclick Delete\nclick übernehmen\nclick OK\n");
+            Assert.Null(Attr(g, "managedBy"));
+            Assert.Empty(MemberWriters(g));
+        }
+
+        /// <summary>The test's accounts that an ACE of the group lets write its member attribute.</summary>
+        static string[] MemberWriters(string g)
+        {
+            var acl = (ActiveDs.IADsAccessControlList)((ActiveDs.IADsSecurityDescriptor)Entry(g).Properties["ntSecurityDescriptor"].Value).DiscretionaryAcl;
+            return acl.Cast<ActiveDs.AccessControlEntry>().Where(a => a.ObjectType == "{BF9679C0-0DE6-11D0-A285-00AA003049E2}" && a.Trustee.Contains("adjobs2")).Select(a => a.Trustee).ToArray();
         }
 
         [Fact]

@@ -97,6 +97,12 @@ namespace ADOplus.Tests
             Assert.Contains("| " + id + " mover | InProgress |  | 12 MB |  | 40 |", shown);
             Assert.Contains(Ex + "Get-MoveRequestStatistics -MoveRequestQueue 'DB01'", Log);
             Assert.Contains(Ex + "Remove-MoveRequest -Identity '" + id + " mover' -confirm 'False'", Log);
+            // a record that fails to load is shown once and removes nothing
+            Answer("Get-MoveRequestStatistics", "DisplayName: " + id + " ok\nStatus: Queued\nTotalMailboxSize:\nTotalArchiveSize:\nPercentComplete: 0\nDistinguishedName: CN=" + id + "\nCompletionTimeStamp:",
+                "DisplayName: " + id + " broken");
+            shown = Run("click moveRequest\nclose\n");
+            Assert.Equal(1, Count(shown, "Object reference not set"));
+            Assert.Equal(1, Count(Log, "Remove-MoveRequest"));
         }
 
         [Fact]

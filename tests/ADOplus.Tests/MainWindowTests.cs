@@ -35,10 +35,13 @@ namespace ADOplus.Tests
         {
             string ou = Add("b2", "organizationalUnit");
             string user = Add("b2u", "user", ou);
+            Add("b2v", "user", ou);
             try
             {
-                string shown = Relayed.Run(Relayed.Login + "select treeView1 " + Tag + "b2\nrows dataGridView1\nselect tabControl1 Benutzer\nrows dataGridView2\nselect tabControl1 Gruppen\nrows dataGridView4\n");
+                string shown = Relayed.Run(Relayed.Login + "select treeView1 " + Tag + "b2\nrows dataGridView1\nselect tabControl1 Benutzer\nrows dataGridView2\nselect tabControl1 Gruppen\nrows dataGridView4\n"
+                    + "select tabControl1 Benutzer\nselect dataGridView2 0,1\nclick umbenennen2\nselect dataGridView2 0\nclick umbenennen2\n");
                 Assert.Equal(2, Count(shown, user));
+                Assert.Contains("=== frmReNameUser", shown);
             }
             finally { Drop(ou); }
         }

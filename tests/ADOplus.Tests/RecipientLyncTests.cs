@@ -157,6 +157,10 @@ namespace ADOplus.Tests
         public void EditLyncUserShowsItsPoliciesAndGrantsAChangedOne()
         {
             string u = LyncUser(ous.Ou("exrcpt-e2"), "exrcpt-e2u");
+            // an account that Lync does not return opens with empty SIP fields
+            string empty = Relayed.Run(Open("exrcpt-e2", "exrcpt-e2u") + "click lyncBearbeiten\nshow\n");
+            Assert.DoesNotContain("error: ", empty);
+            Assert.Contains("\"\"", Line(empty, "EditSIPText"));
             CsUser(u);
             Data("Get-CSPinPolicy", "Identity: Global", "", "Identity: Tag:exrcpt-e2");
             string shown = Relayed.Run(Open("exrcpt-e2", "exrcpt-e2u") + "click lyncBearbeiten\nshow\nclick button3\nselect dataGridView1 1\nclick Select\n" +

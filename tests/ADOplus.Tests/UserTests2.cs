@@ -86,7 +86,7 @@ namespace ADOplus.Tests
             Run("dblclick dataGridView1 0\nclick toolStripUhr\nclick alle\nclick d2\nclick b32\nclick OK\n");
             var bytes = (byte[])Attr(u, "logonHours");
             Assert.Equal(21, bytes.Length);
-            int off = TimeZone.CurrentTimeZone.GetUtcOffset(new DateTime()).Hours;
+            int off = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).Hours;
             for (int local = 0; local < 168; local++)
             {
                 int utc = (local - off + 168) % 168;
@@ -94,33 +94,39 @@ namespace ADOplus.Tests
             }
         }
 
-        // Tokyo (+9): local cell n is UTC hour n-9; stored hours are read back (b1 off makes 'alle' turn all on)
+        // Tokyo (+9), and a zone in daylight saving now (Berlin +2 or Sydney +11): local cell n is UTC hour
+        // n-offset; stored hours are read back (b1 off makes 'alle' turn all on)
         [Fact]
         public void LogonHoursAreShiftedByTheTimeZoneBothWays()
         {
-            var hours = Enumerable.Repeat((byte)0xFF, 21).ToArray();
-            hours[20] = 0xFE;   // UTC 160 = local b1 off
-            string u = NewObject("a", "user", "logonHours", hours);
-            string app = Path.Combine(Path.GetTempPath(), "users2-tokyo-app");
-            File.Delete(Path.Combine(app, "DS1.xml"));
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(new Uri(typeof(Host).Assembly.CodeBase).LocalPath), "ADOplus.Start.exe") + "\"")
-            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            start.EnvironmentVariables["TZ"] = "Asia/Tokyo";
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            start.EnvironmentVariables["ADOPLUS_APP"] = app;
-            start.EnvironmentVariables["ADOPLUS_DC"] = Host.Setting("ADOPLUS_DC", "127.0.0.1");
-            using (Process p = Process.Start(start))
+            string summer = TimeZoneInfo.FindSystemTimeZoneById("Europe/Berlin").IsDaylightSavingTime(DateTime.UtcNow) ? "Europe/Berlin" : "Australia/Sydney";
+            foreach (string zone in new[] { "Asia/Tokyo", summer })
             {
-                p.StandardInput.Write(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\ndblclick dataGridView1 0\nclick toolStripUhr\n" +
-                    "click alle\nclick b0\nclick b9\nclick OK\n");
-                p.StandardInput.Close();
-                p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
+                int off = TimeZoneInfo.FindSystemTimeZoneById(zone).GetUtcOffset(DateTime.UtcNow).Hours;
+                var hours = Enumerable.Repeat((byte)0xFF, 21).ToArray();
+                hours[(169 - off) / 8] &= (byte)~(1 << (169 - off) % 8);   // local b1 off
+                string u = NewObject("a" + off, "user", "logonHours", hours);
+                string app = Path.Combine(Path.GetTempPath(), "users2-tokyo-app");
+                File.Delete(Path.Combine(app, "DS1.xml"));
+                var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(new Uri(typeof(Host).Assembly.CodeBase).LocalPath), "ADOplus.Start.exe") + "\"")
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+                start.EnvironmentVariables["TZ"] = zone;
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                start.EnvironmentVariables["ADOPLUS_APP"] = app;
+                start.EnvironmentVariables["ADOPLUS_DC"] = Host.Setting("ADOPLUS_DC", "127.0.0.1");
+                using (Process p = Process.Start(start))
+                {
+                    p.StandardInput.Write(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\nclick Seek\ntype textBox1 " + Name("a" + off) +
+                        "\nclick OK\nclick Bearbeiten\nclick toolStripUhr\nclick alle\nclick b0\nclick b" + off + "\nclick OK\n");
+                    p.StandardInput.Close();
+                    p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                }
+                hours = Enumerable.Repeat((byte)0xFF, 21).ToArray();
+                hours[0] = 0xFE;    // local b<off> = UTC 0
+                hours[(168 - off) / 8] &= (byte)~(1 << (168 - off) % 8);   // local b0
+                Assert.Equal(hours, (byte[])Attr(u, "logonHours"));
             }
-            hours = Enumerable.Repeat((byte)0xFF, 21).ToArray();
-            hours[0] = 0xFE;    // local b9 = UTC 0
-            hours[19] = 0x7F;   // local b0 = UTC 159
-            Assert.Equal(hours, (byte[])Attr(u, "logonHours"));
         }
 
         // C13: picked through the container dialog, removed with Löschen
@@ -137,6 +143,15 @@ namespace ADOplus.Tests
             Assert.Contains("| EXAMPLE\\" + Name("h") + " |", shown);
             Assert.True(HasMember(h, u));
             Assert.False(HasMember(g, u));
+            // a removal the directory refuses (a user may not change a group's members) is shown, and the dialog stays open
+            string b = NewObject("b", "user");
+            var e = Entry(b); e.Invoke("SetPassword", new object[] { "Start!Passw0rd1" }); e.Properties["userAccountControl"].Value = 0x200; e.CommitChanges();
+            e = Entry(h); e.Properties["member"].Add(b); e.CommitChanges();
+            shown = Relayed.Run("type user EXAMPLE\\" + Name("b") + "\ntype password Start!Passw0rd1\nclick button1\nselect treeView1 DC=example\\" + ouName +
+                "\ndblclick dataGridView1 1\nclick Gruppen\nselect dataGridView1 0\nclick Delete\nanswer Yes\nclick OK\nforms\n");
+            Assert.Contains("=== MessageBox \"Fehler\"", shown);
+            Assert.Contains("frmgroups", shown.Substring(shown.LastIndexOf("> forms")));
+            Assert.True(HasMember(h, b));
         }
 
         [Fact]
