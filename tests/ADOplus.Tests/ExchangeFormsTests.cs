@@ -107,13 +107,11 @@ namespace ADOplus.Tests
             Assert.Contains("| " + Trustee("t") + " | 1 |", shown);
             Assert.Contains("[CheckBox] FullAllow \"Zulassen\" [x]", shown);
             Assert.Contains(" Add-Mailboxpermission -Identity '" + mb + "' -Domaincontroller '" + dc + "' -user '" + Trustee("t") + "' -Accessrights 'FullAccess,ReadPermission' -confirm 'False'", Log());
-            var acl = (ActiveDs.IADsAccessControlList)((ActiveDs.IADsSecurityDescriptor)Entry(mb).Properties["ntSecurityDescriptor"].Value).DiscretionaryAcl;
-            Assert.Contains(acl.Cast<ActiveDs.AccessControlEntry>(), a => a.Trustee == Trustee("t") && a.ObjectType == SendAs && a.AceType == 5);
+            Assert.Contains(Aces(mb), a => a.Trustee == Trustee("t") && a.ObjectType == SendAs && a.AceType == 5);
             // a trustee that is not found gets no rule, and no one else gets it in its place
             Data("Get-MailboxPermission", Permission(mb, Trustee("gone"), "[FullAccess]"));
             Run("dblclick dataGridView1 0\nclick MailboxRights\nclick dataGridView1 0 1\nclick SendAsDeny\nclick OK\n");
-            acl = (ActiveDs.IADsAccessControlList)((ActiveDs.IADsSecurityDescriptor)Entry(mb).Properties["ntSecurityDescriptor"].Value).DiscretionaryAcl;
-            Assert.DoesNotContain(acl.Cast<ActiveDs.AccessControlEntry>(), a => a.ObjectType == SendAs && a.AceType == 6);
+            Assert.DoesNotContain(Aces(mb), a => a.ObjectType == SendAs && a.AceType == 6);
         }
 
         [Fact]

@@ -55,8 +55,7 @@ namespace ADOplus.Tests
         /// <summary>The test's accounts that an ACE of the group lets write its member attribute.</summary>
         static string[] MemberWriters(string g)
         {
-            var acl = (ActiveDs.IADsAccessControlList)((ActiveDs.IADsSecurityDescriptor)Entry(g).Properties["ntSecurityDescriptor"].Value).DiscretionaryAcl;
-            return acl.Cast<ActiveDs.AccessControlEntry>().Where(a => a.ObjectType == "{BF9679C0-0DE6-11D0-A285-00AA003049E2}" && a.Trustee.Contains("adjobs2")).Select(a => a.Trustee).ToArray();
+            return Aces(g).Where(a => a.ObjectType == "{BF9679C0-0DE6-11D0-A285-00AA003049E2}" && a.Trustee.Contains("adjobs2")).Select(a => a.Trustee).ToArray();
         }
 
         [Fact]

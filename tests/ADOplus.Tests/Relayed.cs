@@ -65,6 +65,12 @@ namespace ADOplus.Tests
         /// <summary>A fresh OU name under the domain (one left from an earlier run is removed first); returns its DN.</summary>
         public static string Ou(string name) { Drop("OU=" + name + "," + Base); return Add(Base, name, "organizationalUnit"); }
 
+        /// <summary>The entries of the DACL of dn, as the program reads them.</summary>
+        public static ActiveDs.AccessControlEntry[] Aces(string dn)
+        {
+            return ((ActiveDs.IADsAccessControlList)((ActiveDs.IADsSecurityDescriptor)Entry(dn).Properties["ntSecurityDescriptor"].Value).DiscretionaryAcl).Cast<ActiveDs.AccessControlEntry>().ToArray();
+        }
+
         public static object Attr(string dn, string attr) { return Entry(dn).Properties[attr].Value; }
 
         /// <summary>All values of attr, as text in ordinal order.</summary>
