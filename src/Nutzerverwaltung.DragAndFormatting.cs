@@ -110,6 +110,7 @@ namespace WindowsApplication3
                 }
                 System.Drawing.Point local2 = ((Gizmox.WebGUI.Forms.Control)(this.treeView1)).PointToClient(new System.Drawing.Point(e.X, e.Y));
                 Gizmox.WebGUI.Forms.TreeNode node = this.treeView1.GetNodeAt(local2.X, local2.Y);
+                if (node == null) return;
                 System.DirectoryServices.DirectoryEntry entryTarget = ((System.DirectoryServices.DirectoryEntry)(((Gizmox.WebGUI.Forms.Component)(node)).Tag));
                 string basisnode = entryTarget.Properties["distinguishedName"].Value.ToString();
                 // Object move confiremation

@@ -214,13 +214,20 @@ namespace WindowsApplication3
 
         /// <summary>
         /// Applies only the controls whose value differs from its Tag, builds the new
-        /// userAccountControl value, writes one audit entry per change and commits everything in a
-        /// single CommitChanges call.
+        /// userAccountControl value, commits everything in a single CommitChanges call and then
+        /// writes one audit entry per change.
         /// </summary>
         private void übernehmen_Click(object sender, EventArgs e)
         {
             user = cyleZo.Dire(distinguishedName.Text);
             string cn = name.Text.ToString();
+            // What the apply below changes in the form is kept, so that a failed commit leaves
+            // every change pending; the log entries wait in the buffer for the commit.
+            System.Collections.ArrayList controls = cyleZo.GetControls(this), tags = new System.Collections.ArrayList();
+            foreach (object c in controls) tags.Add(c is Control ? (c as Control).Tag : null);
+            AdsUserFlags flags = userFlags;
+            DateTime picked = dateTimePicker1.Value;
+            cyleZo.clearlog();
             // Tag holds the last saved state as a bool; the cast fails if the Load loop has not
             // run first.
             if ((bool)AccountDisabled.Tag != this.AccountDisabled.Checked)
@@ -230,14 +237,14 @@ namespace WindowsApplication3
                 if (AccountDisabled.Checked)
                 {
                     userFlags = userFlags | AdsUserFlags.AccountDisabled;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), AccountDisabled.Name.ToString(), "false", "true", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), AccountDisabled.Name.ToString(), "false", "true", "", objecttype);
 
                 }
 
                 else
                 {
                     userFlags = userFlags & ~AdsUserFlags.AccountDisabled;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), AccountDisabled.Name.ToString(), "true", "false", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), AccountDisabled.Name.ToString(), "true", "false", "", objecttype);
                 }
 
             }
@@ -249,7 +256,7 @@ namespace WindowsApplication3
                 {
                     userFlags1 = userFlags1 & ~AdsUserFlags.AccountLockedOut;
                     user.Properties["LockoutTime"].Value = 0;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), AccountLockedOut.Name.ToString(), "true", "false", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), AccountLockedOut.Name.ToString(), "true", "false", "", objecttype);
                 }
             }
             if ((bool)PasswordDoesNotExpire.Tag != this.PasswordDoesNotExpire.Checked)
@@ -260,12 +267,12 @@ namespace WindowsApplication3
                 if (PasswordDoesNotExpire.Checked)
                 {
                     userFlags = userFlags | AdsUserFlags.PasswordDoesNotExpire;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), PasswordDoesNotExpire.Name.ToString(), "false", "true", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), PasswordDoesNotExpire.Name.ToString(), "false", "true", "", objecttype);
                 }
                 else
                 {
                     userFlags = userFlags & ~AdsUserFlags.PasswordDoesNotExpire;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), PasswordDoesNotExpire.Name.ToString(), "true", "false", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), PasswordDoesNotExpire.Name.ToString(), "true", "false", "", objecttype);
                 }
             }
 
@@ -284,7 +291,7 @@ namespace WindowsApplication3
                     user.Properties["pwdLastSet"].Value = -1;
                 }
                 // This entry records the old and new values of PasswordExpired.
-                cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordExpired", (!PasswordExpired.Checked).ToString(), PasswordExpired.Checked.ToString(), "", objecttype);
+                cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordExpired", (!PasswordExpired.Checked).ToString(), PasswordExpired.Checked.ToString(), "", objecttype);
             }
 
             if ((bool)PasswordNotRequired.Tag != this.PasswordNotRequired.Checked)
@@ -295,12 +302,12 @@ namespace WindowsApplication3
                 if (PasswordNotRequired.Checked)
                 {
                     userFlags = userFlags | AdsUserFlags.PasswordNotRequired;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordNotRequired", "false", "true", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordNotRequired", "false", "true", "", objecttype);
                 }
                 else
                 {
                     userFlags = userFlags & ~AdsUserFlags.PasswordNotRequired;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordNotRequired", "true", "false", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordNotRequired", "true", "false", "", objecttype);
                 }
             }
 
@@ -312,12 +319,12 @@ namespace WindowsApplication3
                 if (PasswordCannotChange.Checked)
                 {
                     userFlags = userFlags | AdsUserFlags.PasswordCannotChange;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordCannotChange", "false", "true", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordCannotChange", "false", "true", "", objecttype);
                 }
                 else
                 {
                     userFlags = userFlags & ~AdsUserFlags.PasswordCannotChange;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordCannotChange", "true", "false", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "PasswordCannotChange", "true", "false", "", objecttype);
                 }
             }
 
@@ -335,14 +342,14 @@ namespace WindowsApplication3
                     oType1.InvokeMember("AccountExpirationDate",
                                        System.Reflection.BindingFlags.SetProperty,
                                       null, oComObj1, new Object[] { dateTimePicker1.Value.ToShortDateString() });
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "AccountExpires", "false", "true", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "AccountExpires", "false", "true", "", objecttype);
                 }
                 else
                 {
                     // Writing 0 to accountexpires marks the account as never expiring, matching
                     // the zero case recognised on load.
                     user.Properties["accountexpires"].Value = 0;
-                    cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "AccountExpires", "true", "false", "", objecttype);
+                    cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "AccountExpires", "true", "false", "", objecttype);
                 }
             }
 
@@ -357,22 +364,27 @@ namespace WindowsApplication3
                 oType1.InvokeMember("AccountExpirationDate",
                                    System.Reflection.BindingFlags.SetProperty,
                                   null, oComObj1, new Object[] { dateTimePicker1.Value.ToShortDateString() });
-                cyleZo.logchange(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "AccountExpires", "", dateTimePicker1.Value.ToString(), "", objecttype);
+                cyleZo.logchangea(Session["Basis_ActUser"].ToString(), cn, user.Properties["distinguishedName"].Value.ToString(), "AccountExpires", "", dateTimePicker1.Value.ToString(), "", objecttype);
             }
             // userAccountControl is written once with all accumulated flag changes, so the
             // per-flag branches above must only modify userFlags, never write the property
             // themselves.
             user.Properties["userAccountControl"].Value = userFlags;
             übernehmen.Enabled = false;
-            // A failed commit is shown to the user but does not restore the Tags updated above, so
-            // the dialog then treats the unsaved values as saved.
+            // A failed commit is shown to the user, and the Tags, flags and date updated above are
+            // set back, so the changes stay pending and nothing is logged.
             try
             {
                 user.CommitChanges();
+                cyleZo.getlogArray();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + " " + Windowsapplication3.Resource.HintNoPass, Windowsapplication3.Resource.ErrorCaption);
+                for (int i = 0; i < controls.Count; i++) if (controls[i] is Control) (controls[i] as Control).Tag = tags[i];
+                userFlags = flags;
+                dateTimePicker1.Value = picked;
+                übernehmen.Enabled = true;
             }
             // FillDS is called with the entry after commit, whether or not the commit succeeded.
             cyleZo.FillDS(user);

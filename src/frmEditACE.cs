@@ -644,9 +644,9 @@ namespace WindowsApplication3
                     if (!((Gizmox.WebGUI.Forms.DataGridViewBand)dataGridView1.Rows[ze]).Visible) continue; // invisible, marked for delete
                     if (ze == CurE) continue;
 
-                    // Any non-null value blocks the grant, including 0. A row whose external cell
-                    // was once set and then cleared still counts here.
-                    if (((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["GExternalAllow"]).Value != null)
+                    // Only a set external cell blocks the grant; 0 is one that was cleared or
+                    // never granted.
+                    if (((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["GExternalAllow"]).Value != null && (int)((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["GExternalAllow"]).Value != 0)
                     {
                         Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.HintExistExt + " " + ((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["Trustee"]).Value.ToString(), Windowsapplication3.Resource.HintCaption, Gizmox.WebGUI.Forms.MessageBoxButtons.OK, Gizmox.WebGUI.Forms.MessageBoxIcon.Warning);
                         ExternalAllow.Checked = false;

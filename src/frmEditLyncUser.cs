@@ -1421,7 +1421,7 @@ namespace WindowsApplication3
         /// <summary>
         /// Sends each changed value as its own step, in a fixed order. Every cmdlet step catches
         /// its own errors and shows them, and later steps still run after a failed one. It returns
-        /// false only when one of the two direct directory writes throws.
+        /// false only when the line URI is refused or one of the two direct directory writes throws.
         /// </summary>
         private bool übernehmenDo() 
         {
@@ -1432,7 +1432,7 @@ namespace WindowsApplication3
             {
                 MessageBox.Show(Windowsapplication3.Resource.HintTelephone, Windowsapplication3.Resource.ErrorCaption, new System.EventHandler(this.MessageNoClose));
                 LineURI.Focus();
-                return true;
+                return false;
             }
             this.Cursor = Cursors.WaitCursor;
             string distinguishedname = user.Properties["distinguishedName"].Value.ToString();
@@ -2226,12 +2226,17 @@ namespace WindowsApplication3
 
         private void Ok_Click(object sender, EventArgs e)
         {
-            // Pending changes are applied before closing only while the apply button is enabled.
+            // Pending changes are applied before closing only while the apply button is enabled; a
+            // failed apply keeps the form open.
             if (this.übernehmen.Enabled)
             {
                 if (this.übernehmenDo())
                 {
                     this.Close();
+                }
+                else
+                {
+                    return;
                 }
             }
             this.Close();

@@ -859,6 +859,7 @@ namespace WindowsApplication3
 
         private void dataGridView1_DoubleClick(object sender, System.EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string dn = (string)dataGridView1.CurrentRow.Cells["distinguishedName1"].Value;
 
             // Only groups whose DN ends with Basis.ldapsearch are opened; for other DNs a hint is

@@ -112,6 +112,11 @@ namespace ADOplus.Tests
             Data("Get-MailboxPermission", Permission(mb, Trustee("gone"), "[FullAccess]"));
             Run("dblclick dataGridView1 0\nclick MailboxRights\nclick dataGridView1 0 1\nclick SendAsDeny\nclick OK\n");
             Assert.DoesNotContain(Aces(mb), a => a.ObjectType == SendAs && a.AceType == 6);
+            // an external grant taken back on one row no longer keeps another row from getting it
+            Data("Get-MailboxPermission", Permission(mb, "NT AUTHORITY\\SELF", "[FullAccess;ExternalAccount]") + Permission(mb, Trustee("gone"), "[FullAccess]"));
+            shown = Run("dblclick dataGridView1 0\nclick MailboxRights\nclick dataGridView1 2 1\nclick ExternalAllow\nclick dataGridView1 0 1\nclick ExternalAllow\nshow\nclose\n");
+            Assert.DoesNotContain("Ein externes Konto ist bereits berechtigt", shown);
+            Assert.EndsWith("[x]", GroupContactTests.Line(shown, "ExternalAllow"));
         }
 
         [Fact]

@@ -78,7 +78,9 @@ namespace ADOplus.Tests
             string ou = Ou("adjobs2-f4");
             string g = Add(ou, "adjobs2-f4g", "group");
             string t = Add(ou, "adjobs2-f4t", "group");
-            string shown = Relayed.Run(Open("adjobs2-f4", "adjobs2-f4g") + "click Gruppen\nclick Hinzufügen\n" + Seek("adjobs2-f4t") + "click OK\nrows dataGridView1\nclick OK\n");
+            string shown = Relayed.Run(Open("adjobs2-f4", "adjobs2-f4g") + "click Gruppen\ndblclick dataGridView1\nclick Hinzufügen\n" + Seek("adjobs2-f4t") + "click OK\nrows dataGridView1\nclick OK\n");
+            // a double click on the empty list opens nothing and does not fail
+            Assert.DoesNotContain("error:", shown);
             Assert.Equal(new[] { g }, Values(t, "member"));
             Assert.Contains("| " + t + " | N |", shown);
         }

@@ -164,10 +164,11 @@ namespace ADOplus.Tests
             CsUser(u);
             Data("Get-CSPinPolicy", "Identity: Global", "", "Identity: Tag:exrcpt-e2");
             string shown = Relayed.Run(Open("exrcpt-e2", "exrcpt-e2u") + "click lyncBearbeiten\nshow\nclick button3\nselect dataGridView1 1\nclick Select\n" +
-                "type LineURI tel:+493022\nclick Ok\n");
+                "type LineURI +493022\nclick Ok\ntype LineURI tel:+493022\nclick Ok\n");
             Assert.Contains("\"Tag:exrcpt-archive\"", Line(shown, "ArchivingPolicy"));
             Assert.StartsWith(Lync + "Grant-CSPinPolicy -Identity '" + u + "'", Cmd("Grant-CSPinPolicy"));
             Assert.EndsWith("-PolicyName 'Tag:exrcpt-e2'", Cmd("Grant-CSPinPolicy"));
+            // a line URI without "tel:" is refused and OK keeps the form open, so the edits are sent once it is mended
             Assert.EndsWith("-LineURI 'tel:+493022'", Cmd("set-CSUser"));
         }
 

@@ -59,6 +59,13 @@ namespace ADOplus.Tests
             var e = Entry(u); e.Invoke("SetPassword", new object[] { "Start!Passw0rd1" }); e.Properties["userAccountControl"].Value = 0x202; e.CommitChanges();
             Run("dblclick dataGridView1 0\nclick KontoeigenschaftenFlags\nuncheck AccountDisabled\nclick OK\n");
             Assert.Equal(0x200, (int)Attr(u, "userAccountControl"));
+            // a commit the directory refuses (an ordinary user may not change another account's flags) leaves Apply enabled
+            string b = NewObject("b", "user");
+            e = Entry(b); e.Invoke("SetPassword", new object[] { "Start!Passw0rd1" }); e.Properties["userAccountControl"].Value = 0x200; e.CommitChanges();
+            string shown = Relayed.Run("type user EXAMPLE\\" + Name("b") + "\ntype password Start!Passw0rd1\nclick button1\nselect treeView1 DC=example\\" + ouName +
+                "\ndblclick dataGridView1 0\nclick KontoeigenschaftenFlags\ncheck PasswordDoesNotExpire\nclick übernehmen\nshow\n");
+            Assert.Contains("=== MessageBox \"Fehler\"", shown);
+            Assert.DoesNotContain("übernehmen (disabled)", GroupContactTests.Line(shown, "toolStrip1:"));
         }
 
         [Fact]
