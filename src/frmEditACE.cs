@@ -646,7 +646,7 @@ namespace WindowsApplication3
 
                     // Only a set external cell blocks the grant; 0 is one that was cleared or
                     // never granted.
-                    if (((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["GExternalAllow"]).Value != null && (int)((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["GExternalAllow"]).Value != 0)
+                    if (Convert.ToInt32(((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["GExternalAllow"]).Value) != 0)
                     {
                         Gizmox.WebGUI.Forms.MessageBox.Show(Windowsapplication3.Resource.HintExistExt + " " + ((Gizmox.WebGUI.Forms.DataGridViewCell)dataGridView1.Rows[ze].Cells["Trustee"]).Value.ToString(), Windowsapplication3.Resource.HintCaption, Gizmox.WebGUI.Forms.MessageBoxButtons.OK, Gizmox.WebGUI.Forms.MessageBoxIcon.Warning);
                         ExternalAllow.Checked = false;

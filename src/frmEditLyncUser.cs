@@ -2230,11 +2230,7 @@ namespace WindowsApplication3
             // failed apply keeps the form open.
             if (this.übernehmen.Enabled)
             {
-                if (this.übernehmenDo())
-                {
-                    this.Close();
-                }
-                else
+                if (!this.übernehmenDo())
                 {
                     return;
                 }

@@ -34,6 +34,13 @@ namespace ADOplus.Tests
         // logs in and lists the test's OU
         string Run(string script) { return Relayed.Run(Relayed.Login + "select treeView1 DC=example\\" + ouName + "\n" + script); }
 
+        // an ordinary enabled account with a password; the script logs in as it and lists the test's OU
+        string LoginAs(string tag)
+        {
+            var e = Entry(NewObject(tag, "user")); e.Invoke("SetPassword", new object[] { "Start!Passw0rd1" }); e.Properties["userAccountControl"].Value = 0x200; e.CommitChanges();
+            return "type user EXAMPLE\\" + Name(tag) + "\ntype password Start!Passw0rd1\nclick button1\nselect treeView1 DC=example\\" + ouName + "\n";
+        }
+
         static long Large(string dn, string attr)
         {
             var li = (ActiveDs.IADsLargeInteger)Attr(dn, attr);
@@ -60,10 +67,7 @@ namespace ADOplus.Tests
             Run("dblclick dataGridView1 0\nclick KontoeigenschaftenFlags\nuncheck AccountDisabled\nclick OK\n");
             Assert.Equal(0x200, (int)Attr(u, "userAccountControl"));
             // a commit the directory refuses (an ordinary user may not change another account's flags) leaves Apply enabled
-            string b = NewObject("b", "user");
-            e = Entry(b); e.Invoke("SetPassword", new object[] { "Start!Passw0rd1" }); e.Properties["userAccountControl"].Value = 0x200; e.CommitChanges();
-            string shown = Relayed.Run("type user EXAMPLE\\" + Name("b") + "\ntype password Start!Passw0rd1\nclick button1\nselect treeView1 DC=example\\" + ouName +
-                "\ndblclick dataGridView1 0\nclick KontoeigenschaftenFlags\ncheck PasswordDoesNotExpire\nclick übernehmen\nshow\n");
+            string shown = Relayed.Run(LoginAs("b") + "dblclick dataGridView1 0\nclick KontoeigenschaftenFlags\ncheck PasswordDoesNotExpire\nclick übernehmen\nshow\n");
             Assert.Contains("=== MessageBox \"Fehler\"", shown);
             Assert.DoesNotContain("übernehmen (disabled)", GroupContactTests.Line(shown, "toolStrip1:"));
         }
@@ -151,11 +155,9 @@ namespace ADOplus.Tests
             Assert.True(HasMember(h, u));
             Assert.False(HasMember(g, u));
             // a removal the directory refuses (a user may not change a group's members) is shown, and the dialog stays open
-            string b = NewObject("b", "user");
-            var e = Entry(b); e.Invoke("SetPassword", new object[] { "Start!Passw0rd1" }); e.Properties["userAccountControl"].Value = 0x200; e.CommitChanges();
-            e = Entry(h); e.Properties["member"].Add(b); e.CommitChanges();
-            shown = Relayed.Run("type user EXAMPLE\\" + Name("b") + "\ntype password Start!Passw0rd1\nclick button1\nselect treeView1 DC=example\\" + ouName +
-                "\ndblclick dataGridView1 1\nclick Gruppen\nselect dataGridView1 0\nclick Delete\nanswer Yes\nclick OK\nforms\n");
+            string login = LoginAs("b"), b = "CN=" + Name("b") + "," + ou;
+            var e = Entry(h); e.Properties["member"].Add(b); e.CommitChanges();
+            shown = Relayed.Run(login + "dblclick dataGridView1 1\nclick Gruppen\nselect dataGridView1 0\nclick Delete\nanswer Yes\nclick OK\nforms\n");
             Assert.Contains("=== MessageBox \"Fehler\"", shown);
             Assert.Contains("frmgroups", shown.Substring(shown.LastIndexOf("> forms")));
             Assert.True(HasMember(h, b));
